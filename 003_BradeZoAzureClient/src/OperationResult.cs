@@ -1,0 +1,12 @@
+namespace BradeZo.Azure.Client
+{
+    /// <summary>
+    /// Outcome of a storage operation: succeeded, failed or cancelled.
+    /// </summary>
+    public enum OperationResult
+    {
+        Succeed,
+        Failed,
+        Cancelled
+    }
+}

@@ -1,0 +1,11 @@
+namespace BradeZo.Core
+{
+    /// <summary>
+    /// Image encodings the core layer can name without a platform dependency.
+    /// </summary>
+    public enum CoreImageFormat
+    {
+        Png,
+        Jpeg,
+    }
+}

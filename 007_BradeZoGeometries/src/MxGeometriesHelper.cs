@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+
+namespace BradeZo.Geometries
+{
+    public static class MxGeometriesHelper
+    {
+        /// <summary>
+        /// Returns null both for incompatible geometry and for any exception, so the throw below
+        /// never reaches the caller. For a multipolygon the returned list is its own live list.
+        /// </summary>
+        public static List<MxPolygon> ExtractPolygons(IMxGeometry geometry, bool throwIfNotCompatible)
+        {
+            try
+            {
+                if (geometry is MxPolygon)
+                    return new List<MxPolygon> { geometry as MxPolygon };
+
+                if (geometry is MxMultiPolygon)
+                {
+                    var mps = geometry as MxMultiPolygon;
+                    return mps.Polygons;
+                }
+
+                if (throwIfNotCompatible)
+                    throw new ArgumentException("The specified geometry has no polygons");
+
+                return null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace BradeZo.Globalization
+{
+	/// <summary>
+	/// Type converter that converts a length between another type and a formatted string.
+	/// </summary>
+	public sealed class DistanceDynamicFormatTypeConverter : BaseDistanceDynamicFormatTypeConverter
+	{
+		/////////////////////////////////////////////////////////////////
+		/// CONSTRUCTORS :
+		/// ==============
+
+		/// <summary>
+		/// Prevents external construction from other classes.
+		/// </summary>
+		private DistanceDynamicFormatTypeConverter() : base(DisplaySignMode.OnlyIfNegative)
+		{}
+
+		/////////////////////////////////////////////////////////////////
+		/// PROPERTIES :
+		/// ============
+
+		/// <summary>
+		/// Singleton object that is returned by the property <see cref=
+		/// "DistanceDynamicFormatTypeConverter.Instance"/>.
+		/// </summary>
+		private static readonly ITypeConverter _Instance = new DistanceDynamicFormatTypeConverter();
+
+		/// <summary>
+		/// Gets a reference to this singleton object.
+		/// </summary>
+		public static ITypeConverter Instance
+		{
+			get { return _Instance; }
+		}
+	}
+}

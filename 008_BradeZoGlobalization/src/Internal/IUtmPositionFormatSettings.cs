@@ -1,0 +1,10 @@
+namespace BradeZo.Globalization.Internal
+{
+   /// <summary>
+   /// This is the UTM digit precision.
+   /// </summary>
+   internal interface IUtmPositionFormatSettings
+   {
+      int Precision { get; }
+   }
+}

@@ -1,0 +1,8 @@
+namespace BradeZo.Model.Weather
+{
+    public enum OceanoAreaPosition
+    {
+        Left,
+        Right
+    }
+}

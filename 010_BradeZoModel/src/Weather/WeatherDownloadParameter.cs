@@ -1,0 +1,11 @@
+using System.Reflection;
+
+namespace BradeZo.Model.Weather
+{
+    [Obfuscation]
+    public enum WeatherDownloadParameter
+    {
+        WaveHeight,
+        Wind,
+    }
+}

@@ -1,0 +1,16 @@
+using BradeZo.AtomicTypes.CompositeData;
+using BradeZo.AtomicTypes.Data;
+using BradeZo.Core;
+using BradeZo.Geo;
+using BradeZo.Model.Mobile;
+using BradeZo.Model.Weather.Data;
+using BradeZo.Model.ChartsServer;
+using System.Windows;
+using BradeZo.Geometries.PreparedGeometries;
+using BradeZo.Geometries.CommonTypes;
+using PlatformIndependency;
+using BradeZo.Framework;
+
+namespace BradeZo.Model.Weather
+{
+}

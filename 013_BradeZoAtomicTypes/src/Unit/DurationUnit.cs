@@ -1,0 +1,11 @@
+namespace BradeZo.AtomicTypes.Unit
+{
+  public enum DurationUnit
+  {
+    Day, //(d)
+    Hour, //(h)
+    Minute, //(m)
+    Second, //(s)
+    Millisecond //(ms)
+  }
+}
