@@ -947,6 +947,8 @@ namespace BradeZo.AtomicTypes
         /// <summary>
         /// New French Triangulation, Greenwich, Clarke ellipsoid.
         /// </summary>
-        NewFrenchTriangulationGreenWhichClarkeEllipsoid = 191
+        NewFrenchTriangulationGreenWhichClarkeEllipsoid = 191,
+
+        Other = 192
     }
 }

@@ -36,6 +36,7 @@ namespace BradeZo.AtomicTypes
         /// <summary>
         /// The waning crescent. In the first half.
         /// </summary>
-        WaningCrescent
+        WaningCrescent,
+        Invalid
     }
 }

@@ -24,6 +24,7 @@ namespace BradeZo.AtomicTypes
         /// <summary>
         /// The value is over upper bound.
         /// </summary>
-        OverUpperBound
+        OverUpperBound,
+        Invalid
     }
 }

@@ -14,6 +14,7 @@ namespace BradeZo.AtomicTypes
         /// <summary>
         /// Large steps, such as estimates taken from a view or from a low durability weather.
         /// </summary>
-        Large
+        Large,
+        Regular = Small
     }
 }

@@ -40,6 +40,16 @@ namespace BradeZo
 		/// </summary>
 		/// <param name="message">The message.</param>
 		/// <param name="inner">The inner.</param>
+		public BradeZoException(ExceptionResource message)
+			: base(GetResourceString(message))
+		{
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the <see cref="BradeZoException"/> class.
+		/// </summary>
+		/// <param name="message">The message.</param>
+		/// <param name="inner">The inner.</param>
 		public BradeZoException(ExceptionResource message, Exception inner)
 			: base(GetResourceString(message), inner)
 		{
@@ -82,6 +92,12 @@ namespace BradeZo
 					return "Object is in an invalid state. Operation could not be performed.";
 				case ExceptionResource.ThisInstanceHasAnEmptyMember:
 					return "The required member has invalid empty state.";
+				case ExceptionResource.No1DParam:
+					return "The requested string could not be found.";
+				case ExceptionResource.V_Generic_IncorrectArgument:
+					return "Incorrect argument.";
+				case ExceptionResource.PARAMETER_FOR_TYPECONVERTERBUILDER_IS_NULL:
+					return "The parameter for the type converter builder is null.";
 			}
 			// With a null message the base Exception supplies its own default text, so an unmapped
 			// value still yields a usable exception.

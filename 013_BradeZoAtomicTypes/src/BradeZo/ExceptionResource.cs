@@ -61,7 +61,22 @@ namespace BradeZo
         /// <summary>
         /// Represents a state where this instance has a member to work with that is empty.
         /// </summary>
-        ThisInstanceHasAnEmptyMember
+        ThisInstanceHasAnEmptyMember,
+
+        /// <summary>
+        /// A unit string could not be read from its resources.
+        /// </summary>
+        No1DParam,
+
+        /// <summary>
+        /// An argument is incorrect.
+        /// </summary>
+        V_Generic_IncorrectArgument,
+
+        /// <summary>
+        /// The parameter given to a type converter builder is null.
+        /// </summary>
+        PARAMETER_FOR_TYPECONVERTERBUILDER_IS_NULL
 
         #endregion
     }

@@ -25,7 +25,7 @@ namespace BradeZo.AtomicTypes.Data
                 if(this.EmptyStatus == false)
                 {
                     // The OLE Automation date is the double exposed for generic numeric use.
-                    return DateTimePorting.ToOADate(this._Value);
+                    return this._Value.ToOADate();
                 }
                 // -1 marks an empty date; it can also be a valid OLE date, so callers must check
                 // emptiness separately.
@@ -64,13 +64,13 @@ namespace BradeZo.AtomicTypes.Data
         }
 
         // Declaration of autocompletion operator (which hasn't to be implicitly defined by dev)
-        Date ISubtractible<Date, Duration>.Subtract(Duration value)
+        Date ISubtractible<Duration, Date>.Subtract(Duration value)
         {
             return this - value;
         }
 
         // Declaration of autocompletion operator (which hasn't to be implicitly defined by dev)
-        Duration ISubtractible<Duration, Date>.Subtract(Date value)
+        Duration ISubtractible<Date, Duration>.Subtract(Date value)
         {
             return this - value;
         }

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using BradeZo.AtomicTypes.Unit;
 using BradeZo.AtomicTypes.Internal;
-using BradeZo.AtomicTypes.Resources;
 using System.Runtime.Serialization;
 
 namespace BradeZo.AtomicTypes.Data

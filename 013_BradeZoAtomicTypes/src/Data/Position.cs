@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using BradeZo.AtomicTypes.Unit;
 using BradeZo.AtomicTypes.Internal;
-using BradeZo.AtomicTypes.Resources;
 using System.Runtime.Serialization;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.AtomicTypes.Coordinates;

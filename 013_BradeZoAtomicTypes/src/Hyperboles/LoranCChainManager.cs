@@ -22,7 +22,7 @@ namespace BradeZo.AtomicTypes.Hyperboles
             if (_Chains.TryGetValue(id, out chain))
                 return chain;
 
-            throw new BradeZoException(Resources.ExceptionResource.ThisInstanceHasAnInvalidState);
+            throw new BradeZoException(ExceptionResource.ThisInstanceHasAnInvalidState);
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace BradeZo.AtomicTypes.Internal
       int countUnits = Enum.GetValues(typeof(AccelerationUnit)).Length;
       double[,] constants = new double[countUnits, countUnits];
 
-      int knotVersusMeterPerSecond = (int)AccelerationUnit.KnotPerHour;
-      int meterPerSecondVersusKnot = (int)AccelerationUnit.MeterPerSecond;
+      int knotVersusMeterPerSecond = (int)AccelerationUnit.MeterPerSecondSquared;
+      int meterPerSecondVersusKnot = (int)AccelerationUnit.KnotPerSecond;
 
       constants[knotVersusMeterPerSecond, knotVersusMeterPerSecond] = 1;
       // The factor is 1 / 0.5144444…, the reciprocal of the factor in the reverse entry. Together

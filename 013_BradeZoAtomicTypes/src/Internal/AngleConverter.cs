@@ -27,11 +27,11 @@ namespace BradeZo.AtomicTypes.Internal
       BaseConverter.ConversionFunction[,] functions = new BaseConverter.ConversionFunction[count, count];
 
       int degree = (int)AngleUnit.Degree;
-      int nmea = (int)AngleUnit.NmeaAngle;
+      int nmea = (int)AngleUnit.Nmea;
       int radian = (int)AngleUnit.Radian;
       int s15 = (int)AngleUnit.S15;
-      int minute = (int)AngleUnit.MinuteOfDegree;
-      int second = (int)AngleUnit.SecondOfDegree;
+      int minute = (int)AngleUnit.Minute;
+      int second = (int)AngleUnit.Second;
 
       functions[degree, degree] = null;
       functions[degree, nmea] = DegToNmea;

@@ -21,10 +21,10 @@ namespace BradeZo.AtomicTypes.Internal
             // The table is sized from the enum count, so enum values must be 0 through count-1.
             int nbOfcase = Enum.GetValues(typeof(AngularSpeedUnit)).Length;
             double[,] result = new double[nbOfcase, nbOfcase];
-            int idRadianPerSecond = (int)AngularSpeedUnit.RadianPerSecond;
-            int idRadianPerMinute = (int)AngularSpeedUnit.RadianPerMinute;
-            int idDegreePerSecond = (int)AngularSpeedUnit.DegreePerSecond;
-            int idDegreePerMinute = (int)AngularSpeedUnit.DegreePerMinute;
+            int idRadianPerSecond = (int)AngularSpeedUnit.DegreePerMinute;
+            int idRadianPerMinute = (int)AngularSpeedUnit.DegreePerSecond;
+            int idDegreePerSecond = (int)AngularSpeedUnit.RadianPerSecond;
+            int idDegreePerMinute = (int)AngularSpeedUnit.RevolutionPerMinute;
             // firstunit - secondUnit
             result[idRadianPerSecond, idRadianPerSecond] = 1;
             result[idRadianPerSecond, idRadianPerMinute] = 1 / 60.0;

@@ -23,8 +23,8 @@ namespace BradeZo.AtomicTypes.Internal
             var result = new double[unitsCount, unitsCount];
             // Indexes come from the enum values, so reordering ElectricCurrentUnit stays
             // consistent as long as the table is sized from the enum.
-            var A = (int)ElectricCurrentUnit.A;
-            var mA = (int)ElectricCurrentUnit.mA;
+            var A = (int)ElectricCurrentUnit.Ampere;
+            var mA = (int)ElectricCurrentUnit.Milliampere;
             result[A, A] = 1;
             // Going from A to mA multiplies by 1000: 2 A gives 2000 mA.
             result[A, mA] = 1E3;

@@ -21,8 +21,8 @@ namespace BradeZo.AtomicTypes.Internal
             // The table is sized from the enum, so a new unit adds a row and a column whose cells
             // stay 0 until they are filled in below.
             var result = new double[unitsCount, unitsCount];
-            var Ω = (int)ElectricalResistanceUnit.Ω;
-            var kΩ = (int)ElectricalResistanceUnit.kΩ;
+            var Ω = (int)ElectricalResistanceUnit.Ohm;
+            var kΩ = (int)ElectricalResistanceUnit.Milliohm;
             result[Ω, kΩ] = 1E3;
             result[Ω, Ω] = 1;
             result[kΩ, kΩ] = 1;

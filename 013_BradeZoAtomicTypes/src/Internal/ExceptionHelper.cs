@@ -14,6 +14,10 @@ namespace BradeZo.AtomicTypes.Internal
                 PrivateBuildException(true, null) :
                 PrivateBuildException(false, null);
         } // BuildExceptionToThrow
+        internal static Exception BuildExceptionToThrow<Tenum>(Tenum enumValue) where Tenum : struct, IComparable, IFormattable, IConvertible
+        {
+            return BuildExceptionToThrow<Tenum>(enumValue.ToInt32(null));
+        } // BuildExceptionToThrow
         /// <summary>
         /// The inner exception is kept only for the invalid-argument outcome. When both values are
         /// defined, it is replaced by a NotImplementedException.

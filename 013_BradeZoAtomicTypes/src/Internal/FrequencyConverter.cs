@@ -19,10 +19,10 @@ namespace BradeZo.AtomicTypes.Internal
             // Every pair of units is filled in below. Any pair left out would stay 0 and would
             // turn every converted value into 0.
             var result = new double[unitsCount, unitsCount];
-            var Hz = (int)FrequencyUnit.Hz;
-            var kHz = (int)FrequencyUnit.kHz;
-            var MHz = (int)FrequencyUnit.MHz;
-            var GHz = (int)FrequencyUnit.GHz;
+            var Hz = (int)FrequencyUnit.Hertz;
+            var kHz = (int)FrequencyUnit.Kilohertz;
+            var MHz = (int)FrequencyUnit.Megahertz;
+            var GHz = (int)FrequencyUnit.Gigahertz;
             result[Hz, Hz] = 1;
             // Row is the source unit and column the target: 1 Hz = 0.001 kHz. Each cell [x, y] is
             // the reciprocal of cell [y, x].

@@ -25,16 +25,16 @@ namespace BradeZo.AtomicTypes.Internal
 			// Any pair not assigned below stays at zero, so a missing entry converts every value
 			// to zero rather than failing.
 			double[,] constants = new double[count, count];
-			int gram = (int)MassUnit.Gram;
-			int kilogram = (int)MassUnit.Kilogram;
-			int tonne = (int)MassUnit.Tonne;
-			int milligram = (int)MassUnit.Milligram;
-			int carat = (int)MassUnit.Carat;
-			int troyOunce = (int)MassUnit.TroyOunce;
-			int troyPound = (int)MassUnit.TroyPound;
-			int avoirdupoisOunce = (int)MassUnit.AvoirdupoisOunce;
-			int avoirdupoisPound = (int)MassUnit.AvoirdupoisPound;
-			int hundredweight = (int)MassUnit.Hundredweight;
+			int gram = (int)MassUnit.Kilogram;
+			int kilogram = (int)MassUnit.Gram;
+			int tonne = (int)MassUnit.Milligram;
+			int milligram = (int)MassUnit.Ton;
+			int carat = (int)MassUnit.Dram;
+			int troyOunce = (int)MassUnit.Ounce;
+			int troyPound = (int)MassUnit.Pound;
+			int avoirdupoisOunce = (int)MassUnit.Hundredweight;
+			int avoirdupoisPound = (int)MassUnit.ShortTon;
+			int hundredweight = (int)MassUnit.Quintal;
 
 			// Each entry is indexed [from, to]; the diagonal must stay 1.0 so converting a unit to
 			// itself leaves the value unchanged.

@@ -22,7 +22,7 @@ namespace BradeZo.AtomicTypes.Internal
 			// Unassigned entries stay zero, so a new enum member needs its row and column filled
 			// in.
 			double[,] constants = new double[count, count];
-			int unitOne = (int)PercentageReference.OneUnit;
+			int unitOne = (int)PercentageReference.One;
 			int oneHundred = (int)PercentageReference.OneHundred;
 
 			constants[unitOne, unitOne] = 1.0;

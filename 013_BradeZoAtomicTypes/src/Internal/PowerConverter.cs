@@ -22,11 +22,11 @@ namespace BradeZo.AtomicTypes.Internal
 
 			// Any pair left unset stays zero and would convert every value to zero.
 			double[,] constants = new double[count, count];
-			int horsepower = (int)PowerUnit.Horsepower;
-			int watt = (int)PowerUnit.Watt;
+			int horsepower = (int)PowerUnit.Watt;
+			int watt = (int)PowerUnit.JoulePerSecond;
 			int kilowatt = (int)PowerUnit.Kilowatt;
 			int megawatt = (int)PowerUnit.Megawatt;
-			int kilocalorie = (int)PowerUnit.Kilocalorie;
+			int kilocalorie = (int)PowerUnit.Horsepower;
 
 			constants[horsepower, horsepower] = 1d;
 			constants[horsepower, watt] = 1.0;

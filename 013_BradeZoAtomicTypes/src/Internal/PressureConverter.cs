@@ -36,14 +36,14 @@ namespace BradeZo.AtomicTypes.Internal
 
             #region Attribution des valeurs initiales
 
-            Int32 u0 = (int)PressureUnit.Pascal;
+            Int32 u0 = (int)PressureUnit.Bar;
             Int32 u1 = (int)PressureUnit.Hectopascal;
-            Int32 u2 = (int)PressureUnit.CentimeterOfMercury;
-            Int32 u3 = (int)PressureUnit.InchOfMercury;
-            Int32 u4 = (int)PressureUnit.CentimeterOfWater;
-            Int32 u5 = (int)PressureUnit.InchOfWater;
-            Int32 u6 = (int)PressureUnit.Torr;
-            Int32 u7 = (int)PressureUnit.PoundsEinch;
+            Int32 u2 = (int)PressureUnit.InchOfMercury;
+            Int32 u3 = (int)PressureUnit.Kilopascal;
+            Int32 u4 = (int)PressureUnit.MilliBar;
+            Int32 u5 = (int)PressureUnit.MillimeterOfMercury;
+            Int32 u6 = (int)PressureUnit.Pascal;
+            Int32 u7 = (int)PressureUnit.PoundPerSquareInch;
 
             // Each row is the inverse of the matching column: for example [u0,u1] is 1000 and
             // [u1,u0] is 0.001, and the diagonal is always 1. Keep both cells in step when editing

@@ -25,10 +25,10 @@ namespace BradeZo.AtomicTypes.Internal
             int speedUnitCount = Enum.GetValues(typeof(SpeedUnit)).Length;
             Double[,] constants = new Double[speedUnitCount, speedUnitCount];
 
-            int indexDefault = (int)SpeedUnit.None;
+            int indexDefault = (int)SpeedUnit.KilometerPerHour;
             int indexKnot = (int)SpeedUnit.Knot;
-            int indexKilometerPerHour = (int)SpeedUnit.KilometerPerHour;
-            int indexMilePerHour = (int)SpeedUnit.MilePerHour;
+            int indexKilometerPerHour = (int)SpeedUnit.MeterPerSecond;
+            int indexMilePerHour = (int)SpeedUnit.USMilePerHour;
 
             constants[indexDefault, indexDefault] = 1.0;
             // Each row and column is read by BaseConverter; the pairs are reciprocal, e.g. 1.852

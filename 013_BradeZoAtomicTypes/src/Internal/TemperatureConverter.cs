@@ -28,8 +28,8 @@ namespace BradeZo.AtomicTypes.Internal
             int temperatureUnitCount = Enum.GetValues(typeof(TemperatureUnit)).Length;
             BaseConverter.ConversionFunction[,] convertionfunctions = new BaseConverter.ConversionFunction[temperatureUnitCount, temperatureUnitCount];
 
-            int indexC = (int)TemperatureUnit.Celsius;
-            int indexF = (int)TemperatureUnit.Fahrenheit;
+            int indexC = (int)TemperatureUnit.DegreeCelsius;
+            int indexF = (int)TemperatureUnit.DegreeFahrenheit;
             int indexK = (int)TemperatureUnit.Kelvin;
 
             convertionfunctions[indexC, indexC] = null;
@@ -54,8 +54,8 @@ namespace BradeZo.AtomicTypes.Internal
             int temperatureUnitCount = Enum.GetValues(typeof(TemperatureUnit)).Length;
             BaseConverter.ConversionFunction[,] convertionfunctions = new BaseConverter.ConversionFunction[temperatureUnitCount, temperatureUnitCount];
 
-            int indexC = (int)TemperatureUnit.Celsius;
-            int indexF = (int)TemperatureUnit.Fahrenheit;
+            int indexC = (int)TemperatureUnit.DegreeCelsius;
+            int indexF = (int)TemperatureUnit.DegreeFahrenheit;
             int indexK = (int)TemperatureUnit.Kelvin;
 
             convertionfunctions[indexC, indexC] = null;

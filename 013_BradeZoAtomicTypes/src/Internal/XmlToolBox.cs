@@ -13,7 +13,7 @@ namespace BradeZo.AtomicTypes.Internal
 
         // Internal Methods (24)
 
-        internal static string ElementToSerializableString<T>(T value)
+        internal static string ElementToSerializableString<T>(this T value)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace BradeZo.AtomicTypes.Internal
         /// Reverse of ElementToSerializableString. A null input throws ArgumentIsNull from
         /// ConvertStringToElement.
         /// </summary>
-        internal static T SerializableStringToElement<T>(string serializedData)
+        internal static T SerializableStringToElement<T>(this string serializedData)
         {
             try
             {

@@ -12,6 +12,12 @@ namespace BradeZo.AtomicTypes.Services
     /// </summary>
     public static class Calculator
     {
+        /// <summary>π.</summary>
+        public const double PI = Math.PI;
+
+        /// <summary>π / 2.</summary>
+        public const double HalfPI = Math.PI / 2;
+
         //----------------- EstimatePosition
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial acceleration.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Acceleration"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Acceleration originalValue, AccelerationUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Acceleration originalValue, AccelerationUnit desiredUnit)
         {
             // NaN in the stored value is how an Acceleration marks itself empty, so an empty value
             // is rejected here instead of being passed to the converter, where it would come back
@@ -39,7 +39,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial angle.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Angle"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Angle originalValue, AngleUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Angle originalValue, AngleUnit desiredUnit)
         {
             // An empty Angle holds NaN, and this overload rejects it before any conversion takes
             // place.
@@ -59,7 +59,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial angle.</param>
         /// <param name="desiredUnits">The units the value has to be converted in.</param>
         /// <returns>A readonly collection of <see cref="double" />, expressing the value of this <see cref="Angle"/> in the specified units.</returns>
-        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(Angle originalValue, AngleUnit[] desiredUnits)
+        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(this Angle originalValue, AngleUnit[] desiredUnits)
         {
             // The check runs once for the whole array, so an empty angle fails before any of the
             // requested units is converted.
@@ -79,7 +79,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial angular speed.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="AngularSpeed"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(AngularSpeed originalValue, AngularSpeedUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this AngularSpeed originalValue, AngularSpeedUnit desiredUnit)
         {
             // An empty AngularSpeed is marked by NaN and is refused with the same exception as the
             // other quantity types.
@@ -99,7 +99,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial distance.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Distance"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Distance originalValue, DistanceUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Distance originalValue, DistanceUnit desiredUnit)
         {
             // A NaN distance is an empty Distance and is rejected here, so callers never receive
             // NaN as a converted length.
@@ -119,7 +119,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial distance.</param>
         /// <param name="desiredUnits">The units the value has to be converted in.</param>
         /// <returns>A readonly collection of <see cref="double" />, expressing the value of this <see cref="Distance"/> in the specified units.</returns>
-        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(Distance originalValue, DistanceUnit[] desiredUnits)
+        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(this Distance originalValue, DistanceUnit[] desiredUnits)
         {
             // An empty distance is rejected once, before any of the requested units is converted.
             if (double.IsNaN(originalValue._Value))
@@ -138,7 +138,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial efficiency.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Efficiency"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Efficiency originalValue, EfficiencyUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Efficiency originalValue, EfficiencyUnit desiredUnit)
         {
             // An empty Efficiency holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -157,7 +157,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial electric current.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="ElectricCurrent"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(ElectricCurrent originalValue, ElectricCurrentUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this ElectricCurrent originalValue, ElectricCurrentUnit desiredUnit)
         {
             // An empty ElectricCurrent holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -176,7 +176,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial electrical resistance.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="ElectricalResistance"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(ElectricalResistance originalValue, ElectricalResistanceUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this ElectricalResistance originalValue, ElectricalResistanceUnit desiredUnit)
         {
             // An empty ElectricalResistance holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -195,7 +195,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial frequency.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Frequency"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Frequency originalValue, FrequencyUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Frequency originalValue, FrequencyUnit desiredUnit)
         {
             // An empty Frequency holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -213,7 +213,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial mass.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Mass"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Mass originalValue, MassUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Mass originalValue, MassUnit desiredUnit)
         {
             // An empty Mass holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -231,7 +231,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial pressure.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Pressure"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Pressure originalValue, PressureUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Pressure originalValue, PressureUnit desiredUnit)
         {
             // An empty Pressure holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -249,7 +249,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial power.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Power"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Power originalValue, PowerUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Power originalValue, PowerUnit desiredUnit)
         {
             // An empty Power holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -267,7 +267,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial speed.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Speed"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Speed originalValue, SpeedUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Speed originalValue, SpeedUnit desiredUnit)
         {
             // An empty Speed holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -285,7 +285,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial temperature.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Temperature"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Temperature originalValue, TemperatureUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Temperature originalValue, TemperatureUnit desiredUnit)
         {
             // An empty Temperature holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -304,7 +304,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial temperature delta.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="TemperatureDelta"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(TemperatureDelta originalValue, TemperatureUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this TemperatureDelta originalValue, TemperatureUnit desiredUnit)
         {
             // An empty TemperatureDelta holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -323,7 +323,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial duration.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Duration"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Duration originalValue, DurationUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Duration originalValue, DurationUnit desiredUnit)
         {
             // A Duration is tested through IsEmpty instead of a NaN check, because emptiness for
             // this type is defined by the type itself.
@@ -343,7 +343,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial duration.</param>
         /// <param name="desiredUnits">The units the value has to be converted in.</param>
         /// <returns>A values of type <see cref="double" />, expressing the value of this <see cref="Duration"/> in the specified units.</returns>
-        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(Duration originalValue, DurationUnit[] desiredUnits)
+        public static ReadOnlyCollection<double> ConvertToSpecifiedUnit(this Duration originalValue, DurationUnit[] desiredUnits)
         {
             // An empty duration is rejected before any of the requested units is converted.
             if (originalValue.IsEmpty)
@@ -362,7 +362,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial electric voltage.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Voltage"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Voltage originalValue, VoltageUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Voltage originalValue, VoltageUnit desiredUnit)
         {
             // An empty Voltage holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -380,7 +380,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial volume.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A value of type <see cref="double" />, expressing the value of this <see cref="Volume"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Volume originalValue, VolumeUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Volume originalValue, VolumeUnit desiredUnit)
         {
             // An empty Volume holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -398,7 +398,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial flow.</param>
         /// <param name="desiredUnit">The unit the value has to be converted in.</param>
         /// <returns>A <see cref="double"/> scalar value expressing the value of this <see cref="Flow"/> in the specified unit.</returns>
-        public static double ConvertToSpecifiedUnit(Flow originalValue, FlowUnit desiredUnit)
+        public static double ConvertToSpecifiedUnit(this Flow originalValue, FlowUnit desiredUnit)
         {
             // An empty Flow holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))
@@ -416,7 +416,7 @@ namespace BradeZo.AtomicTypes.Services
         /// <param name="originalValue">The initial percentage.</param>
         /// <param name="desiredReference">The percentage reference the value will be converted into.</param>
         /// <returns>A value of type <see cref="double"/>, expressing the value of this <see cref="Percentage"/> in the specified reference.</returns>
-        public static double ConvertToSpecifiedUnit(Percentage originalValue, PercentageReference desiredReference)
+        public static double ConvertToSpecifiedUnit(this Percentage originalValue, PercentageReference desiredReference)
         {
             // An empty Percentage holds NaN and is rejected before conversion.
             if (double.IsNaN(originalValue._Value))

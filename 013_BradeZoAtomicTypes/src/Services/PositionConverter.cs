@@ -82,7 +82,7 @@ namespace BradeZo.AtomicTypes.Services
     /// <param name="originalValue">Original position</param>
     /// <param name="referenceStations">LORAN C reference stations (to compute the LORAN C value)</param>
     /// <returns>The Loran C value</returns>
-    public static LoranCPosition ConvertToLoranC(Position originalValue, LoranCReferenceStations referenceStations)
+    public static LoranCPosition ConvertToLoranC(this Position originalValue, LoranCReferenceStations referenceStations)
     {
       LoranCChain chain = LoranCChainManager.GetChain(referenceStations.ChainId);
       LatLonPosition latLon = ConvertToLatLon(originalValue, AngleUnit.Radian, GeodeticDatum.Wgs1984);
@@ -115,7 +115,7 @@ namespace BradeZo.AtomicTypes.Services
     /// <param name="originalValue">Original position</param>
     /// <param name="referenceStations">TORAN reference stations (to compute the TORAN value)</param>
     /// <returns>TORAN value</returns>
-    public static ToranPosition ConvertToToran(Position originalValue, ToranReferenceStations referenceStations)
+    public static ToranPosition ConvertToToran(this Position originalValue, ToranReferenceStations referenceStations)
     {
       if (originalValue.IsEmpty)
         throw new BradeZoException(ExceptionResource.ArgumentIsEmpty);
@@ -146,7 +146,7 @@ namespace BradeZo.AtomicTypes.Services
     /// </summary>
     /// <param name="originalValue">Original position</param>
     /// <returns>A MGRS position</returns>
-    public static MgrsPosition ConvertToMgrsPosition(Position originalValue)
+    public static MgrsPosition ConvertToMgrsPosition(this Position originalValue)
     {
       if (originalValue.IsEmpty)
         throw new BradeZoException(ExceptionResource.ArgumentIsEmpty);

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BradeZo.AtomicTypes;
 using BradeZo.AtomicTypes.CompositeData;
-using BradeZo.AtomicTypes.Core;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 
