@@ -1,0 +1,26 @@
+using BradeZo.AtomicTypes.CompositeData;
+using BradeZo.AtomicTypes.Data;
+using BradeZo.AtomicTypes.Services;
+using BradeZo.AtomicTypes.Unit;
+using Xunit;
+
+namespace TZCompanion.Tests
+{
+    public class CalculatorTests
+    {
+        [Fact]
+        public void DistanceAndCourseBetweenTwoPositions()
+        {
+            // One degree along the equator is 60 nautical miles (111 120 m), due east.
+            DistanceAndCourse east = Calculator.EstimateDistanceAndCourse(Position.FromWgs84LatLonDegree(0, 0), Position.FromWgs84LatLonDegree(0, 1));
+            Assert.Equal(111120, east.Distance.ConvertToSpecifiedUnit(DistanceUnit.Meter), 0);
+            Assert.Equal(90, east.Course.ConvertToSpecifiedUnit(AngleUnit.Degree), 6);
+
+            // Rhumb line one degree south and one west at latitude 9.5°: tan(course - 180°) = cos(9.5°),
+            // so about 224.6°, and the length is 60 NM / cos(44.6°), about 84 NM.
+            DistanceAndCourse southWest = Calculator.EstimateDistanceAndCourse(Position.FromWgs84LatLonDegree(10, 10), Position.FromWgs84LatLonDegree(9, 9));
+            Assert.InRange(southWest.Course.ConvertToSpecifiedUnit(AngleUnit.Degree), 224.3, 225.0);
+            Assert.InRange(southWest.Distance.ConvertToSpecifiedUnit(DistanceUnit.NauticalMile), 83.5, 84.5);
+        }
+    }
+}
