@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("BradeZo.IOC")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+3adab2b319e0c29d13acf41bece70d4ab3864a18")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+0c03032a12b3117bcad1dbbd48759db7545f35db")]
 [assembly: System.Reflection.AssemblyProductAttribute("BradeZo.IOC")]
 [assembly: System.Reflection.AssemblyTitleAttribute("BradeZo.IOC")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

@@ -1,0 +1,13 @@
+using System;
+
+namespace BradeZo.IOC
+{
+	///<summary>
+	///	Marks the constructor used to create an object; its parameters are resolved as services.
+	///	Without it the parameterless constructor is used.
+	///</summary>
+	[AttributeUsage(AttributeTargets.Constructor)]
+	public sealed class InjectionConstructorAttribute : Attribute
+	{
+	}
+}
