@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BradeZo.Core.Drawing;
 using GpuEngine;
 
 namespace BradeZo.Geometries

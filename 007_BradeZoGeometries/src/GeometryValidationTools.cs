@@ -3,7 +3,6 @@ using System;
 using GpuEngine;
 using System.Linq;
 using ClipperLib;
-using BradeZo.Toolkit.Tools;
 
 namespace BradeZo.Geometries
 {

@@ -103,5 +103,19 @@ namespace BradeZo.Geometries
 		bool IsColinearTo(IPolygonFamily other);
     }
 
+	/// <summary>
+	/// Family of lines
+	/// </summary>
+	public interface ILineFamily : IMxGeometry
+	{
+	}
+
+	/// <summary>
+	/// Family of points
+	/// </summary>
+	public interface IPointFamily : IMxGeometry
+	{
+	}
+
 
 }

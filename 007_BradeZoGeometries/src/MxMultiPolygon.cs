@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using GpuEngine;
-using BradeZo.Toolkit.Tools;
 
 namespace BradeZo.Geometries
 {

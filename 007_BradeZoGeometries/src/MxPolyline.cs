@@ -1,5 +1,5 @@
+using BradeZo.Core.Drawing;
 using GpuEngine;
-using BradeZo.Toolkit;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,4 @@
 using BradeZo.AtomicTypes.Data;
-using BradeZo.AtomicTypes.EnvironmentService;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

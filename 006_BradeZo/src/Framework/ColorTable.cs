@@ -83,13 +83,13 @@ namespace BradeZo.Framework
 				else
 				{
 					ColorTheme theme = colorTheme.Value;
-					if (theme.UserColor != NN3Color.None)
+					if (theme.UserColor != BasicColors.None)
 					{
 						result = this.GetMxColorWithBrillance(theme.UserColor, brillance);
 					}
 					else
 					{
-						if (theme.FactoryColor != NN3Color.None)
+						if (theme.FactoryColor != NN3Color.NODTA)
 						{
 							result = this.GetMxColorWithBrillance(theme.FactoryColor, brillance);
 						}

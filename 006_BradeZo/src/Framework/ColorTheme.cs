@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using BradeZo.Toolkit;
 using BradeZo.Core;
 using BradeZo.Core.Drawing;
 

@@ -397,7 +397,7 @@ namespace BradeZo.Framework
 			{
 				// Interpolates along the sector from start to end, including the end, as that mode
 				// is named.
-				return Calculator.InterpolateAngle(start, end, AngularSectorConstructionMode.FromStartToEndIncludingTheEnd, percent);
+				return Calculator.InterpolateAngle(start, end, AngularSectorConstructionMode.Clockwise, percent);
 			}
 			catch(InvalidOperationException)
 			{
@@ -498,7 +498,7 @@ namespace BradeZo.Framework
 					Temperature start2 = (Temperature)start;
 					Temperature end2 = (Temperature)end;
 					
-					Temperature delta = end2.Subtract(start2);
+					TemperatureDelta delta = end2.Subtract(start2);
 					return start2.Add(delta.Multiply(percent));
 				}
 				else if (start.GetType() == typeof(TemperatureDelta))

@@ -37,6 +37,8 @@ namespace BradeZo.Framework
         /// <summary>
         /// The next category should use 1 &lt;&lt; 25; reusing a shift would merge two filters.
         /// </summary>
-        CloudFile = 1 << 24
+        CloudFile = 1 << 24,
+        Azure = 1 << 25,
+        Security = 1 << 26
     }
 }

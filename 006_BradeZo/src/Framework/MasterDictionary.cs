@@ -441,19 +441,4 @@ namespace BradeZo.Framework
             this.PropertyName = propertyName;
         }
     }
-
-    /// <summary>
-    /// Specifieisenumerable<T> to be accessed also with an index ans set (prior to IEnumerable with no indexes)
-    /// </summary>
-    /// <typeparam name="T">The type of the item</typeparam>
-    public interface IMasterCollection<T> : ICollection<T>
-        where T : class
-    {
-        /// <summary>
-        /// Get the item at the index position
-        /// </summary>
-        /// <param name="index"></param>
-        /// <returns></returns>
-        T GetItemByIndex(int index);
-    }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
-using BradeZo.Toolkit.Pcl;
 using System.Collections.ObjectModel;
 using BradeZo.Framework;
 using BradeZo.Core.Drawing;

@@ -27,9 +27,9 @@ namespace BradeZo.Framework
 			var qcArray = new QuadriColor[l_size];
 
 
-			// The fallback colour goes in first, so a feature that resolves to PINK gets pink in
+			// The fallback colour goes in first, so a feature that resolves to Pink gets pink in
 			// day, dusk and night.
-			qcArray[(int)NN3Color.PINK] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
+			qcArray[(int)NN3Color.Pink] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
 			qcArray[0] = new QuadriColor(4289444817u, 4283653204u, 4281151787u);
 			qcArray[1] = new QuadriColor(4293494845u, 4287715112u, 4282526222u);
 			qcArray[2] = new QuadriColor(4278190080u, 4286351999u, 4281941817u);
@@ -110,7 +110,7 @@ namespace BradeZo.Framework
 
 			var qcArray = new QuadriColor[l_size];
 
-			qcArray[(int)NN3Color.PINK] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
+			qcArray[(int)NN3Color.Pink] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
 			qcArray[0] = new QuadriColor(4283653204u, 4283653204u, 4281151787u);
 			qcArray[1] = new QuadriColor(4287715112u, 4287715112u, 4282526222u);
 			qcArray[2] = new QuadriColor(4286351999u, 4286351999u, 4281941817u);
@@ -299,7 +299,7 @@ namespace BradeZo.Framework
 
 			var qcArray = new QuadriColor[l_size];
 
-			qcArray[(int)NN3Color.PINK] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
+			qcArray[(int)NN3Color.Pink] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
 			qcArray[0] = new QuadriColor(4288919464u, 4283653204u, 4281151787u);
 			qcArray[1] = new QuadriColor(4293494845u, 4287715112u, 4282526222u);
 			qcArray[2] = new QuadriColor(4278190080u, 4286351999u, 4281941817u);
@@ -379,7 +379,7 @@ namespace BradeZo.Framework
 
 			var qcArray = new QuadriColor[l_size];
 
-			qcArray[(int)NN3Color.PINK] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
+			qcArray[(int)NN3Color.Pink] = new QuadriColor(MxColor.Pink, MxColor.Pink, MxColor.Pink);
 			qcArray[0] = new QuadriColor(4289444817u, 4283653204u, 4281151787u);
 			qcArray[1] = new QuadriColor(4293494845u, 4287715112u, 4282526222u);
 			qcArray[2] = new QuadriColor(4278190080u, 4286351999u, 4281941817u);
@@ -482,7 +482,7 @@ namespace BradeZo.Framework
 			{
 				// The fallback always comes from the standard table, whatever palette was asked
 				// for.
-				qcTmp = _StandardColors[(int)NN3Color.PINK];
+				qcTmp = _StandardColors[(int)NN3Color.Pink];
 			}
 
 			switch (dayDuskight)

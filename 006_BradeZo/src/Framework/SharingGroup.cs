@@ -8,6 +8,7 @@ namespace BradeZo.Framework
     {
         Paired = 3,
         Product = 1,
-        Global = 2
+        Global = 2,
+        Route = 4
     }
 }

@@ -18,7 +18,7 @@ namespace BradeZo.Framework
         /// Precision comes from the value in the destination unit, so the same distance can get a
         /// different precision in each unit.
         /// </summary>
-        public static Distance ConvertToSmartValue(Distance value, DistanceUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static Distance ConvertToSmartValue(Distance value, DistanceUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);
@@ -28,13 +28,13 @@ namespace BradeZo.Framework
 
         #region Temperature
 
-        public static Temperature ConvertToSmartValue(Temperature value, TemperatureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static Temperature ConvertToSmartValue(Temperature value, TemperatureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);
         }
 
-        public static TemperatureDelta ConvertToSmartValue(TemperatureDelta value, TemperatureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static TemperatureDelta ConvertToSmartValue(TemperatureDelta value, TemperatureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);
@@ -42,7 +42,7 @@ namespace BradeZo.Framework
         #endregion
 
         #region Volume
-        public static Volume ConvertToSmartValue(Volume value, VolumeUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static Volume ConvertToSmartValue(Volume value, VolumeUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);
@@ -54,7 +54,7 @@ namespace BradeZo.Framework
         /// <summary>
         /// Pressure always uses a precision of 2, whatever the size of the value.
         /// </summary>
-        public static Pressure ConvertToSmartValue(Pressure value, PressureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static Pressure ConvertToSmartValue(Pressure value, PressureUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             Pressure converedPressure = Mathematics.Round(value, destinationUnit, 2, roundingMode);
@@ -65,7 +65,7 @@ namespace BradeZo.Framework
 
         #region Speed
 
-        public static Speed ConvertToSmartValue(Speed value, SpeedUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static Speed ConvertToSmartValue(Speed value, SpeedUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);
@@ -75,7 +75,7 @@ namespace BradeZo.Framework
 
         #region AngularSpeed
 
-        public static AngularSpeed ConvertToSmartValue(AngularSpeed value, AngularSpeedUnit destinationUnit, RoundingMode roundingMode = RoundingMode.Integern)
+        public static AngularSpeed ConvertToSmartValue(AngularSpeed value, AngularSpeedUnit destinationUnit, RoundingMode roundingMode = RoundingMode.ToNearest)
         {
             double convertedValueInDouble = DataConverter.ConvertToSpecifiedUnit(value, destinationUnit);
             return Mathematics.Round(value, destinationUnit, ComputePrecision(convertedValueInDouble), roundingMode);

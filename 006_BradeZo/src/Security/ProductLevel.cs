@@ -9,6 +9,7 @@ namespace BradeZo.Security
         Nul,
         Planner,
         Base,
-        Advanced
+        Advanced,
+        TZCompanion_Standard
     }
 }

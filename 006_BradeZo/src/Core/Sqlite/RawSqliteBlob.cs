@@ -36,19 +36,19 @@ namespace BradeZo.Core.Sqlite
 
 		public void Read(byte[] buffer, int index, int count)
 		{
-			// SQLitePCL takes the count before the offset. Here index is the offset within the
+			// SQLitePCL takes the count as the span's length. Here index is the offset within the
 			// blob.
-			int sqliteResult = SQLitePCL.raw.sqlite3_blob_read(_RawBlob, buffer, count, index);
+			int sqliteResult = SQLitePCL.raw.sqlite3_blob_read(_RawBlob, new Span<byte>(buffer, 0, count), index);
 			_Database.Check(sqliteResult);
 		}
 
 		public void Write(byte[] buffer, int index, int count)
 		{
 			// Checked here so that writing to a read-only blob fails before reaching sqlite.
-			if (_Access == RawSqliteBlobAccess.ReadOnly)
+			if (_Access == RawSqliteBlobAccess.Read)
 				throw new RawSqliteException(1, "Cannot write: blob opened in read mode");
 
-			int sqliteResult = SQLitePCL.raw.sqlite3_blob_write(_RawBlob, buffer, count, index);
+			int sqliteResult = SQLitePCL.raw.sqlite3_blob_write(_RawBlob, new ReadOnlySpan<byte>(buffer, 0, count), index);
 			_Database.Check(sqliteResult);
 }
 

@@ -33,7 +33,7 @@ namespace BradeZo.Core.Sqlite
 			int sqliteResult = SQLitePCL.raw.sqlite3_open(fileName, out db);
 			// The message is the generic text for the result code.
 			if (sqliteResult != raw.SQLITE_OK)
-				throw new RawSqliteException(sqliteResult, SQLitePCL.raw.sqlite3_errstr(sqliteResult));
+				throw new RawSqliteException(sqliteResult, SQLitePCL.raw.sqlite3_errstr(sqliteResult).utf8_to_string());
 
 			Sqlite3Database = db;
 		}
@@ -178,7 +178,7 @@ namespace BradeZo.Core.Sqlite
 				case raw.SQLITE_ROW:
 					break;
 				default:
-					throw new RawSqliteException(errorCode, SQLitePCL.raw.sqlite3_errmsg(Sqlite3Database));
+					throw new RawSqliteException(errorCode, SQLitePCL.raw.sqlite3_errmsg(Sqlite3Database).utf8_to_string());
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace BradeZo.Core.Sqlite
 		/// The message is the generic text for the code, not the connection's last error message.
 		/// </summary>
 		public RawSqliteException(int errorCode)
-			: base(SQLitePCL.raw.sqlite3_errstr(errorCode))
+			: base(SQLitePCL.raw.sqlite3_errstr(errorCode).utf8_to_string())
 		{
 			ErrorCode = errorCode;
 		}

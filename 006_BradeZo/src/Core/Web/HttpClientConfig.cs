@@ -122,7 +122,7 @@ namespace BradeZo.Core.Web
 			return client;
 		}
 
-		public static explicit operator HttpClientConfig(Uri baseUri)
+		public static implicit operator HttpClientConfig(Uri baseUri)
 		{
 			return new HttpClientConfig(baseUri);
 		}

@@ -7,8 +7,6 @@ namespace BradeZo.Core.Web
     using System.Net.Http;
     using System.Text;
     using System.Threading.Tasks;
-    using BradeZo.Core.Extensions;
-    using BradeZo.Toolkit.Extensions;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -357,10 +357,22 @@ namespace BradeZo.Core.Web
 			if (stringContent != null)
 			{
 				var contentType = requestMessage.GetProperty<string>("Request.ContentTypeKey");
-				var encoding = requestMessage.GetProperty<System.Text.Encoding>("Request.CharsetKey");
+				var encoding = requestMessage.GetProperty<System.Text.Encoding>("Request.EncodingTypeKey");
 				// When charset or content type is unset, the null value falls back to
 				// StringContent's own defaults of UTF-8 and text/plain.
 				return new StringContent(stringContent, encoding, contentType);
+			}
+
+			// Then bytes or a stream, with the content type given beside them
+			var byteArrayContent = requestMessage.GetProperty<byte[]>("Request.ByteArrayKey");
+			var streamContent = requestMessage.GetProperty<Stream>("Request.StreamKey");
+			if (byteArrayContent != null || streamContent != null)
+			{
+				var content = byteArrayContent != null ? (HttpContent)new ByteArrayContent(byteArrayContent) : new StreamContent(streamContent);
+				var contentType = requestMessage.GetProperty<string>("Request.ContentTypeKey");
+				if (contentType != null)
+					content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(contentType);
+				return content;
 			}
 
 			// Last but not least - Serializable object

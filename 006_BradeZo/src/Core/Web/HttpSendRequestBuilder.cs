@@ -8,8 +8,6 @@ namespace BradeZo.Core.Web
     using System.IO;
     using System.Text;
     using Newtonsoft.Json;
-    using BradeZo.Core.Extensions;
-    using BradeZo.Toolkit.Extensions;
 
     /// <summary>
     /// HttpSendRequestBuilder is responsible to help build a Http request

@@ -2,7 +2,6 @@ namespace BradeZo.Core.Web
 {
     using System;
     using System.Collections.Specialized;
-    using BradeZo.Toolkit.Extensions;
 
     /// <summary>
     /// UrlBuilder is responsible to build a full url that contains the segments path or querystring parameter that can be appended

@@ -3,8 +3,6 @@ namespace BradeZo.Core.Web
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using BradeZo.Core.Extensions;
-    using BradeZo.Toolkit.Extensions;
 
     /// <summary>
     /// Url path builder extentions

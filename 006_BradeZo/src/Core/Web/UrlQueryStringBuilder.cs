@@ -2,8 +2,6 @@ namespace BradeZo.Core.Web
 {
     using System;
     using System.Collections.Specialized;
-    using BradeZo.Core.Extensions;
-    using BradeZo.Toolkit.Extensions;
 
     /// <summary>
     /// Url query string builder extentions

@@ -1,4 +1,4 @@
-namespace BradeZo.Geometries
+namespace BradeZo.Core.Drawing
 {
     using System.Diagnostics;
 
@@ -8,6 +8,11 @@ namespace BradeZo.Geometries
     [DebuggerDisplay("{x} {y}")]
     public struct MxPointF
     {
+        /// <summary>
+        /// Point at the origin; IsEmpty is true for it.
+        /// </summary>
+        public static readonly MxPointF Empty;
+
         /// <summary>
         /// Store X
         /// </summary>
@@ -28,6 +33,14 @@ namespace BradeZo.Geometries
             // Both fields must be assigned before the struct constructor returns.
             _X = x;
             _Y = y;
+        }
+
+        /// <summary>
+        /// True when both coordinates are zero.
+        /// </summary>
+        public bool IsEmpty
+        {
+            get { return _X == 0f && _Y == 0f; }
         }
 
         public float X

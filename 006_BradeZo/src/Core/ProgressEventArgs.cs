@@ -1,0 +1,11 @@
+using System;
+
+namespace BradeZo.Core
+{
+    /// <summary>
+    /// Event arguments of a progress notification.
+    /// </summary>
+    public class ProgressEventArgs : EventArgs
+    {
+    }
+}

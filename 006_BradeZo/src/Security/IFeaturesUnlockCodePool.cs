@@ -1,0 +1,9 @@
+namespace BradeZo.Security
+{
+    /// <summary>
+    /// Pool of the unlock codes of the features.
+    /// </summary>
+    public interface IFeaturesUnlockCodePool
+    {
+    }
+}

@@ -1,0 +1,75 @@
+using System.Linq;
+using BradeZo.Geometries;
+using Xunit;
+
+namespace TZCompanion.Tests
+{
+    /// <summary>
+    /// 007: polygon clipping through the ClipperLib names (Clipper2 behind them) and WKB/WKT round trips.
+    /// </summary>
+    public class GeometriesTests
+    {
+        private static MxPolygon Square(double x0, double y0, double x1, double y1)
+        {
+            return new MxPolygon(new MxPolyline(new double[] { x0, y0, x1, y0, x1, y1, x0, y1, x0, y0 }));
+        }
+
+        private static double Area(MxMultiPolygon multiPolygon)
+        {
+            return multiPolygon.Polygons.Sum(p => p.Area);
+        }
+
+        [Fact]
+        public void OverlappingSquares_IntersectionUnionDifference()
+        {
+            MxPolygon a = Square(0, 0, 10, 10);
+            MxPolygon b = Square(5, 5, 15, 15);
+
+            MxMultiPolygon intersection = a.Intersection(b);
+            Assert.Equal(25, Area(intersection), 6);
+            MxEnvelope box = intersection.Polygons.Single().Envelope;
+            Assert.Equal(new[] { 5d, 5d, 10d, 10d }, new[] { box.MinX, box.MinY, box.MaxX, box.MaxY });
+
+            Assert.Equal(175, Area(a.Union(b)), 6);
+            Assert.Equal(75, Area(a.Difference(b)), 6);
+        }
+
+        [Fact]
+        public void PolygonWithHole_KeepsItsHoleThroughClipping()
+        {
+            // A square cut out of the middle gives one polygon with a hole.
+            MxPolygon holed = Square(0, 0, 10, 10).DifferenceAccurateButSlow(Square(2, 2, 4, 4)).Polygons.Single();
+            Assert.Equal(2, holed.RingCount);
+            Assert.Equal(96, holed.Area, 6);
+
+            // Its lower half still holds the hole, through the tree and through the flat path list.
+            MxPolygon lowerHalf = Square(0, 0, 10, 5);
+            foreach (MxMultiPolygon clipped in new[] { holed.IntersectionAccurateButSlow(lowerHalf), holed.Intersection(lowerHalf) })
+            {
+                MxPolygon result = clipped.Polygons.Single();
+                Assert.Equal(2, result.RingCount);
+                Assert.Equal(46, result.Area, 6);
+            }
+
+            // A square over the hole fills it.
+            MxPolygon filled = holed.UnionAccurateButSlow(Square(1, 1, 5, 5)).Polygons.Single();
+            Assert.Equal(1, filled.RingCount);
+            Assert.Equal(100, filled.Area, 6);
+        }
+
+        [Theory]
+        [InlineData("POINT (1.5 -2)")]
+        [InlineData("LINESTRING (0 0, 10 0, 10 5.25)")]
+        [InlineData("POLYGON ((0 0, 10 0, 10 10, 0 10, 0 0), (2 2, 4 2, 4 4, 2 4, 2 2))")]
+        [InlineData("MULTIPOLYGON (((0 0, 1 0, 1 1, 0 0)), ((5 5, 9 5, 9 9, 5 9, 5 5), (6 6, 7 6, 7 7, 6 6)))")]
+        public void WktAndWkb_RoundTrip(string wkt)
+        {
+            IMxGeometry geometry = WktReader.ImportFromWkt(wkt);
+            Assert.Equal(wkt, WktWriter.ExportToWkt(geometry));
+
+            IMxGeometry fromWkb = WkbReader.ImportFromWkb(WkbWriter.ExportToWkb(geometry));
+            Assert.Equal(geometry.GetType(), fromWkb.GetType());
+            Assert.Equal(wkt, WktWriter.ExportToWkt(fromWkb));
+        }
+    }
+}
