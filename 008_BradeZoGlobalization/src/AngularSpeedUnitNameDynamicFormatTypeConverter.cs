@@ -1,9 +1,7 @@
 namespace BradeZo.Globalization
 {
 	using System;
-	using BradeZo.AtomicTypes.ToolKit;
 	using BradeZo.AtomicTypes.Unit;
-	using BradeZo.Globalization.AtomicTypes.Unit.CustomFormat;
 	using BradeZo.Globalization.CustomTypeConverters;
 
 	/// <summary>

@@ -54,7 +54,7 @@ namespace BradeZo.Globalization
 
         [SuppressMessage("Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", MessageId = "BradeZo.AtomicTypes.Services.InternalUnitsPrecisionInfo.#GetUnitRate(System.Enum,System.Enum)")]
         [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
-        protected BaseAngleDynamicFormatTypeConverter(PrecisionMode precisionMode, RangeMode rangeMode, DisplaySignMode displaySignMode, ReferenceMode referenceMode, CultureModification? cultureModification)
+        protected BaseAngleDynamicFormatTypeConverter(PrecisionMode precisionMode, RangeMode rangeMode, DisplaySignMode displaySignMode, ReferenceMode referenceMode, CultureModification? cultureModification = null)
         {
             // Each mode is checked against its defined members, because a cast integer could
             // otherwise reach the format choice as an undefined value.
@@ -215,7 +215,7 @@ namespace BradeZo.Globalization
                 }
                 // With no decimals, 359.6 rounds to 360, so it is forced to 0 to stay within [0;
                 // 360[. With one decimal, 359.96 is handled the same way.
-                if (WillBeRounded(valueInUserUnit, digitsAfterDecimalPoint, 360))
+                if (FormatDescription.WillBeRounded(valueInUserUnit, digitsAfterDecimalPoint, 360))
                 {
                     valueInUserUnit = 0;
                 }

@@ -5,6 +5,7 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using System.Globalization;
 using System.Diagnostics;
+using BradeZo.Globalization.Internal;
 
 
 namespace BradeZo.Globalization
@@ -31,8 +32,8 @@ namespace BradeZo.Globalization
 	/// <seealso cref="TypeConverter.CanConvertFrom(ITypeDescriptorContext, Type)"/>
 	/// <seealso cref="GetFormat"/>
 	public abstract class BaseAtomicDataDynamicFormatTypeConverter<TAtomicData, TUnit> : BaseDynamicFormatTypeConverter
-		where TAtomicData : GenericData<double, TUnit>
-		where TUnit : struct, IConvertible // cannot use System.Enum conforming to recommandation http://msdn2.microsoft.com/en-us/library/h1z19esw(VS.80).aspx
+		where TAtomicData : struct, IAtomicData
+		where TUnit : struct, IConvertible, IComparable, IFormattable // cannot use System.Enum conforming to recommandation http://msdn2.microsoft.com/en-us/library/h1z19esw(VS.80).aspx
 	{
 		/// <summary>
 		/// This member returns the <see cref="FormatManager"/> associated with a specified unit.
@@ -125,7 +126,8 @@ namespace BradeZo.Globalization
 						// The value is converted into the current user unit before a format is
 						// chosen. The range tables therefore apply to the converted number, not to
 						// the stored one.
-						double userUnitValue = ConvertValueToSpecifiedUnit(data, UserUnit);
+						// An empty value has no number in any unit: it is carried as NaN.
+						double userUnitValue = data.IsEmpty ? double.NaN : ConvertValueToSpecifiedUnit(data, UserUnit);
 
 						// NaN has no format range, so NotAvailable is shown and strings[1] stays
 						// null.
@@ -173,6 +175,53 @@ namespace BradeZo.Globalization
 				return true;
 
 			return base.CanConvertTo(destinationType);
+		}
+
+		/// <summary>
+		/// Converts the given text to an atomic data, read in the unit it names or else in the user unit.
+		/// </summary>
+		/// <param name="culture">The <see cref="CultureInfo"/> to use as the current culture.</param>
+		/// <param name="value">The <see cref="string"/> to convert, for example "12.5" or "12.5 kg".</param>
+		/// <returns>The <typeparamref name="TAtomicData"/> value.</returns>
+		/// <exception cref="NotSupportedException">The conversion cannot be performed.</exception>
+		public override object ConvertFrom(CultureInfo culture, object value)
+		{
+			string text = value as string;
+			if (text != null)
+			{
+				culture = EnsureNonNull(culture);
+				try
+				{
+					// When the text carries no unit, the value is taken in UserUnit.
+					ValueAndUnit valueAndUnit = ValueAndUnit.Parse(text, culture);
+					TUnit unit = UserUnit;
+					if (!string.IsNullOrEmpty(valueAndUnit.Unit))
+					{
+						unit = UnitFactory.FromString<TUnit>(valueAndUnit.Unit);
+					}
+					return DataFactory.FromSpecifiedUnit<TAtomicData, TUnit>(valueAndUnit.Value, unit);
+				}
+				catch (NotSupportedException)
+				{
+					throw;
+				}
+				catch (Exception)
+				{
+					throw GetConvertFromException(value);
+				}
+			}
+
+			return base.ConvertFrom(culture, value);
+		}
+
+		/// <summary>
+		/// Returns whether this converter can convert an object of the given type to an atomic data.
+		/// </summary>
+		/// <param name="sourceType">A <see cref="Type"/> that represents the type you want to convert from.</param>
+		/// <returns><see langword="true"/> if this converter can perform the conversion; otherwise, <see langword="false"/>.</returns>
+		public override bool CanConvertFrom(Type sourceType)
+		{
+			return sourceType == typeof(string) || base.CanConvertFrom(sourceType);
 		}
 
 

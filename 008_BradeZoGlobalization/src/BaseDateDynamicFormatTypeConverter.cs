@@ -90,6 +90,18 @@ namespace BradeZo.Globalization
 
             return base.CanConvertTo(destinationType);
         }
+
+        public override object ConvertFrom(CultureInfo culture, object value)
+        {
+            // Reading is handed to the custom converter that formats, so the text it produced can
+            // be read back.
+            return _CustomTypeConverter.ConvertFrom(EnsureNonNull(culture), value);
+        }
+
+        public override bool CanConvertFrom(Type sourceType)
+        {
+            return _CustomTypeConverter.CanConvertFrom(sourceType);
+        }
         #endregion
     }
 }

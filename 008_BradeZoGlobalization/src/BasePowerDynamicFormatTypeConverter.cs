@@ -32,26 +32,26 @@ namespace BradeZo.Globalization
             fm.Add("]-99999; -100]", "-#.0");
             fm.Add("]-100; 100[", "-#.00");
             fm.Add("[100; 99999[", "#.0");
-            helper.Add(fm, PowerUnit.MW);
+            helper.Add(fm, PowerUnit.Megawatt);
 
             fm = new FormatManager();
             fm.Add("]-99999; -100]", "-#.0");
             fm.Add("]-100; 100[", "-#.00");
             fm.Add("[100; 99999[", "#.0");
-            helper.Add(fm, PowerUnit.kW);
+            helper.Add(fm, PowerUnit.Kilowatt);
 
             fm = new FormatManager();
             // Whole watts only; from 1000 W the kW switch below applies when enabled.
             fm.Add("]-10000; 10000[", "-#");
-            helper.Add(fm, PowerUnit.W);
+            helper.Add(fm, PowerUnit.Watt);
 
             fm = new FormatManager();
             fm.Add("]-1000; 1000[", "-#");
-            helper.Add(fm, PowerUnit.BHP);
+            helper.Add(fm, PowerUnit.Horsepower);
 
             fm = new FormatManager();
             fm.Add("]-1000; 1000[", "-#");
-            helper.Add(fm, PowerUnit.CV);
+            helper.Add(fm, PowerUnit.Horsepower);
 
             return helper;
         }
@@ -64,7 +64,7 @@ namespace BradeZo.Globalization
         /// <summary>
         /// Fixed to watts, independent of the user's unit settings.
         /// </summary>
-        protected override PowerUnit UserUnit { get { return PowerUnit.W; } }
+        protected override PowerUnit UserUnit { get { return PowerUnit.Watt; } }
 
         protected override string GetUnitString(PowerUnit unit)
         {
@@ -80,11 +80,11 @@ namespace BradeZo.Globalization
         {
             // Example with AutoSwitchForWatts: 1500 W has absolute value >= 1000, so it is shown
             // as 1.5 kW; -999 W stays in W.
-            if (_DynamicTypeConverterBehavior == PowerDynamicTypeConverterBehavior.AutoSwitchForWatts && mainUnit == PowerUnit.W)
+            if (_DynamicTypeConverterBehavior == PowerDynamicTypeConverterBehavior.UseAlternativeUnit && mainUnit == PowerUnit.Watt)
             {
                 return new[]
                 {
-                    new AlternateUnitInformation<PowerUnit>(PowerUnit.kW, 1000D, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo)
+                    new AlternateUnitInformation<PowerUnit>(PowerUnit.Kilowatt, 1000D, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo)
                 };
             }
             return base.GetAlternateUnitInformation(mainUnit);

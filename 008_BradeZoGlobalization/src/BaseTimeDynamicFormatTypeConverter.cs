@@ -107,6 +107,19 @@ namespace BradeZo.Globalization
 
             return base.CanConvertTo(destinationType);
         }
+
+        public override object ConvertFrom(CultureInfo culture, object value)
+        {
+            // Reading is handed to the custom converter that formats, refreshed as ConvertTo does.
+            UpdateCustomTypeConverter();
+            return _CustomTypeConverter.ConvertFrom(EnsureNonNull(culture), value);
+        }
+
+        public override bool CanConvertFrom(Type sourceType)
+        {
+            UpdateCustomTypeConverter();
+            return _CustomTypeConverter.CanConvertFrom(sourceType);
+        }
         #endregion
 
         private static String[] Split(String s, CultureInfo culture)

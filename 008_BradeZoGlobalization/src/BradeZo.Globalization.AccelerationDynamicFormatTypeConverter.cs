@@ -39,7 +39,7 @@ namespace BradeZo.Globalization
               // Values strictly between -1000 and 1000 (open brackets on both ends) get one
               // decimal digit; for example 9.81 shows as 9.8.
               formatManager.Add("]-1000; 1000[", "-#.0");
-              helper.Add(formatManager, AccelerationUnit.CentimetersPerSecondSquare, AccelerationUnit.MetersPerSecondSquare);
+              helper.Add(formatManager, AccelerationUnit.MeterPerSecondSquared);
 
       
       return helper;

@@ -26,7 +26,7 @@ namespace BradeZo.Globalization
 
     private static FormatManagerHelper<AngularSpeedUnit> InitializeHelper()
     {
-      // Only AngularSpeedUnit.PerMinute is registered; engine speed in any other unit gets
+      // Only AngularSpeedUnit.RevolutionPerMinute is registered; engine speed in any other unit gets
       // whatever FormatManagerHelper returns for a missing unit.
       FormatManagerHelper<AngularSpeedUnit> helper = new FormatManagerHelper < AngularSpeedUnit > ();
 
@@ -34,7 +34,7 @@ namespace BradeZo.Globalization
               // From zero to positive infinity (closed at 0) the value is shown as an integer, for
               // example 1500.4 shows as 1500; negative speeds fall outside this range.
               formatManager.Add("[0; +I[", "#");
-              helper.Add(formatManager, AngularSpeedUnit.PerMinute);
+              helper.Add(formatManager, AngularSpeedUnit.RevolutionPerMinute);
 
       
       return helper;

@@ -81,7 +81,7 @@ namespace BradeZo.Globalization
               // Byte.
               if (byteValue < kByte)
               {
-                result[0] = _IntegerFormat.FormatValue(byteValue, culture);
+                result[0] = _IntegerFormat.FormatValue((decimal)byteValue, culture);
                 result[1] = StringTable.Byte;
               }
               else if (byteValue >= 1000 * gByte)

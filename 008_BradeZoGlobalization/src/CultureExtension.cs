@@ -47,7 +47,7 @@ namespace BradeZo.Globalization
         /// <summary>
         /// A null culture falls back to the current thread culture.
         /// </summary>
-        internal static CultureInfo EnsureNonNull(CultureInfo culture)
+        internal static CultureInfo EnsureNonNull(this CultureInfo culture)
         {
             return culture ?? CultureInfo.CurrentCulture;
         }

@@ -3,7 +3,6 @@ namespace BradeZo.Globalization
 	using System;
 	using System.Collections.Generic;
 	using System.Globalization;
-	using BradeZo.AtomicTypes.ToolKit.Validation;
 
 	/// <summary>
 	/// Convert an id using a specified list of values associated with a list of displayed values.

@@ -43,7 +43,7 @@ namespace BradeZo.Globalization
             // The getter is marked to step through in the debugger, and its value is shown by
             // runtime type when inspected. This keeps the debugger out of a one-line accessor and
             // shows the concrete converter class rather than the interface it is returned as.
-            [DS, DI(DI.RunTimeType)]
+            [DS]
             get { return _Instance; }
         }
 

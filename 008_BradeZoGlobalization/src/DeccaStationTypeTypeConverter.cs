@@ -26,7 +26,7 @@ namespace BradeZo.Globalization
         /// </summary>
         internal static ITypeConverter Instance
         {
-            [DS, DI(DI.RunTimeType)]
+            [DS]
             get { return _Instance; }
         }
 

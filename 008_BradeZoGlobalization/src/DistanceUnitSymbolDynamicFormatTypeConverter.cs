@@ -16,7 +16,7 @@ namespace BradeZo.Globalization
         private static ITypeConverter _Instance = new DistanceUnitSymbolDynamicFormatTypeConverter();
         public static ITypeConverter Instance
         {
-            [DS, DI(DI.RunTimeType)]
+            [DS]
             get { return _Instance; }
         }
 

@@ -53,7 +53,7 @@ namespace BradeZo.Globalization
 		protected override ElectricCurrentUnit UserUnit
 		{
 			// This is fixed to Standard and ignores UnitSettings.
-			get { return ElectricCurrentUnit.Standard; }
+			get { return ElectricCurrentUnit.Ampere; }
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace BradeZo.Globalization
 		protected override IList<AlternateUnitInformation<ElectricCurrentUnit>> GetAlternateUnitInformation(ElectricCurrentUnit mainUnit)
 		{
 			// Under Standard, a value whose absolute size is below 1.0 switches to Ampere.
-			if (mainUnit == ElectricCurrentUnit.Standard)
+			if (mainUnit == ElectricCurrentUnit.Ampere)
 			{
 				return new AlternateUnitInformation<ElectricCurrentUnit>[] {
 					new AlternateUnitInformation<ElectricCurrentUnit>(
@@ -111,7 +111,7 @@ namespace BradeZo.Globalization
 			formatManager.Add("]-100; -1]", "-#.00");
 			formatManager.Add("[1; 100[", "#.00");
 			formatManager.Add("[100; 1000[", "#.0");
-			helper.Add(formatManager, ElectricCurrentUnit.Standard);
+			helper.Add(formatManager, ElectricCurrentUnit.Ampere);
 
 			formatManager = new FormatManager();
 			// "[-1000; 0[" includes -1000 itself and excludes 0, which falls to the next range.

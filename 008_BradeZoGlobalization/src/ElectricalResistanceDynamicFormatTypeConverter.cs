@@ -60,7 +60,7 @@ namespace BradeZo.Globalization
 			formatManager.Add("]-100; -1]", "-#.00");
 			formatManager.Add("[1; 100[", "#.00");
 			formatManager.Add("[100; 1000[", "#.0");
-			helper.Add(formatManager, ElectricalResistanceUnit.Standard);
+			helper.Add(formatManager, ElectricalResistanceUnit.Ohm);
 
 			formatManager = new FormatManager();
 			// Under Ohm every value in ]-1000; 1000[ is shown as a whole number.
@@ -91,7 +91,7 @@ namespace BradeZo.Globalization
 		{
 			// This is fixed to Standard rather than read from UnitSettings, so the user's unit
 			// choice never affects this quantity.
-			get { return ElectricalResistanceUnit.Standard; }
+			get { return ElectricalResistanceUnit.Ohm; }
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace BradeZo.Globalization
 		{
 			// Under Standard, a value whose absolute size is below 1.0 switches to Ohm. The other
 			// units have no alternate and use the base result.
-			if (mainUnit == ElectricalResistanceUnit.Standard)
+			if (mainUnit == ElectricalResistanceUnit.Ohm)
 			{
 				return new AlternateUnitInformation<ElectricalResistanceUnit>[] {
 					new AlternateUnitInformation<ElectricalResistanceUnit>(

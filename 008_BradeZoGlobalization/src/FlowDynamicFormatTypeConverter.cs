@@ -42,7 +42,7 @@ namespace BradeZo.Globalization
 
 
 		/// <summary>
-		/// TonMetric and Standard share one table. TonShort gets its own table, which reaches up to
+		/// Litres and cubic metres share one table. Gallons get their own table, which reaches up to
 		/// 3000.
 		/// </summary>
 		private static FormatManagerHelper<FlowUnit> InitializeHelper()
@@ -53,14 +53,14 @@ namespace BradeZo.Globalization
 			formatManager.Add("[0; 100[", "#.0");
 			// "000" pads to three digits, so every value in this range prints as a whole number.
 			formatManager.Add("[100; 1000[", "000");
-			helper.Add(formatManager, FlowUnit.TonMetric, FlowUnit.Standard);
+			helper.Add(formatManager, FlowUnit.LiterPerHour, FlowUnit.CubicMeterPerSecond);
 
 			formatManager = new FormatManager();
 			formatManager.Add("[0; 100[", "#.0");
-			// In short tons the whole-number range extends to 3000, for example 2500 prints as
+			// In gallons the whole-number range extends to 3000, for example 2500 prints as
 			// "2500".
 			formatManager.Add("[100; 3000[", "#");
-			helper.Add(formatManager, FlowUnit.TonShort);
+			helper.Add(formatManager, FlowUnit.GallonPerHour, FlowUnit.CanadianGallonPerHour);
 
 			return helper;
 		}

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using BradeZo.Globalization.Internal;
+using Range = BradeZo.Globalization.Internal.Range;
 
 namespace BradeZo.Globalization {
 	/// <summary>

@@ -1,4 +1,5 @@
 using BradeZo.Globalization.Internal;
+using Range = BradeZo.Globalization.Internal.Range;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

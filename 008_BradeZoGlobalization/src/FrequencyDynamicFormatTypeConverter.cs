@@ -48,12 +48,12 @@ namespace BradeZo.Globalization
 			// Only [0; 5000[ is covered, so negative values and values of 5000 or more match no
 			// range in this table.
 			formatManager.Add("[0; 5000[", "#");
-			helper.Add(formatManager, FrequencyUnit.Hz, FrequencyUnit.KHz);
+			helper.Add(formatManager, FrequencyUnit.Hertz, FrequencyUnit.Kilohertz);
 
 			formatManager = new FormatManager();
 			// For example, 12.34 MHz prints with one decimal.
 			formatManager.Add("[0; 1000[", "#.0");
-			helper.Add(formatManager, FrequencyUnit.MHz, FrequencyUnit.GHz);
+			helper.Add(formatManager, FrequencyUnit.Megahertz, FrequencyUnit.Gigahertz);
 
 			return helper;
 		}
@@ -110,11 +110,11 @@ namespace BradeZo.Globalization
 		{
 			// Under KHz, a value whose absolute size is below 1.0 switches to Hz. No alternate is
 			// defined for the other units.
-			if (mainUnit == FrequencyUnit.KHz)
+			if (mainUnit == FrequencyUnit.Kilohertz)
 			{
 				return new AlternateUnitInformation<FrequencyUnit>[] {
 					new AlternateUnitInformation<FrequencyUnit>(
-						FrequencyUnit.Hz, 1.0, UnitSwitchingMode.AbsoluteValueIsLowerThan)
+						FrequencyUnit.Hertz, 1.0, UnitSwitchingMode.AbsoluteValueIsLowerThan)
 					};
 			}
 

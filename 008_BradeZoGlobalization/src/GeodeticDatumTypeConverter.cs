@@ -207,7 +207,7 @@ namespace BradeZo.Globalization
 				case GeodeticDatum.QornoqGreenlandSouth: return GeodeticDatumStrings.QornoqGreenlandSouth;
 				case GeodeticDatum.ReunionMascareneIslands: return GeodeticDatumStrings.ReunionMascareneIslands;
 				case GeodeticDatum.Rome1940ItalySardinia: return GeodeticDatumStrings.Rome1940ItalySardinia;
-				case GeodeticDatum.SantoDos1965EspiritoSantoIsland: return GeodeticDatumStrings.SantoDos1965EspiritoSantoIsland;
+				case GeodeticDatum.DosSanto1965EspiritoSantoIsland: return GeodeticDatumStrings.SantoDos1965EspiritoSantoIsland;
 				case GeodeticDatum.SaoBrazAzoresSaoMiguelSantaMariaIslands: return GeodeticDatumStrings.SaoBrazAzoresSaoMiguelSantaMariaIslands;
 				case GeodeticDatum.SapperHill1943EastFalklandIsland: return GeodeticDatumStrings.SapperHill1943EastFalklandIsland;
 				case GeodeticDatum.SchwarzeckNamibia: return GeodeticDatumStrings.SchwarzeckNamibia;

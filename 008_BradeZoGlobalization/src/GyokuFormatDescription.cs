@@ -167,21 +167,21 @@ namespace BradeZo.Globalization
         protected internal string FormatValues(long majorArea, long intermediateArea, long smallArea, long minuteArea, long spotArea)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(_OneDigitFormat.FormatValue(majorArea, CultureInfo.InvariantCulture));
+            sb.Append(_OneDigitFormat.FormatValue((decimal)majorArea, CultureInfo.InvariantCulture));
 
             if (DisplayIntermediateArea)
             {
-                sb.Append(_TwoDigitsFormat.FormatValue(intermediateArea, CultureInfo.InvariantCulture));
+                sb.Append(_TwoDigitsFormat.FormatValue((decimal)intermediateArea, CultureInfo.InvariantCulture));
                 if (DisplaySmallArea)
                 {
                     sb.Append(" - ");
-                    sb.Append(_OneDigitFormat.FormatValue(smallArea, CultureInfo.InvariantCulture));
+                    sb.Append(_OneDigitFormat.FormatValue((decimal)smallArea, CultureInfo.InvariantCulture));
                     if (DisplayMinuteArea)
                     {
-                        sb.Append(_OneDigitFormat.FormatValue(minuteArea, CultureInfo.InvariantCulture));
+                        sb.Append(_OneDigitFormat.FormatValue((decimal)minuteArea, CultureInfo.InvariantCulture));
                         if (DisplaySpotArea)
                         {
-                            sb.Append(_OneDigitFormat.FormatValue(spotArea, CultureInfo.InvariantCulture));
+                            sb.Append(_OneDigitFormat.FormatValue((decimal)spotArea, CultureInfo.InvariantCulture));
                         }
                     }
                 }

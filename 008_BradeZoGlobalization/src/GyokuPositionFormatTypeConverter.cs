@@ -76,7 +76,7 @@ namespace BradeZo.Globalization
 							var gyokuType = GyokuConverter.GetGyokuAreaType(valueAsPosition);
 							// An empty position or one outside every grid area shows the
 							// not-available text twice, joined by " - ", in place of a number.
-							if ((valueAsPosition.IsEmpty) || (gyokuType == GyokuAreaTypes.None))
+							if ((valueAsPosition.IsEmpty) || (gyokuType == GyokuAreaTypes.Undefined))
 							{
 								gyokuString = string.Format(CultureInfo.CurrentCulture, "{0} - {0}", NotAvailable);
 							}

@@ -54,12 +54,12 @@ namespace BradeZo.Globalization
 			// Feet heights whose absolute value is below 1000 are shown with two decimals. At 1000
 			// or more, the alternate unit takes over.
 			manager.Add("]-1000; 1000[", "+#.00");
-			helper.Add(manager,DistanceUnit.Feet);
+			helper.Add(manager,DistanceUnit.Foot);
 
 			manager = new FormatManager();
 			// Kilometre heights, reached from feet, are shown with one decimal within ±10.
 			manager.Add("]-10; 10[", "+0.0");
-			helper.Add(manager,DistanceUnit.KiloMeter);
+			helper.Add(manager,DistanceUnit.Kilometer);
 
 			manager = new FormatManager();
 			// In metres, the number of decimals falls as the absolute value grows: two below 100,
@@ -102,8 +102,8 @@ namespace BradeZo.Globalization
 
 		protected override IList<AlternateUnitInformation<DistanceUnit>> GetAlternateUnitInformation(DistanceUnit mainUnit)
 		{
-			if (mainUnit == DistanceUnit.Feet)
-				return new[] { new AlternateUnitInformation<DistanceUnit>(DistanceUnit.KiloMeter, 1000, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo) };
+			if (mainUnit == DistanceUnit.Foot)
+				return new[] { new AlternateUnitInformation<DistanceUnit>(DistanceUnit.Kilometer, 1000, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo) };
 			return base.GetAlternateUnitInformation(mainUnit);
 		}
 	}

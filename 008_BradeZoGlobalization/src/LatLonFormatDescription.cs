@@ -282,7 +282,7 @@ namespace BradeZo.Globalization
 
             // Changes the culture so that its Positive and Negative signs become hemisphere
             // letters; FormatPart prints those signs as the hemisphere.
-            culture = CultureExtension.ModifyCulture(culture, latitude ? CultureModification.LatitudeCultureStyle : CultureModification.LongitudeCultureStyle);
+            culture = CultureExtension.ModifyCulture(culture, latitude ? CultureModification.Latitude : CultureModification.Longitude);
 
             int wantedParts = DisplayMinutes ? (DisplaySeconds ? 3 : 2) : 1;
             if (values.Count != wantedParts)

@@ -57,7 +57,7 @@ namespace BradeZo.Globalization
 			manager.Add("]-10; 10[", "-#.00");
 			manager.Add("[10; 100[", "#.0");
 			manager.Add("[100; 10000[", "#");
-			helper.Add(manager, DistanceUnit.Feet, DistanceUnit.NauticalMile);
+			helper.Add(manager, DistanceUnit.Foot, DistanceUnit.NauticalMile);
 
 			manager = new FormatManager();
 			manager.Add("]-10000; -100]", "-#");

@@ -47,56 +47,56 @@ namespace BradeZo.Globalization
             // but second in Puding_Seyanghe, so keep the order when editing.
             switch (value)
             {
-                case LoranAPairId.Bantam_Batan:
+                case LoranAPairId.CantaduanesBatanIsland:
                     // InvariantCulture fixes how string.Format places the three arguments, so only
                     // the station texts can differ between cultures.
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Bantam_Batan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Cantaduanes), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_BatanIsland));
-                case LoranAPairId.Bantam_Dongmiao:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Bantam_Dongmiao.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shanggulin));
-                case LoranAPairId.Bantam_Haijiao:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Bantam_Haijiao.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Zhuanghe));
-                case LoranAPairId.China2_Gesashi:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.CantaduanesBatanIsland.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Cantaduanes), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_BatanIsland));
+                case LoranAPairId.ChengshantouShanggulin:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.ChengshantouShanggulin.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shanggulin));
+                case LoranAPairId.ChengshantouZhuanghe:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.ChengshantouZhuanghe.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Zhuanghe));
+                case LoranAPairId.GesashiHachijoJima:
                     // China2_Gesashi and China3_Hasaki both end with HachijoJima. Only their first
                     // station and their channel text tell them apart.
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.China2_Gesashi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_HachijoJima));
-                case LoranAPairId.China3_Hasaki:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.China3_Hasaki.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Hasaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_HachijoJima));
-                case LoranAPairId.China_Batan:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.China_Batan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MiyakoJima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_BatanIsland));
-                case LoranAPairId.China_Gesashi:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.China_Gesashi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MiyakoJima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi));
-                case LoranAPairId.Honshu_NauloPoint:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Honshu_NauloPoint.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_NauloPoint), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Talampulan));
-                case LoranAPairId.Hk_Matsumae:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Hk_Matsumae.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Niigita), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Matsumae));
-                case LoranAPairId.Hk_Mihobay:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Hk_Mihobay.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Niigita), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MihoBay));
-                case LoranAPairId.K7Y_Gesashi:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.K7Y_Gesashi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Nomaike), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi));
-                case LoranAPairId.K7Y_Tsushima:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.K7Y_Tsushima.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Nomaike), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tsushima));
-                case LoranAPairId.K8Y_Hasaki:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.K8Y_Hasaki.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_OkamaSaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Hasaki));
-                case LoranAPairId.K8Y_Ottisi:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.K8Y_Ottisi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_OkamaSaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Ottisi));
-                case LoranAPairId.LangJiao_Longgun:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.LangJiao_Longgun.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Sanzao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Longgun));
-                case LoranAPairId.LangJiao_Shibeisham:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.LangJiao_Shibeisham.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Sanzao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shibeisham));
-                case LoranAPairId.Puding_Seyanghe:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Puding_Seyanghe.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Seyanghe), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou));
-                case LoranAPairId.Puding_Shitang:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Puding_Shitang.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Seyanghe), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gouji));
-                case LoranAPairId.Reserve_Shibeisham:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Reserve_Shibeisham.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shibeisham), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tiandashan));
-                case LoranAPairId.Reserve_Shitang:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Reserve_Shitang.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shitang), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gouji));
-                case LoranAPairId.Reserve_Tiandashan:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Reserve_Tiandashan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shitang), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tiandashan));
-                case LoranAPairId.Tarun_Talam:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Tarun_Talam.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tarumpitao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Talampulan));
-                case LoranAPairId.Tsushima_Mihobay:
-                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.Tsushima_Mihobay.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tsushima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MihoBay));
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.GesashiHachijoJima.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_HachijoJima));
+                case LoranAPairId.HasakiHachijoJima:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.HasakiHachijoJima.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Hasaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_HachijoJima));
+                case LoranAPairId.MiyakojimaBatanIsland:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.MiyakojimaBatanIsland.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MiyakoJima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_BatanIsland));
+                case LoranAPairId.MiyakojimaGesashi:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.MiyakojimaGesashi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MiyakoJima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi));
+                case LoranAPairId.NauloPointTalampulan:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.NauloPointTalampulan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_NauloPoint), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Talampulan));
+                case LoranAPairId.NiigitaMatsumae:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.NiigitaMatsumae.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Niigita), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Matsumae));
+                case LoranAPairId.NiigitaMihoBay:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.NiigitaMihoBay.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Niigita), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MihoBay));
+                case LoranAPairId.NomaikeGesashi:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.NomaikeGesashi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Nomaike), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gesashi));
+                case LoranAPairId.NomaikeTsushima:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.NomaikeTsushima.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Nomaike), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tsushima));
+                case LoranAPairId.OkamaSakiHasaki:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.OkamaSakiHasaki.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_OkamaSaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Hasaki));
+                case LoranAPairId.OkamaSakiOttisi:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.OkamaSakiOttisi.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_OkamaSaki), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Ottisi));
+                case LoranAPairId.SanzaoLonggun:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.SanzaoLonggun.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Sanzao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Longgun));
+                case LoranAPairId.SanzaoShibeisham:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.SanzaoShibeisham.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Sanzao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shibeisham));
+                case LoranAPairId.SeyangheChengshantou:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.SeyangheChengshantou.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Seyanghe), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Chengshantou));
+                case LoranAPairId.SeyangheGouji:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.SeyangheGouji.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Seyanghe), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gouji));
+                case LoranAPairId.ShibeishamTiandashan:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.ShibeishamTiandashan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shibeisham), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tiandashan));
+                case LoranAPairId.ShitangGouji:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.ShitangGouji.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shitang), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Gouji));
+                case LoranAPairId.ShitangTiandashan:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.ShitangTiandashan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Shitang), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tiandashan));
+                case LoranAPairId.TarumpitaoTalampulan:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.TarumpitaoTalampulan.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tarumpitao), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Talampulan));
+                case LoranAPairId.TsushimaMihoBay:
+                    return string.Format(CultureInfo.InvariantCulture, LoranAPairIdFormat, LoranAPairId.TsushimaMihoBay.GetChannelAndPulseRepetitionRate(), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_Tsushima), LoranAStationIdTypeConverter.Instance.ConvertToString(LoranAStrings.Station_MihoBay));
                 // Any value that has no case above, such as a number cast to LoranAPairId that is
                 // outside the listed names, ends here as a conversion error. Adding a new pair
                 // therefore needs a new case as well.

@@ -58,7 +58,7 @@ namespace BradeZo.Globalization
                     return LoranAStrings.Station_Matsumae;
                 case LoranAStationId.MihoBay:
                     return LoranAStrings.Station_MihoBay;
-                case LoranAStationId.MiyakoJima:
+                case LoranAStationId.Miyakojima:
                     return LoranAStrings.Station_MiyakoJima;
                 case LoranAStationId.NauloPoint:
                     return LoranAStrings.Station_NauloPoint;

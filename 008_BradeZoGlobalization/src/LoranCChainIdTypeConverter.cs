@@ -76,7 +76,7 @@ namespace BradeZo.Globalization
 				case LoranCChainId.NewfoundlandEastCoast:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_NewfoundlandEastCoast);
 
-				case LoranCChainId.NorthCentralUS:
+				case LoranCChainId.NorthCentralUnitedStates:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_NorthCentralUS);
 
 				case LoranCChainId.NorthPacific:
@@ -85,7 +85,7 @@ namespace BradeZo.Globalization
 				case LoranCChainId.NorthSaudiArabiaOld:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_NorthSaudiArabiaOld);
 
-				case LoranCChainId.NortheastUS:
+				case LoranCChainId.NortheastUnitedStates:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_NortheastUS);
 
 				case LoranCChainId.NorthwestPacific:
@@ -97,16 +97,16 @@ namespace BradeZo.Globalization
 				case LoranCChainId.NorwegianSea:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_NorwegianSea);
 
-				case LoranCChainId.SouthCentralUS:
+				case LoranCChainId.SouthCentralUnitedStates:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_SouthCentralUS);
 
 				case LoranCChainId.SouthSaudiArabiaOld:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_SouthSaudiArabiaOld);
 
-				case LoranCChainId.SoutheastUS:
+				case LoranCChainId.SoutheastUnitedStates:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_SoutheastUS);
 
-				case LoranCChainId.USWestCoast:
+				case LoranCChainId.UnitedStatesWestCoast:
 					return String.Format(CultureInfo.InvariantCulture, ChainIdFormat, LoranCChainIdExtensions.GetGroupRepetitionInterval(value), LoranCStrings.GRI_USWestCoast);
 
 				case LoranCChainId.WesternUssr:

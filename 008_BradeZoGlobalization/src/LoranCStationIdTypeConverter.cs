@@ -36,13 +36,13 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Afif:
 					return LoranCStrings.Station_Afif;
 
-				case LoranCStationId.Al_Khamasin:
+				case LoranCStationId.AlKhamasin:
 					return LoranCStrings.Station_Al_Khamasin;
 
-				case LoranCStationId.Al_Lith:
+				case LoranCStationId.AlLith:
 					return LoranCStrings.Station_Al_Lith;
 
-				case LoranCStationId.Al_Muwassam:
+				case LoranCStationId.AlMuwassam:
 					return LoranCStrings.Station_Al_Muwassam;
 
 				case LoranCStationId.Aleksandrovsk:
@@ -51,13 +51,13 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Angissoq:
 					return LoranCStrings.Station_Angissoq;
 
-				case LoranCStationId.Ar_Ruqi:
+				case LoranCStationId.ArRuqi:
 					return LoranCStrings.Station_Ar_Ruqi;
 
-				case LoranCStationId.Ash_Shaykh_Humayd:
+				case LoranCStationId.AshShaykhHumayd:
 					return LoranCStrings.Station_Ash_Shaykh_Humayd;
 
-				case LoranCStationId.Attu_Island:
+				case LoranCStationId.AttuIsland:
 					return LoranCStrings.Station_Attu_Island;
 
 				case LoranCStationId.Barrigada:
@@ -69,22 +69,22 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Bo:
 					return LoranCStrings.Station_Bo;
 
-				case LoranCStationId.Boise_City:
+				case LoranCStationId.BoiseCity:
 					return LoranCStrings.Station_Boise_City;
 
 				case LoranCStationId.Btyansk:
 					return LoranCStrings.Station_Btyansk;
 
-				case LoranCStationId.Cape_Race:
+				case LoranCStationId.CapeRace:
 					return LoranCStrings.Station_Cape_Race;
 
 				case LoranCStationId.Caribou:
 					return LoranCStrings.Station_Caribou;
 
-				case LoranCStationId.Carolina_Beach:
+				case LoranCStationId.CarolinaBeach:
 					return LoranCStrings.Station_Carolina_Beach;
 
-				case LoranCStationId.Comfort_Cove:
+				case LoranCStationId.ComfortCove:
 					return LoranCStrings.Station_Comfort_Cove;
 
 				case LoranCStationId.Dana:
@@ -99,7 +99,7 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Fallon:
 					return LoranCStrings.Station_Fallon;
 
-				case LoranCStationId.Fox_Harbor:
+				case LoranCStationId.FoxHarbor:
 					return LoranCStrings.Station_Fox_Harbor;
 
 				case LoranCStationId.George:
@@ -123,10 +123,10 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Hokkaido:
 					return LoranCStrings.Station_Hokkaido;
 
-				case LoranCStationId.Iwo_Jima:
+				case LoranCStationId.IwoJima:
 					return LoranCStrings.Station_Iwo_Jima;
 
-				case LoranCStationId.Jan_Mayen:
+				case LoranCStationId.JanMayen:
 					return LoranCStrings.Station_Jan_Mayen;
 
 				case LoranCStationId.Johnson:
@@ -138,13 +138,13 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Kargabarun:
 					return LoranCStrings.Station_Kargabarun;
 
-				case LoranCStationId.Kure_Island:
+				case LoranCStationId.KureIsland:
 					return LoranCStrings.Station_Kure_Island;
 
 				case LoranCStationId.Lampedusa:
 					return LoranCStrings.Station_Lampedusa;
 
-				case LoranCStationId.Las_Cruces:
+				case LoranCStationId.LasCruces:
 					return LoranCStrings.Station_Las_Cruces;
 
 				case LoranCStationId.Lessay:
@@ -153,7 +153,7 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Malone:
 					return LoranCStrings.Station_Malone;
 
-				case LoranCStationId.Marcus_Island:
+				case LoranCStationId.MarcusIsland:
 					return LoranCStrings.Station_Marcus_Island;
 
 				case LoranCStationId.Middletown:
@@ -165,7 +165,7 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Nantucket:
 					return LoranCStrings.Station_Nantucket;
 
-				case LoranCStationId.Narrow_Cape:
+				case LoranCStationId.NarrowCape:
 					return LoranCStrings.Station_Narrow_Cape;
 
 				case LoranCStationId.Niijima:
@@ -183,16 +183,16 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Pohang:
 					return LoranCStrings.Station_Pohang;
 
-				case LoranCStationId.Port_Clarence:
+				case LoranCStationId.PortClarence:
 					return LoranCStrings.Station_Port_Clarence;
 
-				case LoranCStationId.Port_Hardy:
+				case LoranCStationId.PortHardy:
 					return LoranCStrings.Station_Port_Hardy;
 
 				case LoranCStationId.Raymondville:
 					return LoranCStrings.Station_Raymondville;
 
-				case LoranCStationId.Saint_Paul:
+				case LoranCStationId.SaintPaul:
 					return LoranCStrings.Station_Saint_Paul;
 
 				case LoranCStationId.Salwa:
@@ -204,13 +204,13 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Searchlight:
 					return LoranCStrings.Station_Searchlight;
 
-				case LoranCStationId.Sellia_Marina:
+				case LoranCStationId.SelliaMarina:
 					return LoranCStrings.Station_Sellia_Marina;
 
 				case LoranCStationId.Seneca:
 					return LoranCStrings.Station_Seneca;
 
-				case LoranCStationId.Shoal_Cove:
+				case LoranCStationId.ShoalCove:
 					return LoranCStrings.Station_Shoal_Cove;
 
 				case LoranCStationId.Simferopol:
@@ -234,13 +234,13 @@ namespace BradeZo.Globalization
 				case LoranCStationId.Tokachibuto:
 					return LoranCStrings.Station_Tokachibuto;
 
-				case LoranCStationId.Upolu_Point:
+				case LoranCStationId.UpoluPoint:
 					return LoranCStrings.Station_Upolu_Point;
 
 				case LoranCStationId.Ussuriysk:
 					return LoranCStrings.Station_Ussuriysk;
 
-				case LoranCStationId.Williams_Lake:
+				case LoranCStationId.WilliamsLake:
 					return LoranCStrings.Station_Williams_Lake;
 			}
 

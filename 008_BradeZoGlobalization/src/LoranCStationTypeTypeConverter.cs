@@ -29,19 +29,19 @@ namespace BradeZo.Globalization
 				case LoranCStationType.Master:
 					return LoranCStrings.Loran_Master_Station;
 
-				case LoranCStationType.SlaveV:
+				case LoranCStationType.Victor:
 					return LoranCStrings.Loran_Slave_Station_V;
 
-				case LoranCStationType.SlaveW:
+				case LoranCStationType.Whiskey:
 					return LoranCStrings.Loran_Slave_Station_W;
 
-				case LoranCStationType.SlaveX:
+				case LoranCStationType.XRay:
 					return LoranCStrings.Loran_Slave_Station_X;
 
-				case LoranCStationType.SlaveY:
+				case LoranCStationType.Yankee:
 					return LoranCStrings.Loran_Slave_Station_Y;
 
-				case LoranCStationType.SlaveZ:
+				case LoranCStationType.Zulu:
 					return LoranCStrings.Loran_Slave_Station_Z;
 			}
 

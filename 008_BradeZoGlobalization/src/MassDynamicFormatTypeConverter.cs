@@ -60,6 +60,7 @@ namespace BradeZo.Globalization
 			formatManager.Add("]-100; -10]", "-#.00");
 			// Adjacent ranges here use the same format. The split keeps the bounds explicit.
 			formatManager.Add("]-10; -1]", "-#.00");
+			formatManager.Add("]-1; 1[", "-#.00");
 			formatManager.Add("[1; 10[", "#.00");
 			formatManager.Add("[10; 100[", "#.00");
 			formatManager.Add("[100; 1000[", "#.0");
@@ -79,7 +80,7 @@ namespace BradeZo.Globalization
 			formatManager.Add("[0.1; 10[", "#.0");
 			formatManager.Add("[10; 100[", "#.0");
 			formatManager.Add("[100; 1000[", "#");
-			helper.Add(formatManager, MassUnit.Standard);
+			helper.Add(formatManager, MassUnit.Kilogram);
 
 			formatManager = new FormatManager();
 			formatManager.Add("]-1000; -100]", "-#");
@@ -92,7 +93,7 @@ namespace BradeZo.Globalization
 			formatManager.Add("[0.1; 10[", "#.0");
 			formatManager.Add("[10; 100[", "#.0");
 			formatManager.Add("[100; 1000[", "#");
-			helper.Add(formatManager, MassUnit.MegaGram);
+			helper.Add(formatManager, MassUnit.Ton);
 
 			return helper;
 		}
@@ -150,7 +151,7 @@ namespace BradeZo.Globalization
 			// Under Standard, an absolute value of 999.5 or more switches to Pound. Under "#", a
 			// value such as 999.7 would print as "1000", which is outside the [100; 1000[ table.
 			// The threshold sits below 1000 so that this case already switches.
-			if (mainUnit == MassUnit.Standard)
+			if (mainUnit == MassUnit.Kilogram)
 			{
 				return new AlternateUnitInformation<MassUnit>[] {
 					new AlternateUnitInformation<MassUnit>(

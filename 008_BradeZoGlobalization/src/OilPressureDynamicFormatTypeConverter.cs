@@ -51,8 +51,7 @@ namespace BradeZo.Globalization
         }
 
 		/// <summary>
-		/// Builds one format table per unit. Psi and hundredths of an inch of mercury show whole
-		/// numbers; every other unit shows one decimal.
+		/// Builds one format table per unit. Psi shows whole numbers; every other unit shows one decimal.
 		/// </summary>
 		private static FormatManagerHelper<PressureUnit> InitializeHelper()
 		{
@@ -63,11 +62,9 @@ namespace BradeZo.Globalization
 			// Whole numbers for values from 0 up to, but not including, 1000. For example, 42.7
 			// shows as "43" under the usual rounding of the "#" format.
 			manager.Add("[0; 1000[", "#");
-			// One manager is shared by both listed units, so editing it changes both.
 			helper.Add(
 				manager,
-				PressureUnit.Psi,
-				PressureUnit.HundredthInchOfMercury);
+				PressureUnit.PoundPerSquareInch);
 
 			// Default format '#.0'
 			manager = new FormatManager();

@@ -49,9 +49,8 @@ namespace BradeZo.Globalization
 
 			FormatManager manager = new FormatManager();
 			manager.Add("]-10000; 10000[", "-#");
-		    // The same whole-number table serves centimetres and DistanceUnit.None, so an unset
-		    // unit still has a format.
-		    helper.Add(manager, DistanceUnit.Centimeter, DistanceUnit.None);
+		    // The same whole-number table serves centimetres and inches.
+		    helper.Add(manager, DistanceUnit.Centimeter, DistanceUnit.Inch);
 
 		    return helper;
 		}

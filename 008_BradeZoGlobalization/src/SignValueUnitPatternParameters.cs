@@ -60,7 +60,7 @@ namespace BradeZo.Globalization
         /// </summary>
         private string GetInvalidMemberName()
         {
-            if ((ValueKind != NumericValueKind.DecimalDegree) && (ValueKind != NumericValueKind.Integer))
+            if ((ValueKind != NumericValueKind.Decimal) && (ValueKind != NumericValueKind.Integer))
             {
                 return "ValueKind";
             }

@@ -4,6 +4,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Globalization;
 using BradeZo.Globalization.Internal;
+using Range = BradeZo.Globalization.Internal.Range;
 using System.Collections.ObjectModel;
 
 namespace BradeZo.Globalization

@@ -42,9 +42,9 @@ namespace BradeZo.Globalization
                     return ToranStrings.StationBrayDunes;
                 case ToranStationId.Calais:
                     return ToranStrings.StationCalais;
-                case ToranStationId.Cap_de_la_Chevre:
+                case ToranStationId.CapDeLaChevre:
                     return ToranStrings.StationCapDeLaChevre;
-                case ToranStationId.Cap_Ferret:
+                case ToranStationId.CapFerret:
                     return ToranStrings.StationCapFerret;
                 case ToranStationId.Cayeux:
                     return ToranStrings.StationCayeux;
@@ -56,13 +56,13 @@ namespace BradeZo.Globalization
                     return ToranStrings.StationGatteville;
                 case ToranStationId.Haamstede:
                     return ToranStrings.StationHaamstede;
-                case ToranStationId.La_Blanche:
+                case ToranStationId.LaBlanche:
                     return ToranStrings.StationLaBlanche;
-                case ToranStationId.La_Trinite:
+                case ToranStationId.LaTrinite:
                     return ToranStrings.StationLaTrinite;
-                case ToranStationId.Le_Pilier:
+                case ToranStationId.LePilier:
                     return ToranStrings.StationLePilier;
-                case ToranStationId.Les_Sables_dOlonne:
+                case ToranStationId.LesSablesDOlonne:
                     return ToranStrings.StationLesSablesDOlonne;
                 case ToranStationId.Moerkerke:
                     return ToranStrings.StationMoerkerke;
@@ -72,22 +72,22 @@ namespace BradeZo.Globalization
                     return ToranStrings.StationOuistrehham;
                 case ToranStationId.Penmarch:
                     return ToranStrings.StationPenmarch;
-                case ToranStationId.Saint_Gildas:
+                case ToranStationId.SaintGildas:
                     return ToranStrings.StationSaintGildas;
                 case ToranStationId.Socoa:
                     return ToranStrings.StationSocoa;
-                case ToranStationId.Ver_sur_Mer:
+                case ToranStationId.VerSurMer:
                     return ToranStrings.StationVerSurMer;
                 // The two island stations map to keys in the "IleD" form, while
                 // Ile_de_Porquerolles keeps "IleDe"; the keys must match the resource names
                 // exactly as written.
-                case ToranStationId.Ile_de_Oleron:
+                case ToranStationId.IleDOleron:
                     return ToranStrings.StationIleDOleron;
-                case ToranStationId.Ile_de_Yeu:
+                case ToranStationId.IleDYeu:
                     return ToranStrings.StationIleDYeu;
-                case ToranStationId.Cap_Bear:
+                case ToranStationId.CapBear:
                     return ToranStrings.StationCapBear;
-                case ToranStationId.Ile_de_Porquerolles:
+                case ToranStationId.IleDePorquerolles:
                     return ToranStrings.StationIleDePorquerolles;
                 case ToranStationId.Sete:
                     return ToranStrings.StationSete;

@@ -103,19 +103,19 @@ namespace BradeZo.Globalization
             bool isNorthAmerica = System.Globalization.CultureInfo.CurrentCulture.WorldZoneId() == WorldZoneId.NorthAmerica;
 
             this.DisplayDecimalForBearingsHeadingsAndAngles = true;
-            this.LongRangeUnit = AtomicTypes.Unit.DistanceUnit.NauticalMiles;
-            this.ShortRangeUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.StatuteMiles : AtomicTypes.Unit.DistanceUnit.Meters;
+            this.LongRangeUnit = AtomicTypes.Unit.DistanceUnit.NauticalMile;
+            this.ShortRangeUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.USMile : AtomicTypes.Unit.DistanceUnit.Meter;
             // This value is compared against ranges to choose between ShortRangeUnit and
             // LongRangeUnit. It has no unit of its own in this class.
             this.ShortLongRangeChangeover = 0.5;
-            this.DepthUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Feet : AtomicTypes.Unit.DistanceUnit.Meters;
-            this.HeightUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Feet : AtomicTypes.Unit.DistanceUnit.Meters;
+            this.DepthUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Foot : AtomicTypes.Unit.DistanceUnit.Meter;
+            this.HeightUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Foot : AtomicTypes.Unit.DistanceUnit.Meter;
             // This copies HeightUnit instead of repeating the regional test, so HeightUnit must
             // already be set above this line. If the two are reordered, LengthUnit takes the
             // field's zero default instead of feet or meters.
             this.LengthUnit = this.HeightUnit;
-            this.ShortLengthUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Inches : AtomicTypes.Unit.DistanceUnit.Centimeters;
-            this.TemperatureUnit = isNorthAmerica ? AtomicTypes.Unit.TemperatureUnit.Fahrenheit : AtomicTypes.Unit.TemperatureUnit.Celsius;
+            this.ShortLengthUnit = isNorthAmerica ? AtomicTypes.Unit.DistanceUnit.Inch : AtomicTypes.Unit.DistanceUnit.Centimeter;
+            this.TemperatureUnit = isNorthAmerica ? AtomicTypes.Unit.TemperatureUnit.DegreeFahrenheit : AtomicTypes.Unit.TemperatureUnit.DegreeCelsius;
             this.BoatSpeedUnit = AtomicTypes.Unit.SpeedUnit.Knot;
             // This default is read from a mutable static field, so changing
             // DefaultMagneticHeadingDisplay affects every instance built afterwards, including the
@@ -125,15 +125,15 @@ namespace BradeZo.Globalization
             // These two efficiency units are chosen by the same regional test, which keeps them
             // paired.
             this.FuelConsumptionUnit =
-                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.DecalitersPerHour : AtomicTypes.Unit.EfficiencyUnit.NauticalGallonsPerHour;
+                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.LiterPerHundredNauticalMile : AtomicTypes.Unit.EfficiencyUnit.GallonPerHundredNauticalMile;
             this.FuelEconomyUnit =
-                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.MilesPerDecaliter : AtomicTypes.Unit.EfficiencyUnit.NauticalMilesPerGallon;
-            this.AirPressureUnit = AtomicTypes.Unit.PressureUnit.Millibars;
+                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.USMilePerLiter : AtomicTypes.Unit.EfficiencyUnit.NauticalMilePerGallon;
+            this.AirPressureUnit = AtomicTypes.Unit.PressureUnit.MilliBar;
             // Air pressure stays in millibars in every region, while oil pressure follows the
             // culture.
-            this.OilPressureUnit = isNorthAmerica ? AtomicTypes.Unit.PressureUnit.Psi : AtomicTypes.Unit.PressureUnit.Pascals;
+            this.OilPressureUnit = isNorthAmerica ? AtomicTypes.Unit.PressureUnit.PoundPerSquareInch : AtomicTypes.Unit.PressureUnit.Pascal;
             this.WindSpeedUnit = AtomicTypes.Unit.SpeedUnit.Knot;
-            this.AccelerationUnit = AtomicTypes.Unit.AccelerationUnit.g;
+            this.AccelerationUnit = AtomicTypes.Unit.AccelerationUnit.MeterPerSecondSquared;
             // With the empty string as default, an unavailable value is shown as nothing at all
             // unless a caller sets a placeholder.
             this.DataNotAvailableString = string.Empty;
@@ -141,16 +141,16 @@ namespace BradeZo.Globalization
             // Null means no mask character is used. The null default leaves the field in its zero
             // state, so this assignment raises no event.
             this.MaskCharacter = null;
-            this.Datum = AtomicTypes.GeodeticDatum.Wgs84;
+            this.Datum = AtomicTypes.GeodeticDatum.Wgs1984;
             // Volume and flow follow the same regional choice, so that they stay consistent: US
             // gallons in North America and imperial gallons elsewhere.
-            this.VolumeUnit = isNorthAmerica ? AtomicTypes.Unit.VolumeUnit.UsGallons : AtomicTypes.Unit.VolumeUnit.ImperialGallons;
-            this.FlowUnit = isNorthAmerica ? AtomicTypes.Unit.FlowUnit.UsGallonsPerHour : AtomicTypes.Unit.FlowUnit.ImperialGallonsPerHour;
-            this.FrequencyUnit = AtomicTypes.Unit.FrequencyUnit.KiloHertz;
-            this.MassUnit = isNorthAmerica ? AtomicTypes.Unit.MassUnit.Pounds : AtomicTypes.Unit.MassUnit.Kilograms;
+            this.VolumeUnit = isNorthAmerica ? AtomicTypes.Unit.VolumeUnit.Gallon : AtomicTypes.Unit.VolumeUnit.CanadianGallon;
+            this.FlowUnit = isNorthAmerica ? AtomicTypes.Unit.FlowUnit.GallonPerHour : AtomicTypes.Unit.FlowUnit.CanadianGallonPerHour;
+            this.FrequencyUnit = AtomicTypes.Unit.FrequencyUnit.Kilohertz;
+            this.MassUnit = isNorthAmerica ? AtomicTypes.Unit.MassUnit.Pound : AtomicTypes.Unit.MassUnit.Kilogram;
             this.HeadingUnit = AtomicTypes.Unit.AngleUnit.Degree;
-            this.RateOfTurnUnit = AtomicTypes.Unit.AngularSpeedUnit.DegreesPerMinute;
-            this.EngineRotationSpeedUnit = AtomicTypes.Unit.AngularSpeedUnit.RevolutionsPerMinute;
+            this.RateOfTurnUnit = AtomicTypes.Unit.AngularSpeedUnit.DegreePerMinute;
+            this.EngineRotationSpeedUnit = AtomicTypes.Unit.AngularSpeedUnit.RevolutionPerMinute;
             // Lat/lon is the default position system. The settings for the other systems are still
             // initialised so that switching PositionUnit later shows a complete format.
             this.PositionUnit = PositionUnit.LatLon;

@@ -29,20 +29,20 @@ namespace BradeZo.Globalization
             {
                 // default case
                 FormatManager formatManager = new FormatManager();
-                // Hundredth and Liter share the same ranges: one decimal below 100 and none from
+                // Liter and the gallons share the same ranges: one decimal below 100 and none from
                 // 100 up to 10000.
                 formatManager.Add("[0; 100[", "#.0");
                 formatManager.Add("[100; 10000[", "#");
-                helper.Add(formatManager, VolumeUnit.Hundredth, VolumeUnit.Liter);
+                helper.Add(formatManager, VolumeUnit.Liter, VolumeUnit.Gallon, VolumeUnit.CanadianGallon);
             }
             {
                 // other cases
                 FormatManager formatManager = new FormatManager();
                 formatManager.Add("[0; 100[", "#.0");
-                // Barrel allows values up to 30000 without decimals; negative values match none of
+                // CubicMeter allows values up to 30000 without decimals; negative values match none of
                 // these ranges.
                 formatManager.Add("[100; 30000[", "#");
-                helper.Add(formatManager, VolumeUnit.Barrel);
+                helper.Add(formatManager, VolumeUnit.CubicMeter);
             }
             return helper;
         }

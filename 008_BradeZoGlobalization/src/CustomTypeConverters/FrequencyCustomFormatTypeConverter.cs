@@ -28,7 +28,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 
 		protected override string DefaultFormat => "0000";
 
-		protected override FrequencyUnit UserUnit => FrequencyUnit.Khz;
+		protected override FrequencyUnit UserUnit => FrequencyUnit.Kilohertz;
 
 		protected override string GetUnitString(FrequencyUnit unit)
 		{

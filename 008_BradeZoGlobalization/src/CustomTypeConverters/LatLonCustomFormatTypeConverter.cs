@@ -570,7 +570,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 				ValueKind = NumericValueKind.Decimal,
 				ValueCaptureName = _SecondsCaptureName,
 				SignMode = hemisphereIsFirst ? PresenceConstraint.Forbidden : PresenceConstraint.Mandatory,
-				SignLocation = hemisphereIsFirst ? PartLocation.None : PartLocation.End,
+				SignLocation = hemisphereIsFirst ? PartLocation.Anywhere : PartLocation.Last,
 				SignCaptureName = hemisphereIsFirst ? null : _HemisphereCaptureName,
 				UnitMode = PresenceConstraint.Forbidden,
 			};
@@ -592,7 +592,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 				ValueKind = NumericValueKind.Integer,
 				ValueCaptureName = _DegreesCaptureName,
 				SignMode = hemisphereIsFirst ? PresenceConstraint.Mandatory : PresenceConstraint.Forbidden,
-				SignLocation = hemisphereIsFirst ? PartLocation.Start : PartLocation.None,
+				SignLocation = hemisphereIsFirst ? PartLocation.First : PartLocation.Anywhere,
 				SignCaptureName = hemisphereIsFirst ? _HemisphereCaptureName : null,
 				UnitMode = PresenceConstraint.Forbidden,
 			};
@@ -610,7 +610,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 				ValueKind = NumericValueKind.Decimal,
 				ValueCaptureName = _MinutesCaptureName,
 				SignMode = hemisphereIsFirst ? PresenceConstraint.Forbidden : PresenceConstraint.Mandatory,
-				SignLocation = hemisphereIsFirst ? PartLocation.None : PartLocation.End,
+				SignLocation = hemisphereIsFirst ? PartLocation.Anywhere : PartLocation.Last,
 				SignCaptureName = hemisphereIsFirst ? null : _HemisphereCaptureName,
 				UnitMode = PresenceConstraint.Forbidden
 			};
@@ -622,7 +622,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 				ValueKind = NumericValueKind.Integer,
 				ValueCaptureName = _DegreesCaptureName,
 				SignMode = hemisphereIsFirst ? PresenceConstraint.Mandatory : PresenceConstraint.Forbidden,
-				SignLocation = hemisphereIsFirst ? PartLocation.Start : PartLocation.None,
+				SignLocation = hemisphereIsFirst ? PartLocation.First : PartLocation.Anywhere,
 				SignCaptureName = hemisphereIsFirst ? _HemisphereCaptureName : null,
 				UnitMode = PresenceConstraint.Forbidden
 			};
@@ -640,7 +640,7 @@ namespace BradeZo.Globalization.CustomTypeConverters
 				ValueKind = NumericValueKind.Decimal,
 				ValueCaptureName = _DegreesCaptureName,
 				SignMode = PresenceConstraint.Mandatory,
-				SignLocation = hemisphereIsFirst ? PartLocation.Start : PartLocation.End,
+				SignLocation = hemisphereIsFirst ? PartLocation.First : PartLocation.Last,
 				SignCaptureName = _HemisphereCaptureName,
 				UnitMode = PresenceConstraint.Forbidden,
 			};

@@ -78,8 +78,8 @@ namespace BradeZo.Globalization.CustomTypeConverters
                                 InitializeFormat();
                                 // The first reading is always labelled as the primary pair and the
                                 // second as the between pair.
-                                string firstValue = _ToranFormat.FormatValue(toran.FirstValue, ToranPairType.Primary, culture);
-                                string secondValue = _ToranFormat.FormatValue(toran.SecondValue, ToranPairType.Between, culture);
+                                string firstValue = _ToranFormat.FormatValue(toran.FirstValue, ToranPairType.A, culture);
+                                string secondValue = _ToranFormat.FormatValue(toran.SecondValue, ToranPairType.B, culture);
                                 result[0] = firstValue;
                                 result[1] = secondValue;
                                 // Stored only after both readings have formatted, so a failure

@@ -19,7 +19,7 @@ namespace BradeZo.Globalization.Internal
       /// <returns>The associated pattern.</returns>
       /// <exception cref="T:System.ArgumentNullException"><paramref name="value" /> or <paramref name="format" /> is <see langword="null" />.</exception>
       /// <exception cref="T:System.ArgumentOutOfRangeException"><paramref name="format" /> is not a valid date time format or an unexpected error occured.</exception>
-      internal static string GetPattern(System.Globalization.DateTimeFormatInfo value, string format)
+      internal static string GetPattern(this System.Globalization.DateTimeFormatInfo value, string format)
       {
          // These checks must come before the dictionary lookup, because Dictionary.TryGetValue
          // throws on a null key.
@@ -81,7 +81,7 @@ namespace BradeZo.Globalization.Internal
       /// <exception cref="ArgumentNullException"><paramref name="value" /> is <see langword="null"/>.</exception>
       /// <exception cref="ArgumentOutOfRangeException"><paramref name="names" /> is not part of the <see cref="DateTimeFormatInfoNames" /> enum.</exception>
       /// <exception cref="ArgumentOutOfRangeException">An unexpected error occured.</exception>
-      internal static string[] GetNames(System.Globalization.DateTimeFormatInfo value, DateTimeFormatInfoNames names)
+      internal static string[] GetNames(this System.Globalization.DateTimeFormatInfo value, DateTimeFormatInfoNames names)
       {
          if (value == null)
             throw new System.ArgumentNullException("value");
@@ -138,7 +138,7 @@ namespace BradeZo.Globalization.Internal
       /// <param name="value">The date time format information to evaluate.</param>
       /// <returns>True if it uses abbreviated month names; otherwise False.</returns>
       /// <exception cref="System.ArgumentNullException"><paramref name="value" /> is <see langword="null" />.</exception>
-      internal static bool HasAbbreviatedMonthNames(System.Globalization.DateTimeFormatInfo value)
+      internal static bool HasAbbreviatedMonthNames(this System.Globalization.DateTimeFormatInfo value)
       {
          if (value == null)
             throw new System.ArgumentNullException("value");
@@ -174,7 +174,7 @@ namespace BradeZo.Globalization.Internal
       /// <returns><see langword="true" /> if this format is uses ISO standard; otherwise <see langword="false" />.</returns>
       /// <exception cref="ArgumentNullException"><paramref name="format" /> is <see langword="null" />.</exception>
       /// <exception cref="ArgumentOutOfRangeException"><paramref name="format" /> is not a well-known date time format.</exception>
-      internal static bool IsIsoFormat(string format)
+      internal static bool IsIsoFormat(this string format)
       {
          if (format == null)
             throw new System.ArgumentNullException("format");
@@ -193,7 +193,7 @@ namespace BradeZo.Globalization.Internal
       /// <returns><see langword="true" /> if this format is uses Universal Time; otherwise <see langword="false" />.</returns>
       /// <exception cref="ArgumentNullException"><paramref name="format" /> is <see langword="null" />.</exception>
       /// <exception cref="ArgumentOutOfRangeException"><paramref name="format" /> is not a well-known date time format.</exception>
-      internal static bool IsUniversalTimeFormat(string format)
+      internal static bool IsUniversalTimeFormat(this string format)
       {
          if (format == null)
             throw new System.ArgumentNullException("format");
@@ -212,7 +212,7 @@ namespace BradeZo.Globalization.Internal
       /// <returns><see langword="true" /> if this format contains a date; otherwise <see langword="false" />.</returns>
       /// <exception cref="System.ArgumentNullException"><paramref name="format" /> is <see langword="null" />.</exception>
       /// <exception cref="System.ArgumentOutOfRangeException"><paramref name="format" /> is not a well-known date time format.</exception>
-      internal static bool HasDatePart(string format)
+      internal static bool HasDatePart(this string format)
       {
          if (format == null)
             throw new System.ArgumentNullException("format");
@@ -231,7 +231,7 @@ namespace BradeZo.Globalization.Internal
       /// <returns><see langword="true" /> if this format contais a time; otherwise <see langword="false" />.</returns>
       /// <exception cref="System.ArgumentNullException"><paramref name="format" /> is <see langword="null" />.</exception>
       /// <exception cref="System.ArgumentOutOfRangeException"><paramref name="format" /> is not a well-known date time format.</exception>
-      internal static bool HasTimePart(string format)
+      internal static bool HasTimePart(this string format)
       {
          if (format == null)
             throw new System.ArgumentNullException("format");

@@ -18,7 +18,7 @@ namespace BradeZo.Globalization.Internal
         /// Add leading zeros to single character parts
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string AddLeadingZeros(string pattern)
+        internal static string AddLeadingZeros(this string pattern)
         {
             // The year regex takes "yyyy", "yy" or a lone "y", so every year form becomes "yyyy".
             // For example "d/M/yy" becomes "d/M/yyyy" after this line.
@@ -38,7 +38,7 @@ namespace BradeZo.Globalization.Internal
         /// Remove leading zeros from all parts
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string RemoveLeadingZeros(string pattern)
+        internal static string RemoveLeadingZeros(this string pattern)
         {
             // Only month numbers, days and hours are shortened; years, minutes and seconds keep
             // their width. "MM" becomes "M", while "MMM" and "MMMM" are untouched because the
@@ -54,7 +54,7 @@ namespace BradeZo.Globalization.Internal
         /// Set the hour range 0 to 23
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string SetHourRange0To23(string pattern)
+        internal static string SetHourRange0To23(this string pattern)
         {
             return ChangeHourRange(pattern, false, false);
         }//SetHourRange0To23
@@ -64,7 +64,7 @@ namespace BradeZo.Globalization.Internal
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
         /// <param name="fullAMPMDesignator">append "tt" to the pattern or append "t" only</param>
-        internal static string SetHourRange1To12(string pattern, bool fullAMPMDesignator)
+        internal static string SetHourRange1To12(this string pattern, bool fullAMPMDesignator)
         {
             return ChangeHourRange(pattern, true, fullAMPMDesignator);
         }//SetHourRange1To12
@@ -73,7 +73,7 @@ namespace BradeZo.Globalization.Internal
         /// If month number or month full name, keep the same format but switch to month abbreviated name
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceMonthAbbreviatedName(string pattern)
+        internal static string ForceMonthAbbreviatedName(this string pattern)
         {
             return ChangeMonthDisplay(pattern, false);
         }//ForceMonthAbbreviatedName
@@ -82,7 +82,7 @@ namespace BradeZo.Globalization.Internal
         /// If month number or month abbreviated name, keep the same format but switch to month full name
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceMonthName(string pattern)
+        internal static string ForceMonthName(this string pattern)
         {
             return ChangeMonthDisplay(pattern, true);
         }//ForceMonthName
@@ -91,7 +91,7 @@ namespace BradeZo.Globalization.Internal
         /// Force year to be displayed with the full year representation
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceYearFullFormat(string pattern)
+        internal static string ForceYearFullFormat(this string pattern)
         {
             return ChangeYearDisplay(pattern, true);
         }//ForceYearFullFormat
@@ -100,7 +100,7 @@ namespace BradeZo.Globalization.Internal
         /// Force year to be displayed with the two-digits short representation
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceYearTwoDigitsFormat(string pattern)
+        internal static string ForceYearTwoDigitsFormat(this string pattern)
         {
             return ChangeYearDisplay(pattern, false);
         }//ForceYearTwoDigitsFormat
@@ -109,7 +109,7 @@ namespace BradeZo.Globalization.Internal
         /// Force the parts order, if any date part and time part are separated, have the date part(s) first
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceDateBeforeTime(string pattern)
+        internal static string ForceDateBeforeTime(this string pattern)
         {
             return ChangePartsOrder(pattern, true);
         }//ForceDateBeforeTime
@@ -118,7 +118,7 @@ namespace BradeZo.Globalization.Internal
         /// Force the parts order, if any date part and time part are separated, have the time part(s) first
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static string ForceTimeBeforeDate(string pattern)
+        internal static string ForceTimeBeforeDate(this string pattern)
         {
             return ChangePartsOrder(pattern, false);
         }//ForceTimeBeforeDate
@@ -128,7 +128,7 @@ namespace BradeZo.Globalization.Internal
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
         /// <returns>id of the month part, null if there is no month part</returns>
-        internal static DateTimePartId? GetMonthDisplay(string pattern)
+        internal static DateTimePartId? GetMonthDisplay(this string pattern)
         {
             // The order of the checks decides which kind is reported when a pattern holds more
             // than one month form. The number form wins over the full name, and the full name over
@@ -154,7 +154,7 @@ namespace BradeZo.Globalization.Internal
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
         /// <returns></returns>
-        internal static bool HasAMPMDesignators(string pattern)
+        internal static bool HasAMPMDesignators(this string pattern)
         {
             return _PartsIdsMetadata[DateTimePartId.AmPmDesignator].Regex.IsMatch(pattern);
         }//HasAMPMDesignators
@@ -163,7 +163,7 @@ namespace BradeZo.Globalization.Internal
         /// Check if the part id is a value related to a date part
         /// </summary>
         /// <param name="id">a member of the DateTimePartId enum</param>
-        internal static bool IsDatePart(DateTimePartId id)
+        internal static bool IsDatePart(this DateTimePartId id)
         {
             PartIdMetadata metadata;
             // An id with no metadata, such as the negative placeholders or an enum member never
@@ -176,7 +176,7 @@ namespace BradeZo.Globalization.Internal
         /// Check if the part id is a value related to a time part
         /// </summary>
         /// <param name="id">a member of the DateTimePartId enum</param>
-        internal static bool IsTimePart(DateTimePartId id)
+        internal static bool IsTimePart(this DateTimePartId id)
         {
             PartIdMetadata metadata;
             // IsTimePart is the negation of IsDatePart only for registered ids; unregistered ids
@@ -189,7 +189,7 @@ namespace BradeZo.Globalization.Internal
         /// Split the pattern into a set of DateTimePart
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static IList<DateTimePart> SplitPattern(string pattern)
+        internal static IList<DateTimePart> SplitPattern(this string pattern)
         {
             // A pattern in which no part is recognized throws ArgumentOutOfRangeException when
             // ids[Count - 1] is read below.
@@ -242,7 +242,7 @@ namespace BradeZo.Globalization.Internal
         /// <param name="pattern">a xaml xshared pattern</param>
         /// <param name="firstPattern">output</param>
         /// <param name="secondPattern">output</param>
-        internal static void SplitDateAndTime(string pattern, out string firstPattern, out string secondPattern)
+        internal static void SplitDateAndTime(this string pattern, out string firstPattern, out string secondPattern)
         {
             if (pattern == null)
                 throw new ArgumentNullException("pattern");
@@ -256,7 +256,7 @@ namespace BradeZo.Globalization.Internal
         /// Get the DateTimeOrder from the pattern
         /// </summary>
         /// <param name="pattern">a xaml xshared pattern</param>
-        internal static DateTimeOrder GetDateTimeOrder(string pattern)
+        internal static DateTimeOrder GetDateTimeOrder(this string pattern)
         {
             if (pattern == null)
                 throw new ArgumentNullException("pattern");
@@ -281,7 +281,7 @@ namespace BradeZo.Globalization.Internal
         /// </summary>
         /// <param name="formattedValueToSplit">formatted value to split</param>
         /// <exception cref="System.ArgumentOutOfRangeException">If the formatted value to split does not strictly corresponds to the pattern and culture informations</exception>
-        internal static IList<DateTimePart> SplitValue(string formattedValueToSplit, string pattern, CultureInfo culture)
+        internal static IList<DateTimePart> SplitValue(this string formattedValueToSplit, string pattern, CultureInfo culture)
         {
             if (formattedValueToSplit == null)
                 throw new ArgumentNullException("formattedValueToSplit");

@@ -1,4 +1,3 @@
-using BradeZo.Toolkit.Pcl;
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;

@@ -82,9 +82,9 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(AngleUnit unit)
         {
-            // CardinalSector and Point are hidden. GetString returns an empty string for them in
+            // Nmea and Radian are hidden. GetString returns an empty string for them in
             // every format, including "I", because this check runs before the format is read.
-            bool bIsDisplayable = (unit != AngleUnit.CardinalSector) && (unit != AngleUnit.Point);
+            bool bIsDisplayable = (unit != AngleUnit.Nmea) && (unit != AngleUnit.Radian);
 
             return bIsDisplayable;
         }
@@ -97,9 +97,9 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(AngularSpeedUnit unit)
         {
-            // Deciradian is the only hidden angular speed unit. It gets an empty label in every
+            // RadianPerSecond is the only hidden angular speed unit. It gets an empty label in every
             // format.
-            bool bIsDisplayable = (unit != AngularSpeedUnit.Deciradian);
+            bool bIsDisplayable = (unit != AngularSpeedUnit.RadianPerSecond);
 
             return bIsDisplayable;
         }
@@ -112,8 +112,8 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(DistanceUnit unit)
         {
-            // LongMeter is the only hidden distance unit. It gets an empty label in every format.
-            bool bIsDisplayable = (unit != DistanceUnit.LongMeter);
+            // Radian is the only hidden distance unit. It gets an empty label in every format.
+            bool bIsDisplayable = (unit != DistanceUnit.Radian);
 
             return bIsDisplayable;
         }
@@ -126,9 +126,9 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(VolumeUnit unit)
         {
-            // CubicCanadianGallon is hidden. The matching flow unit, CubicCanadianGallonPerHour,
+            // CubicMeter is hidden. The matching flow unit, CubicMeterPerSecond,
             // is hidden in the FlowUnit overload, and the two lists should stay in step.
-            bool bIsDisplayable = (unit != VolumeUnit.CubicCanadianGallon);
+            bool bIsDisplayable = (unit != VolumeUnit.CubicMeter);
 
             return bIsDisplayable;
         }
@@ -141,9 +141,9 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(FlowUnit unit)
         {
-            // CubicCanadianGallonPerHour is hidden, to match CubicCanadianGallon in the VolumeUnit
+            // CubicMeterPerSecond is hidden, to match CubicMeter in the VolumeUnit
             // overload.
-            bool bIsDisplayable = (unit != FlowUnit.CubicCanadianGallonPerHour);
+            bool bIsDisplayable = (unit != FlowUnit.CubicMeterPerSecond);
 
             return bIsDisplayable;
         }
@@ -155,9 +155,8 @@ namespace BradeZo.Globalization.Internal
         /// <returns>True if the unit must be printed; False otherwise.</returns>
         private static bool IsDisplayableUnit(PercentageReference unit)
         {
-            // RatedValue is hidden. Every other reference shares the single percentage label in
-            // GetString(PercentageReference, string).
-            bool bIsDisplayable = (unit != PercentageReference.RatedValue);
+            // Every reference shares the single percentage label in GetString(PercentageReference, string).
+            bool bIsDisplayable = true;
 
             return bIsDisplayable;
         }
@@ -395,7 +394,7 @@ namespace BradeZo.Globalization.Internal
                             case SpeedUnit.MeterPerSecond:
                                 unitString = SpeedUnitStrings.MeterPerSecond_abrv;
                                 break;
-                            case SpeedUnit.MilePerHour:
+                            case SpeedUnit.USMilePerHour:
                                 // The MilePerHour enum value maps to the USMilePerHour resource
                                 // entries.
                                 unitString = SpeedUnitStrings.USMilePerHour_abrv;
@@ -421,7 +420,7 @@ namespace BradeZo.Globalization.Internal
                             case SpeedUnit.MeterPerSecond:
                                 unitString = SpeedUnitStrings.MeterPerSecond_long;
                                 break;
-                            case SpeedUnit.MilePerHour:
+                            case SpeedUnit.USMilePerHour:
                                 unitString = SpeedUnitStrings.USMilePerHour_long;
                                 break;
                             case SpeedUnit.Beaufort:
@@ -581,7 +580,7 @@ namespace BradeZo.Globalization.Internal
 
             try
             {
-                // CardinalSector and Point fail this check, so the switches below never assign
+                // Nmea and Radian fail this check, so the switches below never assign
                 // them from resources.
                 if (UnitStringsProvider.IsDisplayableUnit(unit))
                 {
@@ -610,8 +609,8 @@ namespace BradeZo.Globalization.Internal
                                 break;
                             // These hidden units map explicitly to empty, so a label stays empty
                             // even if the visibility rule changes.
-                            case AngleUnit.CardinalSector:
-                            case AngleUnit.Point:
+                            case AngleUnit.Nmea:
+                            case AngleUnit.Radian:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -636,8 +635,8 @@ namespace BradeZo.Globalization.Internal
                                 break;
                             // These hidden units map explicitly to empty, matching the
                             // abbreviation branch.
-                            case AngleUnit.CardinalSector:
-                            case AngleUnit.Point:
+                            case AngleUnit.Nmea:
+                            case AngleUnit.Radian:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -710,13 +709,13 @@ namespace BradeZo.Globalization.Internal
                         // "G" and "A" share this branch: the general format is the abbreviation.
                         switch (unit)
                         {
-                            case TemperatureUnit.Celsius:
+                            case TemperatureUnit.DegreeCelsius:
                                 // The temperature resource names use the "_abvr" suffix and the
                                 // spelling "Celcius". The references must match the generated
                                 // properties exactly.
                                 unitString = TemperatureUnitStrings.CelciusDegree_abvr;
                                 break;
-                            case TemperatureUnit.Fahrenheit:
+                            case TemperatureUnit.DegreeFahrenheit:
                                 unitString = TemperatureUnitStrings.FahrenheitDegree_abvr;
                                 break;
                             case TemperatureUnit.Kelvin:
@@ -730,10 +729,10 @@ namespace BradeZo.Globalization.Internal
                     {
                         switch (unit)
                         {
-                            case TemperatureUnit.Celsius:
+                            case TemperatureUnit.DegreeCelsius:
                                 unitString = TemperatureUnitStrings.CelciusDegree_long;
                                 break;
-                            case TemperatureUnit.Fahrenheit:
+                            case TemperatureUnit.DegreeFahrenheit:
                                 unitString = TemperatureUnitStrings.FahrenheitDegree_long;
                                 break;
                             case TemperatureUnit.Kelvin:
@@ -793,7 +792,7 @@ namespace BradeZo.Globalization.Internal
         /// <remarks>Related to #5696.</remarks>
         public static string GetString(AngularSpeedUnit unit, string format)
         {
-            // Starts empty, and that is what Deciradian and unlisted values return.
+            // Starts empty, and that is what RadianPerSecond and unlisted values return.
             string unitString = String.Empty;
 
             try
@@ -818,8 +817,8 @@ namespace BradeZo.Globalization.Internal
                             case AngularSpeedUnit.RevolutionPerMinute:
                                 unitString = AngularSpeedUnitStrings.RevolutionPerMinute_abrv;
                                 break;
-                            // Deciradian is hidden, and it maps explicitly to empty here as well.
-                            case AngularSpeedUnit.Deciradian:
+                            // RadianPerSecond is hidden, and it maps explicitly to empty here as well.
+                            case AngularSpeedUnit.RadianPerSecond:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -839,9 +838,9 @@ namespace BradeZo.Globalization.Internal
                             case AngularSpeedUnit.RevolutionPerMinute:
                                 unitString = AngularSpeedUnitStrings.RevolutionPerMinute_long;
                                 break;
-                            // Deciradian maps explicitly to empty, matching the abbreviation
+                            // RadianPerSecond maps explicitly to empty, matching the abbreviation
                             // branch.
-                            case AngularSpeedUnit.Deciradian:
+                            case AngularSpeedUnit.RadianPerSecond:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -897,7 +896,7 @@ namespace BradeZo.Globalization.Internal
         /// <remarks>Related to #5692.</remarks>
         public static string GetString(DistanceUnit unit, string format)
         {
-            // Starts empty, and that is what LongMeter and unlisted values return.
+            // Starts empty, and that is what Radian and unlisted values return.
             string unitString = String.Empty;
 
             try
@@ -951,8 +950,8 @@ namespace BradeZo.Globalization.Internal
                                 // "Kiloyard".
                                 unitString = DistanceUnitStrings.Kiloyard_abrv;
                                 break;
-                            // LongMeter is hidden, and it maps explicitly to empty here as well.
-                            case DistanceUnit.LongMeter:
+                            // Radian is hidden, and it maps explicitly to empty here as well.
+                            case DistanceUnit.Radian:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -999,9 +998,9 @@ namespace BradeZo.Globalization.Internal
                             case DistanceUnit.KiloYard:
                                 unitString = DistanceUnitStrings.Kiloyard_long;
                                 break;
-                            // LongMeter maps explicitly to empty, matching the abbreviation
+                            // Radian maps explicitly to empty, matching the abbreviation
                             // branch.
-                            case DistanceUnit.LongMeter:
+                            case DistanceUnit.Radian:
                                 unitString = string.Empty;
                                 break;
                             default:
@@ -1077,9 +1076,7 @@ namespace BradeZo.Globalization.Internal
                             case PressureUnit.Bar:
                                 unitString = PressureUnitStrings.Bar_abrv;
                                 break;
-                            case PressureUnit.Millibar:
-                                // The Millibar enum value maps to the resource entry spelled
-                                // "MilliBar".
+                            case PressureUnit.MilliBar:
                                 unitString = PressureUnitStrings.MilliBar_abrv;
                                 break;
                             case PressureUnit.Pascal:
@@ -1111,7 +1108,7 @@ namespace BradeZo.Globalization.Internal
                             case PressureUnit.Bar:
                                 unitString = PressureUnitStrings.Bar_long;
                                 break;
-                            case PressureUnit.Millibar:
+                            case PressureUnit.MilliBar:
                                 unitString = PressureUnitStrings.MilliBar_long;
                                 break;
                             case PressureUnit.Pascal:
@@ -1185,7 +1182,7 @@ namespace BradeZo.Globalization.Internal
         /// <remarks>Related to #5703.</remarks>
         public static string GetString(VolumeUnit unit, string format)
         {
-            // Starts empty, and that is what CubicCanadianGallon and unlisted values return.
+            // Starts empty, and that is what CubicMeter and unlisted values return.
             string unitString = String.Empty;
 
             try
@@ -1298,58 +1295,58 @@ namespace BradeZo.Globalization.Internal
                         // maps to CanadianGallonPerHundredKilometer.
                         switch (unit)
                         {
-                            case EfficiencyUnit.CanadianGallonHundredKilometers:
+                            case EfficiencyUnit.CanadianGallonPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredKilometer_abrv;
                                 break;
-                            case EfficiencyUnit.CanadianGallonHundredNauticalMiles:
+                            case EfficiencyUnit.CanadianGallonPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredNauticalMile_abrv;
                                 break;
-                            case EfficiencyUnit.CanadianGallonHundredUSMiles:
+                            case EfficiencyUnit.CanadianGallonPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredUSMile_abrv;
                                 break;
-                            case EfficiencyUnit.GallonHundredKilometers:
+                            case EfficiencyUnit.GallonPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredKilometer_abrv;
                                 break;
-                            case EfficiencyUnit.GallonHundredNauticalMiles:
+                            case EfficiencyUnit.GallonPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredNauticalMile_abrv;
                                 break;
-                            case EfficiencyUnit.GallonHundredUSMiles:
+                            case EfficiencyUnit.GallonPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredUSMile_abrv;
                                 break;
-                            case EfficiencyUnit.KilometerCanadianGallon:
+                            case EfficiencyUnit.KilometerPerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.KilometerPerCanadianGallon_abrv;
                                 break;
-                            case EfficiencyUnit.KilometerGallon:
+                            case EfficiencyUnit.KilometerPerGallon:
                                 unitString = EfficiencyUnitStrings.KilometerPerGallon_abrv;
                                 break;
-                            case EfficiencyUnit.KilometerLiter:
+                            case EfficiencyUnit.KilometerPerLiter:
                                 unitString = EfficiencyUnitStrings.KilometerPerLiter_abrv;
                                 break;
-                            case EfficiencyUnit.LiterHundredKilometers:
+                            case EfficiencyUnit.LiterPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredKilometer_abrv;
                                 break;
-                            case EfficiencyUnit.LiterHundredNauticalMiles:
+                            case EfficiencyUnit.LiterPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredNauticalMile_abrv;
                                 break;
-                            case EfficiencyUnit.LiterHundredUSMiles:
+                            case EfficiencyUnit.LiterPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredUSMile_abrv;
                                 break;
-                            case EfficiencyUnit.NauticalMileCanadianGallon:
+                            case EfficiencyUnit.NauticalMilePerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerCanadianGallon_abrv;
                                 break;
-                            case EfficiencyUnit.NauticalMileGallon:
+                            case EfficiencyUnit.NauticalMilePerGallon:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerGallon_abrv;
                                 break;
-                            case EfficiencyUnit.NauticalMileLiter:
+                            case EfficiencyUnit.NauticalMilePerLiter:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerLiter_abrv;
                                 break;
-                            case EfficiencyUnit.USMileCanadianGallon:
+                            case EfficiencyUnit.USMilePerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.USMilePerCanadianGallon_abrv;
                                 break;
-                            case EfficiencyUnit.USMileGallon:
+                            case EfficiencyUnit.USMilePerGallon:
                                 unitString = EfficiencyUnitStrings.USMilePerGallon_abrv;
                                 break;
-                            case EfficiencyUnit.USMileLiter:
+                            case EfficiencyUnit.USMilePerLiter:
                                 unitString = EfficiencyUnitStrings.USMilePerLiter_abrv;
                                 break;
                             default:
@@ -1360,58 +1357,58 @@ namespace BradeZo.Globalization.Internal
                     {
                         switch (unit)
                         {
-                            case EfficiencyUnit.CanadianGallonHundredKilometers:
+                            case EfficiencyUnit.CanadianGallonPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredKilometer_long;
                                 break;
-                            case EfficiencyUnit.CanadianGallonHundredNauticalMiles:
+                            case EfficiencyUnit.CanadianGallonPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredNauticalMile_long;
                                 break;
-                            case EfficiencyUnit.CanadianGallonHundredUSMiles:
+                            case EfficiencyUnit.CanadianGallonPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.CanadianGallonPerHundredUSMile_long;
                                 break;
-                            case EfficiencyUnit.GallonHundredKilometers:
+                            case EfficiencyUnit.GallonPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredKilometer_long;
                                 break;
-                            case EfficiencyUnit.GallonHundredNauticalMiles:
+                            case EfficiencyUnit.GallonPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredNauticalMile_long;
                                 break;
-                            case EfficiencyUnit.GallonHundredUSMiles:
+                            case EfficiencyUnit.GallonPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.GallonPerHundredUSMile_long;
                                 break;
-                            case EfficiencyUnit.KilometerCanadianGallon:
+                            case EfficiencyUnit.KilometerPerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.KilometerPerCanadianGallon_long;
                                 break;
-                            case EfficiencyUnit.KilometerGallon:
+                            case EfficiencyUnit.KilometerPerGallon:
                                 unitString = EfficiencyUnitStrings.KilometerPerGallon_long;
                                 break;
-                            case EfficiencyUnit.KilometerLiter:
+                            case EfficiencyUnit.KilometerPerLiter:
                                 unitString = EfficiencyUnitStrings.KilometerPerLiter_long;
                                 break;
-                            case EfficiencyUnit.LiterHundredKilometers:
+                            case EfficiencyUnit.LiterPerHundredKilometer:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredKilometer_long;
                                 break;
-                            case EfficiencyUnit.LiterHundredNauticalMiles:
+                            case EfficiencyUnit.LiterPerHundredNauticalMile:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredNauticalMile_long;
                                 break;
-                            case EfficiencyUnit.LiterHundredUSMiles:
+                            case EfficiencyUnit.LiterPerHundredUSMile:
                                 unitString = EfficiencyUnitStrings.LiterPerHundredUSMile_long;
                                 break;
-                            case EfficiencyUnit.NauticalMileCanadianGallon:
+                            case EfficiencyUnit.NauticalMilePerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerCanadianGallon_long;
                                 break;
-                            case EfficiencyUnit.NauticalMileGallon:
+                            case EfficiencyUnit.NauticalMilePerGallon:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerGallon_long;
                                 break;
-                            case EfficiencyUnit.NauticalMileLiter:
+                            case EfficiencyUnit.NauticalMilePerLiter:
                                 unitString = EfficiencyUnitStrings.NauticalMilePerLiter_long;
                                 break;
-                            case EfficiencyUnit.USMileCanadianGallon:
+                            case EfficiencyUnit.USMilePerCanadianGallon:
                                 unitString = EfficiencyUnitStrings.USMilePerCanadianGallon_long;
                                 break;
-                            case EfficiencyUnit.USMileGallon:
+                            case EfficiencyUnit.USMilePerGallon:
                                 unitString = EfficiencyUnitStrings.USMilePerGallon_long;
                                 break;
-                            case EfficiencyUnit.USMileLiter:
+                            case EfficiencyUnit.USMilePerLiter:
                                 unitString = EfficiencyUnitStrings.USMilePerLiter_long;
                                 break;
                             default:
@@ -1600,7 +1597,7 @@ namespace BradeZo.Globalization.Internal
         /// <remarks>Related to #5703.</remarks>
         public static string GetString(FlowUnit unit, string format)
         {
-            // Starts empty, and that is what CubicCanadianGallonPerHour and unlisted values
+            // Starts empty, and that is what CubicMeterPerSecond and unlisted values
             // return.
             string unitString = String.Empty;
 
@@ -2066,13 +2063,12 @@ namespace BradeZo.Globalization.Internal
         /// <remarks>Related to #5868.</remarks>
         public static string GetString(PercentageReference unit, string format)
         {
-            // Starts empty, and that is what RatedValue returns.
+            // Starts empty.
             string unitString = String.Empty;
 
             try
             {
-                // Only RatedValue fails this check. Every other reference reaches the same label
-                // below.
+                // Every reference reaches the same label below.
                 if (UnitStringsProvider.IsDisplayableUnit(unit))
                 {
                     // Normalize the format string
@@ -2155,9 +2151,7 @@ namespace BradeZo.Globalization.Internal
                         // "G" and "A" share this branch: the general format is the abbreviation.
                         switch (unit)
                         {
-                            // The enum value is named DMram while the resource entry is named
-                            // Dram. The case label must match the enum exactly as it stands.
-                            case MassUnit.DMram:
+                            case MassUnit.Dram:
                                 unitString = MassUnitStrings.Dram_abrv;
                                 break;
                             case MassUnit.Gram:
@@ -2195,7 +2189,7 @@ namespace BradeZo.Globalization.Internal
                     {
                         switch (unit)
                         {
-                            case MassUnit.DMram:
+                            case MassUnit.Dram:
                                 unitString = MassUnitStrings.Dram_long;
                                 break;
                             case MassUnit.Gram:
@@ -2304,9 +2298,7 @@ namespace BradeZo.Globalization.Internal
                             case PowerUnit.Kilowatt:
                                 unitString = PowerUnitStrings.Kilowatt_abrv;
                                 break;
-                            // The MegaWatt enum value maps to the resource entry spelled
-                            // "Megawatt".
-                            case PowerUnit.MegaWatt:
+                            case PowerUnit.Megawatt:
                                 unitString = PowerUnitStrings.Megawatt_abrv;
                                 break;
                             case PowerUnit.Watt:
@@ -2329,7 +2321,7 @@ namespace BradeZo.Globalization.Internal
                             case PowerUnit.Kilowatt:
                                 unitString = PowerUnitStrings.Kilowatt_long;
                                 break;
-                            case PowerUnit.MegaWatt:
+                            case PowerUnit.Megawatt:
                                 unitString = PowerUnitStrings.Megawatt_long;
                                 break;
                             case PowerUnit.Watt:

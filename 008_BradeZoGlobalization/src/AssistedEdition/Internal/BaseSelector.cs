@@ -337,7 +337,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal {
         /// to the maximum.
         /// </summary>
         protected virtual InvalidPartResetBehavior GetInvalidPartResetBehavior(int part, TextNotAllowedReason? reason) {
-            if (reason.HasValue && reason.Value == TextNotAllowedReason.TooHigh) {
+            if (reason.HasValue && reason.Value == TextNotAllowedReason.NumericValueOverUpperLimit) {
                 return InvalidPartResetBehavior.AlwaysToMinimalAllowedValue;
             }
             return InvalidPartResetBehavior.AlwaysToMaximalAllowedValue;

@@ -1,5 +1,3 @@
-using BradeZo.Toolkit.Diagnostics;
-using BradeZo.Toolkit.Windows;
 using System;
 using System.Globalization;
 
@@ -54,7 +52,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                         partsCount = partsCount + currentPart.Digits;
                         // Only one-character separators are supported, because the offsets below
                         // add exactly 1 after each field.
-                        if ((currentPart.Separator != DurationPartsSeparator.Initial) && (currentPart.Separator != DurationPartsSeparator.Single))
+                        if ((currentPart.Separator != DurationPartsSeparator.Initial) && (currentPart.Separator != DurationPartsSeparator.Standard))
                         {
                             throw new ArgumentOutOfRangeException(nameof(format));
                         }

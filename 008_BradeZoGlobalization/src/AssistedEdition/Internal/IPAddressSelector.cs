@@ -1,5 +1,3 @@
-using BradeZo.Toolkit.Diagnostics;
-using BradeZo.Toolkit.Windows;
 using System;
 using System.Globalization;
 

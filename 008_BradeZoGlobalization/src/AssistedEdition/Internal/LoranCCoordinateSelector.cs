@@ -160,7 +160,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
             /// </summary>
             /// <param name="culture">The culture.</param>
             /// <returns>The current digit group description, representing the number of digits between separators, starting from the group separator closest to the decimal separator.</returns>
-            internal IEnumerable<int> GetDigitGrouping(CultureInfo culture) => GetDigitGrouping(IntegerPartDigits, culture);
+            internal IEnumerable<int> GetDigitGrouping(CultureInfo culture) => FormatDescription.GetDigitGrouping(IntegerPartDigits, culture);
         }
     }
 }

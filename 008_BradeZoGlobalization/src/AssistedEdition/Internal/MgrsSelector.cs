@@ -72,7 +72,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                     index += 2; // Always Y character and 1 character
                     if (part == 3) // Big square letter #1
                     {
-                        long? firstGridZoneDigitAsRealLongitude = ParsePart(value, 0, 2, Culture);
+                        long? firstGridZoneDigitAsRealLongitude = (long)ParsePart(value, 0, 2, Culture);
                         // Column positions: 1-8, 9-15, 16-24
                         int indexOfModulo = ((int)(firstGridZoneDigitAsRealLongitude - 1) % 3) + 1;
                         switch (indexOfModulo)

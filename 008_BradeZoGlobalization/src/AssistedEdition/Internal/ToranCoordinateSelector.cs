@@ -88,8 +88,8 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                return Selection.CreateNumeric( startIndexOfSelection
                                              , part
                                              , Culture
-                                             , minimumValue:0
-                                             , maximumValue:9 );
+                                             , minAllowedDigit:0
+                                             , maxAllowedDigit:9 );
             }
             // A part outside the range gives an empty selection, not an exception.
             return Selection.Empty;

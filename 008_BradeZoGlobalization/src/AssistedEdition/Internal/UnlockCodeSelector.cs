@@ -51,7 +51,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                startIndexOfSelection += part;
                // Parts 16 and 17 only take decimal digits 0 to 9. All other parts take 0 to F.
                int maximumValue = part == 16 || part == 17 ? 9 : 15;
-               return Selection.CreateHexadecimalNumeric( startIndexOfSelection, part, Culture, minimumValue:0, maximumValue:maximumValue );
+               return Selection.CreateHexadecimalNumeric( startIndexOfSelection, part, Culture, minAllowedDigit:0, maxAllowedDigit:maximumValue );
             }
             return Selection.Empty;
          }

@@ -49,7 +49,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                if( part == 0 )
                {
                   // The first zone digit is limited to 0 to 6.
-                  return Selection.CreateNumeric( startIndex, part, Culture , minimumValue:0, maximumValue:6);
+                  return Selection.CreateNumeric( startIndex, part, Culture , minAllowedDigit:0, maxAllowedDigit:6);
                }
 
                startIndex += 1;
@@ -58,7 +58,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                   // The second zone digit depends on the first. When the first digit is 6, only 0
                   // is allowed, so the zone cannot go above 60.
                   int zoneNumber = (int) ParsePart( value, 0, 1 , Culture );
-                  return Selection.CreateNumeric( startIndex, part, Culture , minimumValue:0, maximumValue:zoneNumber == 6 ? 0 : 9);
+                  return Selection.CreateNumeric( startIndex, part, Culture , minAllowedDigit:0, maxAllowedDigit:zoneNumber == 6 ? 0 : 9);
                }
 
                startIndex += 1;
@@ -77,7 +77,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                   startIndex += eastingPart;
                   // The leading easting digit must be at least 1. The other easting digits take 0
                   // to 9.
-                  return Selection.CreateNumeric( startIndex , part , Culture, minimumValue:eastingPart == 0 ? 1 : 0 , maximumValue:9);
+                  return Selection.CreateNumeric( startIndex , part , Culture, minAllowedDigit:eastingPart == 0 ? 1 : 0 , maxAllowedDigit:9);
                }
 
                startIndex += _Format.EastingPrecision;
@@ -89,7 +89,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                   // 5, part 8 is at index 4 + 5 + 1 = 10.
                   int northingPart = part - (3 + _Format.EastingPrecision);
                   startIndex += northingPart;
-                  return Selection.CreateNumeric( startIndex , part , Culture, minimumValue:0 , maximumValue:9 );
+                  return Selection.CreateNumeric( startIndex , part , Culture, minAllowedDigit:0 , maxAllowedDigit:9 );
                }
             }
             return Selection.Empty;
