@@ -78,13 +78,13 @@ namespace BradeZo.Azure.Client
 			}
 			if (containerInfo.IsAccessible())
 			{
-				Logger.Debug($"Signature access of container {containerInfo.ContainerPath} always fresh.", LoggerFilter.BradeZoCloudFileAccess);
+				Logger.Debug($"Signature access of container {containerInfo.ContainerPath} always fresh.", LoggerFilter.CloudFile);
 			}
 			else
 			{
 				try
 				{
-					Logger.Debug("Getting new signature access.", LoggerFilter.BradeZoCloudFileAccess);
+					Logger.Debug("Getting new signature access.", LoggerFilter.CloudFile);
 					using (var response = await WebServiceExtensions.HttpGet(access.SignatureAccessHostUri, client).EnsureSuccessStatusCode().AppendPath("api").AppendPath(access.SignatureAccesApiPath).GetResponse().ConfigureAwait(false))
 					{
 						var containerSas = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
@@ -96,7 +96,7 @@ namespace BradeZo.Azure.Client
 						containerInfo.RefreshTime = DateTimeOffset.UtcNow;
 						_ContainerInformations[access.Id] = containerInfo;
 					}
-					Logger.Debug($"Obtained signature access for container {containerInfo.ContainerPath}", LoggerFilter.BradeZoCloudFileAccess);
+					Logger.Debug($"Obtained signature access for container {containerInfo.ContainerPath}", LoggerFilter.CloudFile);
 				}
 				catch (Exception exc)
 				{

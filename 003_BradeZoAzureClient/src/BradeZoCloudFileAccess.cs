@@ -363,6 +363,8 @@ namespace BradeZo.Azure.Client
             var result = OperationResult.Succeed;
             using (var blobResponse = await GetDownloadStreamCore(fileName, cancellationToken).ConfigureAwait(false))
             {
+                // An error status (404, 403...) carries no file: its body is not the file's content.
+                blobResponse.Response.EnsureSuccessStatusCode();
                 // While this registration is alive, firing the token switches the result to
                 // Cancelled. This holds even if the read loop then ends without throwing.
                 using (var handle = cancellationToken.Register(() => result = OperationResult.Cancelled))
@@ -554,6 +556,8 @@ namespace BradeZo.Azure.Client
             }
 
             public string FileName { get; }
+
+            internal HttpResponseMessage Response => _Response;
 
             public void Dispose() => _Response?.Dispose();
 

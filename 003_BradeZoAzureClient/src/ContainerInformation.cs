@@ -36,7 +36,7 @@ namespace BradeZo.Azure.Client
 
 		internal bool IsAccessible()
 		{
-			Logger.Debug($"BradeZoCloudFileAccess -> Checking signature of container {this.ContainerPath}...", LoggerFilter.BradeZoCloudFileAccess);
+			Logger.Debug($"BradeZoCloudFileAccess -> Checking signature of container {this.ContainerPath}...", LoggerFilter.CloudFile);
 
 			if (string.IsNullOrWhiteSpace(this.ContainerPath) || string.IsNullOrWhiteSpace(this.ContainerSharedAccessSignature))
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace BradeZo.Azure.Client
@@ -8,6 +9,15 @@ namespace BradeZo.Azure.Client
         private const string _ApplicationIdSettingKey = "Application.Installation.Id";
         private const string _LoginUrl = "https://login.service.example/";
         private const string _LoginUrlOverrideKey  = "Login.Url.Override";
+        /// <summary>
+        /// Settings that point the other fixed cloud hosts elsewhere, as Login.Url.Override does for the login host.
+        /// </summary>
+        private static readonly Dictionary<string, string> _HostUrlOverrideKeys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "files.example", "Files.Url.Override" },
+            { "userdata.example", "UserData.Url.Override" },
+            { "extranet.example", "Extranet.Url.Override" },
+        };
 
         /// <summary>
         /// Each argument is optional; a null install id is filled in lazily from application
@@ -117,6 +127,24 @@ namespace BradeZo.Azure.Client
             catch {}
 
             return new Uri(_LoginUrl);
+        }
+
+        /// <summary>
+        /// A readable override setting of the address's host replaces its scheme, host and port; its path and query
+        /// are kept. A missing setting, storage failure or malformed URI leaves the address as it is.
+        /// </summary>
+        internal static Uri GetHostUrl(Uri url)
+        {
+            try
+            {
+                if (_HostUrlOverrideKeys.TryGetValue(url.Host, out string key) && Platform.ApplicationStorage.TryReadSetting(key, out string value))
+                {
+                    return new Uri(new Uri(value), url.PathAndQuery);
+                }
+            }
+            catch {}
+
+            return url;
         }
 
         private string _ApplicationInstallationId;

@@ -39,6 +39,9 @@ namespace BradeZo.Azure.Client
 
             await _BradeZoAzureClient.RefreshTokenIfNeededAsync("???", cancellationToken).ConfigureAwait(false);
 
+            // A fixed cloud host goes where its override setting points, if there is one.
+            request.RequestUri = BradeZoAzureClientConfiguration.GetHostUrl( request.RequestUri );
+
             // Now Apply the Additional Headers
             request.Headers.TryAddWithoutValidation( AuthenticationHeader, _BradeZoAzureClient.CurrentUser.BradeZoAuthenticationToken );
             // The user agent is built from the app name, version and install id, so reading

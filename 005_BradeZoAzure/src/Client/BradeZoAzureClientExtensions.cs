@@ -29,6 +29,8 @@ namespace BradeZo.Azure.Client
 			Uri hubUri, TransportKind transportKind = TransportKind.Best)
 		{
 			if (bradeZoAzureClient is null) throw new ArgumentNullException(nameof(bradeZoAzureClient));
+			// A fixed cloud host goes where its override setting points, if there is one.
+			hubUri = BradeZoAzureClientConfiguration.GetHostUrl(hubUri);
 
 			var builder = new HubConnectionBuilder();
 			var connection = builder

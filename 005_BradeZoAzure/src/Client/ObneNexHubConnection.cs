@@ -124,12 +124,12 @@ namespace BradeZo.Azure.Client
 			using (var linkedCts = CancellationTokenSource.CreateLinkedTokenSource(_DisposeCancellationToken.Token, cancellationToken))
 			{
 				// Retries every 10 s until connected. Each pass skips the attempt while no user is
-				// signed in or connectivity is not Ok.
+				// signed in or connectivity is not Connected.
 				while (State != ConnectionState.Connected && !linkedCts.IsCancellationRequested)
 				{
 					try
 					{
-						if (_BradeZoAzureClient.CurrentUser is not null && await WebService.Instance.InternetConnectivityStatus == ConnectivityStatus.Ok)
+						if (_BradeZoAzureClient.CurrentUser is not null && await WebService.Instance.InternetConnectivityStatus == ConnectivityStatus.Connected)
 						{
 							// Removed before starting and added back only after success, so a
 							// failed start cannot trigger the handler or attach it twice.
