@@ -8,7 +8,6 @@ using System;
 using System.Text;
 
 using Org.Xwalk.Core;
-using Org.Xwalk.Core.Internal;
 
 namespace Org.Xwalk.Core {
 	/// <summary>

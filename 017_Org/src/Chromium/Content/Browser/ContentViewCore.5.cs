@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Org.Chromium.Content.Browser
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.chromium.content.browser']/class[@name='ContentViewCore']"
-	public partial class ContentViewCore : global::Java.Lang.Object, global::Android.Views.Accessibility.AccessibilityManager.IAccessibilityStateChangeListener, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::ScreenOrientationListener.IScreenOrientationObserver, global::Org.Chromium.Content.Browser.Accessibility.Captioning.ISystemCaptioningBridgeSystemCaptioningBridgeListener {
+	public partial class ContentViewCore : global::Java.Lang.Object, global::Android.Views.Accessibility.AccessibilityManager.IAccessibilityStateChangeListener, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Org.Chromium.Content.Browser.ScreenOrientationListener.IScreenOrientationObserver, global::Org.Chromium.Content.Browser.Accessibility.Captioning.ISystemCaptioningBridgeSystemCaptioningBridgeListener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.chromium.content.browser']/class[@name='ContentViewCore']/method[@name='pinchBegin' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
 		[global::Android.Runtime.Register ("pinchBegin", "(II)Z", "GetPinchBegin_IIHandler")]

@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Org.Chromium.Content.Browser
 {
     // Metadata.xml XPath class reference: path="/api/package[@name='org.chromium.content.browser']/class[@name='ContentViewCore']"
-    [global::Android.Runtime.Register("org/chromium/content/browser/ContentViewCore", DoNotGenerateAcw = true)]
     public partial class ContentViewCore : global::Java.Lang.Object, global::Android.Views.Accessibility.AccessibilityManager.IAccessibilityStateChangeListener, ScreenOrientationListener.IScreenOrientationObserver, global::Org.Chromium.Content.Browser.Accessibility.Captioning.ISystemCaptioningBridgeSystemCaptioningBridgeListener
     {
         public partial class SmartClipDataEventArgs : global::System.EventArgs 

@@ -5,7 +5,7 @@ namespace Org.Chromium.UI.Autofill {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.chromium.ui.autofill']/class[@name='AutofillSuggestion']"
 	[Register ("org/chromium/ui/autofill/AutofillSuggestion", DoNotGenerateAcw=true)]
-	public class AutofillSuggestion : Java.Lang.Object, Org.Chromium.UI.Autofill.IDropdownItem {
+	public class AutofillSuggestion : Java.Lang.Object, Org.Chromium.UI.IDropdownItem {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.chromium.ui.autofill']/class[@name='AutofillSuggestion']/field[@name='NO_ICON']"
 		public static class InterfaceConsts {

@@ -42,9 +42,9 @@ namespace Org.Chromium.UI.Picker {
 			// type rather than the cached id.
 			if (GetType () != typeof (DateDialogNormalizer)) {
 				SetHandle (
-				  JNIEnv.StartCreateInstance (GetType (), "()V", null),
+				  JNIEnv.StartCreateInstance (GetType (), "()V"),
 				  JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "()V", null);
+				JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
 			}
 

@@ -6,7 +6,7 @@ namespace Org.Xwalk.Core.Extension
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.xwalk.core.extension']/class[@name='XWalkExternalExtensionManagerImpl']"
 	[global::Android.Runtime.Register ("org/xwalk/core/extension/XWalkExternalExtensionManagerImpl", DoNotGenerateAcw=true)]
-	public class XWalkExternalExtensionManagerImpl : global::Org.Xwalk.Core.Extension.XWalkExternalExtensionManager, global::Org.Xwalk.Core.Extension.IXWalkExtensionContextClient {
+	public class XWalkExternalExtensionManagerImpl : global::Org.Xwalk.Core.XWalkExternalExtensionManager, global::Org.Xwalk.Core.Extension.IXWalkExtensionContextClient {
 
 		internal new static IntPtr java_class_handle;
 		/// <summary>
