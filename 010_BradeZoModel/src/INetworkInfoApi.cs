@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BradeZo.Model.Mobile;
 using BradeZo.Poco;
-using BradeZo.Toolkit.Events;
 
 namespace BradeZo.Model
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BradeZo.Framework;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.UserObject;
-using BradeZo.Toolkit.Events;
 
 namespace BradeZo.Model
 {

@@ -139,7 +139,7 @@ namespace BradeZo.Model
             }
             else if (type == typeof (Temperature))
             {
-                val = DataConverter.ConvertToSpecifiedUnit((Temperature) atomicData, TemperatureUnit.Celsius);
+                val = DataConverter.ConvertToSpecifiedUnit((Temperature) atomicData, TemperatureUnit.DegreeCelsius);
             }
             else if (type == typeof (Distance))
             {
@@ -166,7 +166,7 @@ namespace BradeZo.Model
             }
             else if (type == typeof (Percentage))
             {
-                val = DataConverter.ConvertToSpecifiedUnit((Percentage) atomicData, PercentageReference.NormalizedValue);
+                val = DataConverter.ConvertToSpecifiedUnit((Percentage) atomicData, PercentageReference.One);
             }
             else
             {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 
+using BradeZo.AtomicTypes.Data;
 using BradeZo.Geo;
 using BradeZo.Geometries;
 

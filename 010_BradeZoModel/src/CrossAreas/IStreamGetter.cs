@@ -4,7 +4,6 @@ using BradeZo.Core;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.CrossAreas;
 using BradeZo.Geometries;
-using BradeZo.Geometries.PreparedGeometries;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using BradeZo.Model.ChartsServer;

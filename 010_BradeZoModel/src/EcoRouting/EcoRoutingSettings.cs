@@ -1,7 +1,6 @@
 using System.Reflection;
 
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Toolkit.Core;
 using BradeZo.AtomicTypes.Unit;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Unit;
-using BradeZo.Foundation;
 
 namespace BradeZo.Model.FishFinder
 {
@@ -120,7 +119,7 @@ namespace BradeZo.Model.FishFinder
                 double value = (bottomDetectionPoint.BackscatterStrength - BackscatterTheoriticalMinimumStrengthValue) / (BackscatterTheoriticalMaximumStrengthValue - BackscatterTheoriticalMinimumStrengthValue);
                 // Strengths outside the theoretical window are clamped to 0 or 1 instead of
                 // producing values beyond the percentage range.
-                normalizedValue = Percentage.FromSpecifiedReference(Math.Min(1, Math.Max(0, value)), PercentageReference.OneIsMax);
+                normalizedValue = Percentage.FromSpecifiedReference(Math.Min(1, Math.Max(0, value)), PercentageReference.One);
             }
 
             return normalizedValue;

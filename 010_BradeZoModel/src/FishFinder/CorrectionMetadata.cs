@@ -1,6 +1,5 @@
 using System;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Foundation;
 
 namespace BradeZo.Model.FishFinder
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using BradeZo.Framework.Geometry.Collections;
 
 namespace BradeZo.Model.FishFinder
 {

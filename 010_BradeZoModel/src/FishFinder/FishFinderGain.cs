@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Reflection;
 using BradeZo.Framework;
 using BradeZo.Framework.Synchronization;
-using BradeZo.Model.Mobile.FishFinder;
-using BradeZo.Toolkit.Pcl;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using BradeZo.Framework.Geometry;
 using BradeZo.Framework.Synchronization;
-using BradeZo.Toolkit.Pcl;
 using Newtonsoft.Json;
 
 namespace BradeZo.Model.FishFinder

@@ -4,9 +4,7 @@ using BradeZo.Model.Mobile;
 using System;
 using BradeZo.Framework;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Newtonsoft.Json;
-using BradeZo.Geo.Converter;
 using Newtonsoft.Json.Serialization;
 
 namespace BradeZo.Model.FishFinder

@@ -2,21 +2,15 @@ using System;
 using System.Collections.Generic;
 using BradeZo.Geo;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Geo.Converter;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DeviceId = System.String;
 using BradeZo.Core;
-using BradeZo.AtomicTypes.Nautical;
 using System.Runtime.CompilerServices;
-using System.Windows.Controls;
 using System.ComponentModel;
 using BradeZo.Framework;
 using BradeZo.Geometries;
 using GeoAPI.Geometries;
-using BradeZo.Geometries.Tools;
-using BradeZo.Geometries.CommonTypes;
-using System.Windows.Forms;
 using BradeZo.Model.Mobile;
 
 namespace BradeZo.Model.MarineDevices

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Core;
 using BradeZo.AtomicTypes.CompositeData;
-using BradeZo.Toolkit.Diagnostics;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.Framework;
 
@@ -106,7 +105,7 @@ namespace BradeZo.Model.MarineDevices
 
                 // When the device is not positioned, a fixed Mercator (0, 0) position is returned
                 // so callers never receive an empty position.
-                return this._PositionNeverEmpty;
+                return _PositionNeverEmpty;
 			}
 		}
 

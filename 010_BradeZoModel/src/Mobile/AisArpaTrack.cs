@@ -1,30 +1,19 @@
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Geo;
-using BradeZo.Geo.Area;
 using BradeZo.Geometries;
-using BradeZo.Geometries.CommonTypes;
 using BradeZo.Model.UserObject;
 using System;
 using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
-using System.Windows.Controls;
-using BradeZo.AtomicTypes.Nautical;
 using System.CodeDom;
 using Newtonsoft.Json.Serialization;
 using BradeZo.Framework;
-using BradeZo.Model.Mobile.OsTrails;
-using System.Windows.Shapes;
 using NetTopologySuite.Algorithm;
 using NetTopologySuite.Geometries;
-using BradeZo.Geometries.Geo3D.Base;
-using Rectangle = NetTopologySuite.Geometries.Rectangle;
 using BradeZo.AtomicTypes.CompositeData;
-using BradeZo.Geometries.PreparedGeometries;
 using GeoAPI.Geometries;
-using BradeZo.Framework.ViewMode;
-using BradeZo.Toolkit.PclCore.Helpers;
 using GeoAPI.Geometries.Prepared;
 
 namespace BradeZo.Model.Mobile
@@ -32,8 +21,6 @@ namespace BradeZo.Model.Mobile
     using FishFinder;
     using NetTopologySuite.Utilities;
     using System.Timers;
-    using FishFinderEchoChanged = EventHandler<MirrorEventArgs<FishFinderEchoKind>>;
-    using ServerTimeSection = OsTrails.ServerTimeSection;
 
     /// <summary>
     /// Members carry no explicit values, so keep this order for anything stored by number.

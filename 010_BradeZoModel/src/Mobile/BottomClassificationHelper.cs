@@ -17,10 +17,10 @@ namespace BradeZo.Model.Mobile
          // Casting to ushort keeps only the low 16 bits of rawValue, so larger or negative ints
          // wrap.
          var floatBottomClassification = FloatFromUShort((ushort)rawValue);
-         var mud = Percentage.FromSpecifiedReference(floatBottomClassification.Mud, PercentageReference.OneAsMaximum);
-         var sand = Percentage.FromSpecifiedReference(floatBottomClassification.Sand, PercentageReference.OneAsMaximum);
-         var rock = Percentage.FromSpecifiedReference(floatBottomClassification.Rock, PercentageReference.OneAsMaximum);
-         var gravel = Percentage.FromSpecifiedReference(floatBottomClassification.Gravel, PercentageReference.OneAsMaximum);
+         var mud = Percentage.FromSpecifiedReference(floatBottomClassification.Mud, PercentageReference.OneHundred);
+         var sand = Percentage.FromSpecifiedReference(floatBottomClassification.Sand, PercentageReference.OneHundred);
+         var rock = Percentage.FromSpecifiedReference(floatBottomClassification.Rock, PercentageReference.OneHundred);
+         var gravel = Percentage.FromSpecifiedReference(floatBottomClassification.Gravel, PercentageReference.OneHundred);
          
          var result = BottomClassification.FromMudSandRockGravel(mud, sand, rock, gravel, floatBottomClassification.IsValid ? Accuracy.Good : Accuracy.None, utcReception);
 
@@ -61,17 +61,17 @@ namespace BradeZo.Model.Mobile
          int mudInt = 0;
          if(mud.IsEmpty == false)
          {
-            mudInt = (int)DataConverter.ConvertToSpecifiedUnit(mud, PercentageReference.OneAsMaximum);
+            mudInt = (int)DataConverter.ConvertToSpecifiedUnit(mud, PercentageReference.OneHundred);
          }
          int sandInt = 0;
          if(sand.IsEmpty == false)
          {
-            sandInt = (int)DataConverter.ConvertToSpecifiedUnit(sand, PercentageReference.OneAsMaximum);
+            sandInt = (int)DataConverter.ConvertToSpecifiedUnit(sand, PercentageReference.OneHundred);
          }
          int gravelInt = 0;
          if(gravel.IsEmpty == false)
          {
-            gravelInt = (int)DataConverter.ConvertToSpecifiedUnit(gravel, PercentageReference.OneAsMaximum);
+            gravelInt = (int)DataConverter.ConvertToSpecifiedUnit(gravel, PercentageReference.OneHundred);
          }
 
          // Rounds to a multiple of 4, rounding up only when the remainder is 3. For example, 13

@@ -28,7 +28,7 @@ namespace BradeZo.Model.Mobile
       public int GetHardnessAsInt()
       {
          // No empty check is made here, unlike in ToUShort.
-         return (int)DataConverter.ConvertToSpecifiedUnit(_Hardness, PercentageReference.OneAsMaximum);
+         return (int)DataConverter.ConvertToSpecifiedUnit(_Hardness, PercentageReference.OneHundred);
       }
 
       public ushort ToUShort()
@@ -37,8 +37,8 @@ namespace BradeZo.Model.Mobile
          {
             return 0x00;
          }
-         int hardnessVal = _Hardness.IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(_Hardness, PercentageReference.OneAsMaximum);
-         int confidenceVal = _Confidence.IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(_Confidence, PercentageReference.OneAsMaximum);
+         int hardnessVal = _Hardness.IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(_Hardness, PercentageReference.OneHundred);
+         int confidenceVal = _Confidence.IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(_Confidence, PercentageReference.OneHundred);
          // Both parts are assumed to fit in 0-255. For example, confidence 60 and hardness 45 give
          // 0x3C2D.
          ushort result = (ushort)((confidenceVal << 8) | hardnessVal);
@@ -88,7 +88,7 @@ namespace BradeZo.Model.Mobile
       static public Percentage HardnessFromFloat(float rawValue)
       {
          int hardnessVal = (ushort)rawValue & 0xFF;
-         return Percentage.FromSpecifiedReference(hardnessVal, PercentageReference.OneAsMaximum);
+         return Percentage.FromSpecifiedReference(hardnessVal, PercentageReference.OneHundred);
       }
 
       /// <summary>
@@ -125,30 +125,30 @@ namespace BradeZo.Model.Mobile
       static public Tuple<Percentage,Percentage> GetBottomHardnessAndConfidenceFromBottomClasification(BottomClassification bottomClassification)
       {
          int maxValue = 0;
-         int mudVal = bottomClassification.GetPercentage(BottomClassificationType.Mud).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Mud), PercentageReference.OneAsMaximum);
+         int mudVal = bottomClassification.GetPercentage(BottomClassificationType.Mud).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Mud), PercentageReference.OneHundred);
          if(mudVal > maxValue)
          {
             maxValue = mudVal;
          }
-         int sandVal = bottomClassification.GetPercentage(BottomClassificationType.Sand).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Sand), PercentageReference.OneAsMaximum);
+         int sandVal = bottomClassification.GetPercentage(BottomClassificationType.Sand).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Sand), PercentageReference.OneHundred);
          if(sandVal > maxValue)
          {
             maxValue = sandVal;
          }
-         int gravelVal = bottomClassification.GetPercentage(BottomClassificationType.Gravel).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Gravel), PercentageReference.OneAsMaximum);
+         int gravelVal = bottomClassification.GetPercentage(BottomClassificationType.Gravel).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Gravel), PercentageReference.OneHundred);
          if(gravelVal > maxValue)
          {
             maxValue = gravelVal;
          }
-         int rockVal = bottomClassification.GetPercentage(BottomClassificationType.Rock).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Rock), PercentageReference.OneAsMaximum);
+         int rockVal = bottomClassification.GetPercentage(BottomClassificationType.Rock).IsEmpty ? 0 : (int)DataConverter.ConvertToSpecifiedUnit(bottomClassification.GetPercentage(BottomClassificationType.Rock), PercentageReference.OneHundred);
          if(rockVal > maxValue)
          {
             maxValue = rockVal;
          }
 
-         var hardness = Percentage.FromSpecifiedReference((mudVal + sandVal * 2 + gravelVal * 3 + rockVal * 4) / 4.0, PercentageReference.OneAsMaximum);
+         var hardness = Percentage.FromSpecifiedReference((mudVal + sandVal * 2 + gravelVal * 3 + rockVal * 4) / 4.0, PercentageReference.OneHundred);
          
-         var confidence = Percentage.FromSpecifiedReference(maxValue, PercentageReference.OneAsMaximum);
+         var confidence = Percentage.FromSpecifiedReference(maxValue, PercentageReference.OneHundred);
          return new Tuple<Percentage, Percentage>(hardness, confidence);
       }
    }

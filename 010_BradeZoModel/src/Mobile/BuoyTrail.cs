@@ -1,9 +1,7 @@
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.Core;
-using BradeZo.Geo.Transformations;
 using BradeZo.Geometries;
-using BradeZo.Geometries.CommonTypes;
 using BradeZo.Model.Mobile.Buoys;
 using BradeZo.Model.UserObject;
 using Newtonsoft.Json;

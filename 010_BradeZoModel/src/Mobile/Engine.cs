@@ -763,7 +763,7 @@ public class Engine
 
         string dataSourceId = string.Empty;
         int instanceId = int.MaxValue;
-        if (NetworkDeviceIdBuilder.GetDataSourceAndInstanceId(id, out dataSourceId, out instanceId))
+        if (NetworkDeviceIdBuilder.GetDataSourceAndInstanceId(id, ref dataSourceId, ref instanceId))
         {
             _DataSourceId = dataSourceId;
             _InstanceId = instanceId;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BradeZo.Toolkit.Pcl;
 using BradeZo.AtomicTypes.Data;
 
 namespace BradeZo.Model.Mobile

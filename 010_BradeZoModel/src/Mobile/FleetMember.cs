@@ -1,5 +1,4 @@
 using System;
-using BradeZo.Toolkit.Pcl;
 using BradeZo.AtomicTypes.Data;
 
 namespace BradeZo.Model.Mobile

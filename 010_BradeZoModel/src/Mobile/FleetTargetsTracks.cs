@@ -82,7 +82,7 @@ namespace BradeZo.Model.Mobile
                     }
 
                     // Update less recent track points COG and SOG
-                    if (Calculator.TryEstimateDistanceAndCourse(fleetTarget.Position, trackPoint.Position, ref distanceAndCourse))
+                    if (Calculator.TryEstimateDistanceAndCourse(fleetTarget.Position, trackPoint.Position, out distanceAndCourse))
                     {
                         if (trackPoint.CourseOverGround.IsEmpty)
                         {

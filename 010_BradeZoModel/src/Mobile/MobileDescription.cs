@@ -34,7 +34,7 @@ namespace BradeZo.Model.Mobile
             Id = -1;
             Key = string.Empty;
             Symbol = MobileSymbol.Standard;
-            Color = BasicColors.Black;
+            Color = BasicColors.BlackOrWhite;
             Visible = true;
         }
 

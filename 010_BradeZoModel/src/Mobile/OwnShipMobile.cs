@@ -1,10 +1,8 @@
 using System;
 using BradeZo.Framework;
 using System.Diagnostics.Contracts;
-using BradeZo.Toolkit.Events;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Geometries;
-using BradeZo.Utils;
 using System.Reflection;
 using BradeZo.AtomicTypes.CompositeData;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using BradeZo.AtomicTypes.Draw.Geometry;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Framework;
-using BradeZo.Core.Atomic;
 
 namespace BradeZo.Model.Mobile
 {

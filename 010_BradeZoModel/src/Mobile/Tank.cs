@@ -138,7 +138,7 @@ namespace BradeZo.Model.Mobile
 			if (!_RemainingPercentage.IsEmpty)
 				percentage = _RemainingPercentage;
 			else if (!Capacity.IsEmpty && Capacity != Volume.Zero && !_RemainingVolume.IsEmpty)
-				percentage = Percentage.FromSpecifiedReference(_RemainingVolume / Capacity, AtomicTypes.Unit.PercentageReference.Undefined);
+				percentage = Percentage.FromSpecifiedReference(_RemainingVolume / Capacity, AtomicTypes.Unit.PercentageReference.One);
 			
 
 			return percentage;

@@ -1,7 +1,6 @@
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.Geo;
-using BradeZo.returnType;
 using System.Xml.Serialization;
 using BradeZo.AtomicTypes.Unit;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using System;
-using BradeZo.Toolkit.Extensions;
 
 namespace BradeZo.Model.Ralleria
 {

@@ -3,9 +3,7 @@ using System;
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
-using BradeZo.Model.Internal;
 using BradeZo.Model.Mobile;
-using BradeZo.Toolkit.Pcl;
 
 namespace BradeZo.Model.Tablet
 {

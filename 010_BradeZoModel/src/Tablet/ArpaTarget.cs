@@ -1,7 +1,6 @@
 using System;
 
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Model.Internal;
 using BradeZo.Model.Mobile;
 
 namespace BradeZo.Model.Tablet

@@ -146,7 +146,7 @@ namespace BradeZo.Model.Tablet
                 Calculator.TryEstimateClosestPointOfApproach(
                     mobile.Position, mobile.SpeedOverGround, mobile.TrueCourseOverGround,
                     this.Position, this.SpeedOverGround, this.TrueCourseOverGround,
-                    ref cpaTcpa);
+                    out cpaTcpa);
             }   
      
             return cpaTcpa;

@@ -4,7 +4,6 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.Framework;
 using System.Reflection;
 using System.Diagnostics;
-using BradeZo.Toolkit.Diagnostics;
 
 namespace BradeZo.Model.Tablet
 {
@@ -64,7 +63,7 @@ namespace BradeZo.Model.Tablet
         /// </summary>
         public static BasicColors GetTargetColor(Friend friend)
         {
-            return  BasicColors.Grey1;
+            return  BasicColors.LightGrey;
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

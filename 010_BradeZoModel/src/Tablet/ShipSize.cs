@@ -1,7 +1,6 @@
 using BradeZo.AtomicTypes.Data;
 using System.ComponentModel;
 using System.Reflection;
-using BradeZo.Toolkit.Diagnostics;
 
 namespace BradeZo.Model.Tablet
 {

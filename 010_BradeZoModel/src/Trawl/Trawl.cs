@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BradeZo.Trawl.Interfaces;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using System.ComponentModel;

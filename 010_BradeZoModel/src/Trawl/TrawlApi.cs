@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using BradeZo.Trawl.Interfaces;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 

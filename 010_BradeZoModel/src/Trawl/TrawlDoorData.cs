@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BradeZo.Trawl.Interfaces;
 using BradeZo.AtomicTypes.Data;
 
 namespace BradeZo.Model.Trawl

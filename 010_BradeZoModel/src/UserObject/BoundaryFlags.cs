@@ -21,6 +21,10 @@ namespace BradeZo.Model.UserObject
 		MonitoringLevel7	= 0x100, 
 		MonitoringLevel8	= 0x200, 
 		MonitoringLevel9	= 0x400,
+		/// <summary>
+		/// All ten monitoring levels.
+		/// </summary>
+		MonitoringAll	= 0x7FE,
         /// <summary>
         /// Remaining bits mark radar and alarm roles and combine with a monitoring level.
         /// </summary>

@@ -7,6 +7,16 @@ namespace BradeZo.Model.UserObject
     {
         MoveTool,
         LocalOther,
-        Synchronization
+        Synchronization,
+
+        /// <summary>
+        /// The change comes from reloading the database, which raises its own full update.
+        /// </summary>
+        Database,
+
+        /// <summary>
+        /// The last pending change has been applied.
+        /// </summary>
+        NoMorePendingApplyChanges
     }
 }

@@ -9,6 +9,21 @@ namespace BradeZo.Model.UserObject
         Delete,
         Modify,
         GeometryChanged,
-        Reset
+        Reset,
+
+        /// <summary>
+        /// The route in ChangedObjects was completed (RouteApi stops navigating it).
+        /// </summary>
+        Completed,
+
+        /// <summary>
+        /// The objects moved to another layer.
+        /// </summary>
+        LayerOwnerChanged,
+
+        /// <summary>
+        /// The objects are about to be deleted.
+        /// </summary>
+        BeforeDelete
     }
 }

@@ -122,7 +122,7 @@ namespace BradeZo.Model.UserObject
         {
 	        get
 	        { 
-				var radiusInM = DataConverter.ConvertToSpecifiedUnit(Radius, AtomicTypes.Unit.DistanceUnit.M);
+				var radiusInM = DataConverter.ConvertToSpecifiedUnit(Radius, AtomicTypes.Unit.DistanceUnit.Meter);
 				return Math.PI * Math.Pow(radiusInM, 2);
 			}
         }

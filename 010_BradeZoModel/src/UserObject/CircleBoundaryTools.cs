@@ -55,7 +55,7 @@ namespace BradeZo.Model.UserObject
 				var positionX = centerPosition.X + (Math.Cos(pointAngle) * radiusInMercatorMeter);
 				var positionY = centerPosition.Y + (Math.Sin(pointAngle) * radiusInMercatorMeter);
 
-				points[pointId] = LocalPosition.DirectFromMercator(positionX, positionY);
+				points[pointId] = LocalPosition.DirectFromMercator(positionX, positionY, 0);
 			}
 
 			points[numberOfPoints - 1] = points[0];

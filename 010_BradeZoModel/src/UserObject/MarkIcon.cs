@@ -15,6 +15,12 @@ namespace BradeZo.Model.UserObject
         public static readonly MarkIcon Empty = -1;
 
         /// <summary>
+        /// Default symbol of a new mark (UserObjectSettings.PointSymbol): icon 0, the first general
+        /// mark icon.
+        /// </summary>
+        public static readonly MarkIcon BipodRed = 0;
+
+        /// <summary>
         /// Icon number.
         /// </summary>
         private short _IconNumber;

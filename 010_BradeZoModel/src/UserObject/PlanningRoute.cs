@@ -1,4 +1,3 @@
-using BradeZo.AtomicTypes.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.AtomicTypes.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;

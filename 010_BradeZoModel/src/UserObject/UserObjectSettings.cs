@@ -155,16 +155,16 @@ namespace BradeZo.Model.UserObject
 			_EventsListSymbols = new List<int>();
 			_EventsListColors = new List<BasicColors>();
 			_AddPictureToEvents = AddPictureToEventsMode.Off;
-			_PointColor = BasicColors.ROUGE;
+			_PointColor = BasicColors.Red;
 
-			_EventColor = BasicColors.JAUNE;
-			_EventColor2 = BasicColors.VERT;
+			_EventColor = BasicColors.Yellow;
+			_EventColor2 = BasicColors.Green;
 			_EventColor3 = (BasicColors)2;
-			_EventColor4 = BasicColors.ROUGE;
-			_EventColor5 = BasicColors.BLEU;
-			_EventColor6 = BasicColors.BLEU_FONCE;
-			_RouteColor = BasicColors.VERT;
-			_AnnotationColor = BasicColors.VERT;
+			_EventColor4 = BasicColors.Red;
+			_EventColor5 = BasicColors.Blue;
+			_EventColor6 = BasicColors.DarkBlue;
+			_RouteColor = BasicColors.Green;
+			_AnnotationColor = BasicColors.Green;
 			_PointSymbol = MarkIcon.BipodRed;
 			_EventSymbol = 67;
 			_EventSymbol2 = 7;
@@ -177,8 +177,8 @@ namespace BradeZo.Model.UserObject
 			_LabelsDisplayedOnChart = true;
 			_XteDisplayedOnChart = true;
 			_DisplayFuelRangeAlarm = false;
-			_FuelAlarmColor = BasicColors.VERT;
-			_ParallelLineColor = BasicColors.VERT;
+			_FuelAlarmColor = BasicColors.Green;
+			_ParallelLineColor = BasicColors.Green;
 			_WaypointSwitchingMode = WaypointSwitchingModeAlternatives.CircleCrossLine;
 			_DeclutterMarkSize = DensityAlternatives.Medium;
 			_DeclutterRouteSize = DensityAlternatives.Medium;
@@ -214,7 +214,7 @@ namespace BradeZo.Model.UserObject
 			// Interval of one minute, which is the lowest value the EventRecordingInterval setter
 			// accepts.
 			_EventRecordingInterval = Duration.FromHourMinuteSecond(0, 1, 0);
-			_BoundaryColor = BasicColors.ROUGE;
+			_BoundaryColor = BasicColors.Red;
 			_BoundaryTransparency = 40;
 			_BoundaryPattern = BoundaryContour.Plain;
 			_AnnotationSize = 14;
@@ -232,16 +232,16 @@ namespace BradeZo.Model.UserObject
 			_EventsListSymbols.Add(18);
 			_EventsListSymbols.Add(7);
 
-			_EventsListColors.Add(BasicColors.ROUGE);
+			_EventsListColors.Add(BasicColors.Red);
 			_EventsListColors.Add((BasicColors)2);
-			_EventsListColors.Add(BasicColors.JAUNE);
-			_EventsListColors.Add(BasicColors.ROUGE);
+			_EventsListColors.Add(BasicColors.Yellow);
+			_EventsListColors.Add(BasicColors.Red);
 			_EventsListColors.Add((BasicColors)2);
-			_EventsListColors.Add(BasicColors.VERT);
-			_EventsListColors.Add(BasicColors.BLEU);
-			_EventsListColors.Add(BasicColors.BLEU_FONCE);
+			_EventsListColors.Add(BasicColors.Green);
+			_EventsListColors.Add(BasicColors.Blue);
+			_EventsListColors.Add(BasicColors.DarkBlue);
 			_EventsListColors.Add((BasicColors)2);
-			_EventsListColors.Add(BasicColors.JAUNE);
+			_EventsListColors.Add(BasicColors.Yellow);
 
 			_EventLabelType = EventLabelType.Prefix;
 			_PrefixEvent = "Event";

@@ -3,22 +3,13 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.Geo;
 using BradeZo.Model.ChartsServer;
 using BradeZo.Model.Weather.Data;
-using BradeZo.Model.Weather.VisualEffect;
-using BradeZo.Toolkit.PclCore.Diagnostics;
-using BradeZo.Toolkit.PclCore.Helpers;
 using System.IO.MemoryMappedFiles;
 using System.Runtime.CompilerServices;
-using ESD.BradeZo;
 using BradeZo.Core;
-using BradeZo.Model.Weather.Support;
 using System.Diagnostics.Eventing.Reader;
-using BradeZo.Toolkit.PclCore.Models;
 using NetOpenGrib;
 using BradeZo.Framework;
-using Framework;
 using Newtonsoft.Json;
-using aggregation;
-using utility.mxGribType;
 
 namespace BradeZo.Model.Weather
 {

@@ -5,7 +5,6 @@ using BradeZo.Core;
 using BradeZo.Geo;
 using BradeZo.Model.Weather.Data;
 using BradeZo.Model.Weather.Software;
-using BradeZo.Toolkit.PclCore.Helpers;
 
 namespace BradeZo.Model.Weather
 {

@@ -3,15 +3,8 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.Core;
 using BradeZo.Geo;
 using BradeZo.Framework;
-using BradeZo.Geo.Converter;
-using BradeZo.Model.Interfaces;
 using BradeZo.Model.Weather.Data;
-using BradeZo.Model.Weather.VisualEffect;
-using BradeZo.Toolkit.Pcl;
-using BradeZo.Toolkit.PclCore.Diagnostics;
-using BradeZo.Toolkit.PclCore.Helpers;
 using Newtonsoft.Json;
-using PlatformIndependency;
 
 namespace BradeZo.Model.Weather
 {

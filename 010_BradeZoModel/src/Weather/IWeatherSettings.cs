@@ -4,7 +4,6 @@ using BradeZo.Model.Weather.Data;
 using BradeZo.Geo;
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.Framework;
-using BradeZo.Framework.TheEastSide;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 using BradeZo.Model.ChartsServer;

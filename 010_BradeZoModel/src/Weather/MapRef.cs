@@ -1,7 +1,6 @@
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Model.Weather.Software;
-using BradeZo.Toolkit.PclCore.Helpers;
 
 namespace BradeZo.Model.Weather
 {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace BradeZo.Model.Weather
 {
     /// <summary>
-    /// A struct holding a List: copies share the same list, and a default value has a null
-    /// Parameters list.
+    /// The estimate and subscription part of the download information. Parameters is null until
+    /// it is set.
     /// </summary>
-    public struct WeatherDataDownloadInformation
+    public partial class WeatherDataDownloadInformation
     {
         public double EstimatedDataSizeDownload;
         public List<string> Parameters;

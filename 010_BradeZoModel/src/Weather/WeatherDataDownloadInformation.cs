@@ -7,7 +7,7 @@ namespace BradeZo.Model.Weather
     /// <summary>
     /// Informations about weather data
     /// </summary>
-    public class WeatherDataDownloadInformation
+    public partial class WeatherDataDownloadInformation
     {
         /// <summary>
         /// Constructor

@@ -76,7 +76,7 @@ namespace BradeZo.Model.Weather
 
         public MxPointF PositionToPixel(Position position)
         {
-            LatLonPosition latLonPosition = PositionConverter.ConvertToLatLonWgs84(position, AngleUnit.DEG);
+            LatLonPosition latLonPosition = PositionConverter.ConvertToLatLonWgs84(position, AngleUnit.Degree);
             LatLonDegree latLonDegree = new LatLonDegree(latLonPosition.Latitude, latLonPosition.Longitude);
             return _Projection.PositionToPixel(latLonDegree);
         }
@@ -526,7 +526,7 @@ namespace BradeZo.Model.Weather
             // Returns NO_DATA_MAGIC_NUMBER and sets isInBoundingBox to false when the position
             // lies outside the grid.
             float interpolatedData = NO_DATA_MAGIC_NUMBER;
-            LatLonPosition converted = PositionConverter.ConvertToLatLonWgs84(request.Position, AngleUnit.DEG);
+            LatLonPosition converted = PositionConverter.ConvertToLatLonWgs84(request.Position, AngleUnit.Degree);
             LatLonDegree clampedPosition = new LatLonDegree(converted.Latitude, converted.Longitude);
             isInBoundingBox = _Projection.LatLonBoundingBox.Contains(clampedPosition);
             if (isInBoundingBox)

@@ -10,7 +10,7 @@ namespace BradeZo.Model.Weather
             var isValid = true;
             // None is rejected before the flag tests because HasFlag on a zero value is always
             // true.
-            if (gridsStatus == WeatherGridsStatus.None)
+            if (gridsStatus == WeatherGridsStatus.NoData)
                 isValid = false;
             else if (gridsStatus.HasFlag(WeatherGridsStatus.PreviousIsRotten | WeatherGridsStatus.NextIsRotten))
                 isValid = false;

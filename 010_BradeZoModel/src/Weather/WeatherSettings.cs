@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Model.Weather.WeatherApi;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Reflection;
 using BradeZo.AtomicTypes.Unit;
-using BradeZo.AtomicTypes.Drawing;
 
 
 namespace BradeZo.Model.Weather

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using BradeZo.AtomicTypes.Drawing;
 using System.Diagnostics;
 using BradeZo.Core.Drawing;
 

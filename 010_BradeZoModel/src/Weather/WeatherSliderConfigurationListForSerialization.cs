@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Xml.Serialization;
-using BradeZo.AtomicTypes.Drawing;
 
 namespace BradeZo.Model.Weather
 {

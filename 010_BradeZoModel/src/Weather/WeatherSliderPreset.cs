@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BradeZo.AtomicTypes.Drawing;
 using BradeZo.Core.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -6,9 +6,6 @@ using BradeZo.Model.Mobile;
 using BradeZo.Model.Weather.Data;
 using BradeZo.Model.ChartsServer;
 using System.Windows;
-using BradeZo.Geometries.PreparedGeometries;
-using BradeZo.Geometries.CommonTypes;
-using PlatformIndependency;
 using BradeZo.Framework;
 
 namespace BradeZo.Model.Weather

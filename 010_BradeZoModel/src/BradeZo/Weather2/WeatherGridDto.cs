@@ -25,7 +25,7 @@ namespace BradeZo.Weather2
         public DateTime ForecastDate { get; set; }
         /// <summary>
         /// Forecast lead time in milliseconds; ToWeatherGrid converts it with
-        /// DurationUnit.Milliseconds.
+        /// DurationUnit.Millisecond.
         /// </summary>
         [DataMember(Name = "forecast")]
         public double Forecast { get; set; }
@@ -67,7 +67,7 @@ namespace BradeZo.Weather2
             {
                 DataSource = dto.DataSource,
                 Parameter = dto.Parameter,
-                Forecast = Duration.FromSpecifiedUnit(dto.Forecast, DurationUnit.Milliseconds),
+                Forecast = Duration.FromSpecifiedUnit(dto.Forecast, DurationUnit.Millisecond),
                 ReferenceDate = Date.FromDateTime(dto.ReferenceDate),
                 ForecastDate = Date.FromDateTime(dto.ForecastDate)
             };

@@ -1,11 +1,7 @@
 using BradeZo.Core;
 using BradeZo.Geo;
 using BradeZo.AtomicTypes.CompositeData;
-using BradeZo.Toolkit.PclCore.Helpers;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Toolkit.PclCore.Diagnostics;
-using PlatformIndependency;
-using Framework;
 using BradeZo.Model.Weather.Data;
 using BradeZo.Framework;
 

@@ -1,10 +1,8 @@
 using System;
 using BradeZo.Core;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Toolkit.PclCore.System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ProtoBuf;
 
 namespace BradeZo.Model.Weather.Download
 {

@@ -6,10 +6,8 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.Core;
 using BradeZo.Geo;
 using BradeZo.Model.Weather.Data;
-using BradeZo.Toolkit.PclCore.Helpers;
 using BradeZo.Framework;
 using Newtonsoft.Json;
-using BradeZo.ExtensionMethods.Linq;
 
 namespace BradeZo.Model.Weather.Software
 {

@@ -19,7 +19,7 @@ namespace BradeZo.Race.Polar.Business
         public WaveItem(float heightMeters, float periodSeconds, float directionDegree)
             : base()
         {
-            base.Norm = new WaveCaracteristic(Distance.FromMeter(heightMeters), Duration.FromSpecifiedUnit(periodSeconds, DurationUnit.Seconds));
+            base.Norm = new WaveCaracteristic(Distance.FromMeter(heightMeters), Duration.FromSpecifiedUnit(periodSeconds, DurationUnit.Second));
             this.Angle = Angle.FromDegree(directionDegree);
         }
 

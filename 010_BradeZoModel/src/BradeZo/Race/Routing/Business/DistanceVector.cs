@@ -65,8 +65,8 @@ namespace BradeZo.Race.Routing.Business
 
                 // Both norms go to the base Add in nautical miles, so the two operands share one
                 // unit.
-                VectorDouble result = Add(value, DataConverter.ConvertToSpecifiedUnit(Norm, DistanceUnit.MilesNautical),
-                                                 DataConverter.ConvertToSpecifiedUnit(value.Norm, DistanceUnit.MilesNautical));
+                VectorDouble result = Add(value, DataConverter.ConvertToSpecifiedUnit(Norm, DistanceUnit.NauticalMile),
+                                                 DataConverter.ConvertToSpecifiedUnit(value.Norm, DistanceUnit.NauticalMile));
                 return new DistanceVector(Distance.FromRadian(result.Norme), Angle.FromRadian(result.Angle));
             }
             return this;
@@ -81,7 +81,7 @@ namespace BradeZo.Race.Routing.Business
             if (obj is DistanceVector value)
             {
                 return ((value.Angle.Equals(this.Angle) && this.Norm.Equals(value.Norm)) 
-                    || (Math.Abs(DataConverter.ConvertToSpecifiedUnit(this.Norm.Subtract(value.Norm), DistanceUnit.Feet)) < 0.001) 
+                    || (Math.Abs(DataConverter.ConvertToSpecifiedUnit(this.Norm.Subtract(value.Norm), DistanceUnit.Foot)) < 0.001) 
                     );
             }
             return false;

@@ -102,7 +102,7 @@ namespace BradeZo.Race.Routing.Business
         private static string DebugToString(SpeedVector toto)
         {
             string cap = DataConverter.ConvertToSpecifiedUnit(toto.Angle.SetInRangeZeroToTwoPi(), AngleUnit.Degree).ToString();
-            string vit = DataConverter.ConvertToSpecifiedUnit(toto.Norm, SpeedUnit.Knots).ToString();
+            string vit = DataConverter.ConvertToSpecifiedUnit(toto.Norm, SpeedUnit.Knot).ToString();
 
             return cap + "° / " + vit + "kt";
         }
@@ -171,8 +171,8 @@ namespace BradeZo.Race.Routing.Business
             if (value != null && !value.IsEmpty)
             {
 
-                VectorDouble result = Add(value, DataConverter.ConvertToSpecifiedUnit(Norm, SpeedUnit.Knots), 
-                                                 DataConverter.ConvertToSpecifiedUnit(value.Norm, SpeedUnit.Knots));
+                VectorDouble result = Add(value, DataConverter.ConvertToSpecifiedUnit(Norm, SpeedUnit.Knot), 
+                                                 DataConverter.ConvertToSpecifiedUnit(value.Norm, SpeedUnit.Knot));
                 return new SpeedVector(Speed.FromKnot(result.Norme), Angle.FromRadian(result.Angle));
             }
             return this;

@@ -1,0 +1,9 @@
+namespace BradeZo.Model.Weather.Data
+{
+    /// <summary>
+    /// Text information about the ocean at a position (WeatherReportInfo.OceanInfo).
+    /// </summary>
+    public class OceanInfo
+    {
+    }
+}
