@@ -2,8 +2,6 @@ using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Framework;
 using BradeZo.Globalization;
-using BradeZo.Model.DataServices;
-using BradeZo.Model.Map;
 using BradeZo.Tide.BusinessObjects;
 using BradeZo.Tide.Selrilix;
 using BradeZo.Tide.StringTables;

@@ -5,7 +5,6 @@ using BradeZo.AtomicTypes.Services;
 using BradeZo.Core;
 using BradeZo.Framework;
 using BradeZo.Model.ChartsServer;
-using BradeZo.Model.Data;
 using BradeZo.Tide.Selrilix;
 using System;
 using System.Collections.Concurrent;
@@ -70,7 +69,7 @@ namespace BradeZo.Tide
                 {
                     // The shared buffer is reused per chart; length receives the byte count
                     // actually written.
-                    var metaData = _ChartManager.GetProudmanMetaData(_Buffer, item, ref length);
+                    var metaData = _ChartManager.GetProudmanMetaData(_Buffer, item, out length);
                     string allinfo = Encoding.UTF8.GetString(metaData, 0, length);
                     var fields = allinfo.Split('|');
                     string metaFileDirectory = Path.GetDirectoryName(item.FilePath);

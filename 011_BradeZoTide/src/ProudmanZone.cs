@@ -115,7 +115,7 @@ namespace BradeZo.Tide
                     int ret = ManageZoneChange(Id, ModelFullFileName, LicenseFullFileName);
                     if (ret == 0)
                     {
-                        var wgs84Position = PositionConverter.ConvertToLatLonWgs84(position);
+                        var wgs84Position = PositionConverter.ConvertToLatLonWgs84(position, AngleUnit.Degree);
                         double lat = wgs84Position.Latitude;
                         double lon = wgs84Position.Longitude;
                         double curDepth = 0.0;
@@ -140,8 +140,8 @@ namespace BradeZo.Tide
                             // second and multiplied by 10: 0.5 m/s becomes 50 cm/s, stored as 500.
                             cv = new CurrentVector()
                             {
-                                CompWE = DataConverter.ConvertToSpecifiedUnit(speedWe, SpeedUnit.Centimeterpersecond) * 10,
-                                CompSN = DataConverter.ConvertToSpecifiedUnit(speedSn, SpeedUnit.Centimeterpersecond) * 10,
+                                CompWE = DataConverter.ConvertToSpecifiedUnit(speedWe, SpeedUnit.MeterPerSecond) * 100 * 10,
+                                CompSN = DataConverter.ConvertToSpecifiedUnit(speedSn, SpeedUnit.MeterPerSecond) * 100 * 10,
                             };
                         }
                     }

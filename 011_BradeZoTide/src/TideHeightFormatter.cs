@@ -33,7 +33,7 @@ namespace BradeZo.Tide
 
           // Rising or falling is shown only when the percent is not in a slack state. Any other
           // direction leaves the second part blank.
-          if (slackState == SlackState.None)
+          if (slackState == SlackState.NotSlack)
           {
             var direction = tideInfos.Date.IsEmpty ? tideInfos.TideItem.Direction : tideInfos.TideData.GetDirection(date);
             switch (direction)

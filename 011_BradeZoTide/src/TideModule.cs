@@ -45,7 +45,7 @@ namespace BradeZo.Tide
         {
             var settingManager = _RootWorkItem.Services.Get<ISettingManager>();
             var tideSettings  = _RootWorkItem.Services.Get<TideSettings>();
-            settingManager.AddSetting(tideSettings, "Tide", StorageLocation.User);
+            settingManager.AddSetting(tideSettings, "Tide", StorageLocation.CurrentUser);
         }
     }
 }

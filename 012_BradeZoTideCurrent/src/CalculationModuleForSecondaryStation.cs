@@ -137,7 +137,7 @@ namespace BradeZo.TideCurrent
                     {
                         listExtremum.Add(i_event);
                     }
-                    else if (i_event.Kind == TideEventType.LowWater && currentEvent.Kind == TideEventType.LowWater)
+                    else if (i_event.Kind == TideEventType.Minimum && currentEvent.Kind == TideEventType.Minimum)
                     {
                         // A second low in a row is dropped and marks that the next change of kind
                         // must be kept.
@@ -188,7 +188,7 @@ namespace BradeZo.TideCurrent
                 {
                     // The anchor itself is never added here, which avoids listing it twice when
                     // both halves are joined.
-                    if (i_event.Kind == TideEventType.LowWater && currentEvent.Kind == TideEventType.LowWater)
+                    if (i_event.Kind == TideEventType.Minimum && currentEvent.Kind == TideEventType.Minimum)
                     {
                         flag = 1;
                     }

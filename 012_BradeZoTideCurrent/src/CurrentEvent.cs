@@ -51,7 +51,7 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public static bool operator >(CurrentEvent left, CurrentEvent right)
         {
-            if (null == left)
+            if (ReferenceEquals(left, null))
             {
                 return false;
             }
@@ -61,7 +61,7 @@ namespace BradeZo.TideCurrent
 
         public static bool operator <(CurrentEvent left, CurrentEvent right)
         {
-            if (null == left)
+            if (ReferenceEquals(left, null))
             {
                 return false;
             }
@@ -75,9 +75,9 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public static bool operator ==(CurrentEvent left, CurrentEvent right)
         {
-            if (null == left)
+            if (ReferenceEquals(left, null))
             {
-                return right == null;
+                return ReferenceEquals(right, null);
             }
 
             return left.CompareTo(right) == 0;
@@ -93,12 +93,12 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public static int SortAscending(CurrentEvent first, CurrentEvent second)
         {
-            if (null == first)
+            if (ReferenceEquals(first, null))
             {
                 return 1;    //  null is higher
             }
 
-            if (null == second)
+            if (ReferenceEquals(second, null))
             {
                 return -1;    //  null is higher
             }
@@ -111,12 +111,12 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public static int SortDescending(CurrentEvent first, CurrentEvent second)
         {
-            if (null == first)
+            if (ReferenceEquals(first, null))
             {
                 return 1;    //  null is higher
             }
 
-            if (null == second)
+            if (ReferenceEquals(second, null))
             {
                 return -1;    //  null is higher
             }
@@ -142,7 +142,7 @@ namespace BradeZo.TideCurrent
 
         public int CompareTo(CurrentEvent other)
         {
-            if (null == other)
+            if (ReferenceEquals(other, null))
             {
                 return 1;    //  considered greater than empty values
             }
@@ -155,7 +155,7 @@ namespace BradeZo.TideCurrent
         public override bool Equals(object obj)
         {
             CurrentEvent dataPoint = obj as CurrentEvent;
-            if (null == dataPoint)
+            if (ReferenceEquals(dataPoint, null))
             {
                 return false;
             }

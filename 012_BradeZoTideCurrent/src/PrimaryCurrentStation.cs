@@ -112,7 +112,7 @@ namespace BradeZo.TideCurrent
 
         public Prediction24H PredictionCalculation(DateTime date)
         {
-            float[] result = PredictionCalculationFor24Hours(date, _TimeZone, _OrderedListHarmonics, _MeanLevelKnots, _SeasonalChangesInOneYear);
+            float[] result = PredictionCalculationFor24Hours(date, _TimeZone, _OrderedListHarmonics, _MeanLevelKnots, _SeasonalChangesInOneYear, null);
             // For stations in knots squared, each value is turned back into knots by taking the
             // square root of its magnitude and keeping its sign, so a value of -4 becomes -2.
             if (units == "knots^2")

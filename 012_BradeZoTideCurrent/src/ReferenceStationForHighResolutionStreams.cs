@@ -216,7 +216,7 @@ namespace BradeZo.TideCurrent
 
             foreach (var extrem in extremes)
             {
-                if (extrem.Kind == Kind.High && extrem.UtcEventTime.Date == date.Date)
+                if (extrem.Kind == TideEventType.Maximum && extrem.UtcEventTime.Date == date.Date)
                     allHighWatersOfTheDay.Add(extrem);
             }
 

@@ -26,6 +26,9 @@ namespace BradeZo.TideCurrent
         private static bool isAdmiraltyPrimaryStationsTidesAvailable;
         private static bool isAdmiraltyPrimaryStationsCurrentsAvailable;
         private static bool isNumberColumnPresent;
+        private static bool isNumberColumnPresentInSecondaryTides;
+        private static bool isNumberColumnPresentInPrimaryCurrents;
+        private static bool isNumberColumnPresentInSecondaryCurrents;
 
         public SqLiteDatabase() { }
 
@@ -35,6 +38,13 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public SqLiteDatabase(string path, ISQLitePlatform platform, bool readOnly = true)
         {
+            // A connection left by an earlier instance is closed first, and with it every cached
+            // command, so that no command keeps reading the earlier file.
+            if (_Connection != null)
+            {
+                Dispose();
+            }
+
             // Connexion Sqlite
             var flags =  readOnly ? SQLiteOpenFlags.ReadOnly : SQLiteOpenFlags.ReadWrite;
             // Read-only is the default. The two Insert methods drop and create tables, so they
@@ -44,20 +54,23 @@ namespace BradeZo.TideCurrent
             isDoodsonAlphabeticNamesTableAvailable = IsDoodsonAlphabeticNamesTableAvailable();
             isAdmiraltyPrimaryStationsTidesAvailable = IsAdmiraltyPrimaryStationsTidesAvailable();
             isAdmiraltyPrimaryStationsCurrentsAvailable = IsAdmiraltyPrimaryStationsCurrentsAvailable();
-            // This flag must be set before the first station catalog is read. The catalog commands
-            // pick their SQL from it only when they are first built, and the cached command keeps
+            // These flags must be set before the first station catalog is read. The catalog commands
+            // pick their SQL from them only when they are first built, and the cached command keeps
             // that choice afterwards.
-            isNumberColumnPresent = IsNumberColumnPresent();
+            isNumberColumnPresent = IsNumberColumnPresent("StationsPrimairesTides");
+            isNumberColumnPresentInSecondaryTides = IsNumberColumnPresent("StationsSecondairesTides");
+            isNumberColumnPresentInPrimaryCurrents = IsNumberColumnPresent("StationsPrimairesCurrents");
+            isNumberColumnPresentInSecondaryCurrents = IsNumberColumnPresent("StationsSecondairesCurrents");
         }
 
         // La colonne "number" n'est pas toujours présente
-        static bool IsNumberColumnPresent()
+        static bool IsNumberColumnPresent(string tableName)
         {
             // Any failure while reading the schema counts as "column absent", so the catalog falls
             // back to the query without "number".
             try
             {
-                var columns = _Connection.GetTableInfo("StationsPrimairesTides");
+                var columns = _Connection.GetTableInfo(tableName);
                 // The column name is compared without regard to case, so "number" and "NUMBER"
                 // both count as present.
                 bool columnIsPresent = columns.Any(columnInfo => string.Compare(columnInfo.Name, "Number", StringComparison.OrdinalIgnoreCase) == 0);
@@ -938,7 +951,7 @@ namespace BradeZo.TideCurrent
         {
             get
             {
-                string commandString = isNumberColumnPresent
+                string commandString = isNumberColumnPresentInSecondaryTides
                     ? "SELECT FID_SS as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', FID_SP AS 'ReferenceStation',country As 'Country', number as 'Number'FROM StationsSecondairesTides"
                     : "SELECT FID_SS as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', FID_SP AS 'ReferenceStation',country As 'Country' FROM StationsSecondairesTides";
 
@@ -1219,7 +1232,7 @@ namespace BradeZo.TideCurrent
             get
             {
                 // flodd is the column name as stored; the alias maps it to FloodInDegrees.
-                string commandString = isNumberColumnPresent
+                string commandString = isNumberColumnPresentInPrimaryCurrents
                     ? "SELECT FID_SPC as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', flodd AS 'FloodInDegrees', ebb AS 'EbbInDegrees', country AS 'Country', number as 'Number' FROM StationsPrimairesCurrents"
                     : "SELECT FID_SPC as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', flodd AS 'FloodInDegrees', ebb AS 'EbbInDegrees', country AS 'Country' FROM StationsPrimairesCurrents";
 
@@ -1234,7 +1247,7 @@ namespace BradeZo.TideCurrent
         {
             get
             {
-                string commandString = isNumberColumnPresent
+                string commandString = isNumberColumnPresentInSecondaryCurrents
                     ? "SELECT FID_SSC as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', flodd AS 'FloodInDegrees', ebb AS 'EbbInDegrees', FID_SPC AS 'ReferenceStation', country AS 'Country', number as 'Number'FROM StationsSecondairesCurrents"
                     : "SELECT FID_SSC as 'Fid', name AS 'Name', lat AS 'Latitude', lon AS 'Longitude', flodd AS 'FloodInDegrees', ebb AS 'EbbInDegrees', FID_SPC AS 'ReferenceStation', country AS 'Country' FROM StationsSecondairesCurrents";
 

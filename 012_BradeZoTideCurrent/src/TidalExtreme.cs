@@ -186,7 +186,7 @@ namespace BradeZo.TideCurrent
 							returnedTideEvents.Add(initialTideEvents.ElementAt(i + 1));
 						}
 					}
-					else if (initialTideEvents.ElementAt(i).Kind == TideEventType.HighWater)
+					else if (initialTideEvents.ElementAt(i).Kind == TideEventType.Maximum)
 					{
 						// Of two consecutive HWs the higher one is kept; on equal amplitude the
 						// later one is kept.

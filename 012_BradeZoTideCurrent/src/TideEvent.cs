@@ -199,7 +199,7 @@ namespace BradeZo.TideCurrent
         {
             StringBuilder result = new StringBuilder();
 
-            result.Append(this.Kind == TideEventType.HighWater ? "HW" : "LW");
+            result.Append(this.Kind == TideEventType.Maximum ? "HW" : "LW");
             result.Append(" ");
 
             result.Append(this.UtcEventTime.ToString("HH:mm", CultureInfo.InvariantCulture));

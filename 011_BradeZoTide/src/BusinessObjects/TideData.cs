@@ -46,17 +46,17 @@ namespace BradeZo.Tide.BusinessObjects
 
             foreach (var previousDayEvent in _PreviousDayPrediction.Extreme)
             {
-                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(previousDayEvent.UtcEventTime), (previousDayEvent.Kind == TideEventType.High) ? LowHighType.High : LowHighType.Low,
+                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(previousDayEvent.UtcEventTime), (previousDayEvent.Kind == TideEventType.Maximum) ? LowHighType.High : LowHighType.Low,
                                                      previousDayEvent.TidalCoefficient, Distance.FromMeter(previousDayEvent.Amplitude)));
             }
             foreach (var dayEvent in _DayPrediction.Extreme)
             {
-                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(dayEvent.UtcEventTime), (dayEvent.Kind == TideEventType.High) ? LowHighType.High : LowHighType.Low,
+                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(dayEvent.UtcEventTime), (dayEvent.Kind == TideEventType.Maximum) ? LowHighType.High : LowHighType.Low,
                                                      dayEvent.TidalCoefficient, Distance.FromMeter(dayEvent.Amplitude)));
             }
             foreach (var nextDayEvent in _NextDayPrediction.Extreme)
             {
-                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(nextDayEvent.UtcEventTime), (nextDayEvent.Kind == TideEventType.High) ? LowHighType.High : LowHighType.Low,
+                _LowHighWaters.Add(new LowHighWaters(Date.FromDateTime(nextDayEvent.UtcEventTime), (nextDayEvent.Kind == TideEventType.Maximum) ? LowHighType.High : LowHighType.Low,
                                                      nextDayEvent.TidalCoefficient, Distance.FromMeter(nextDayEvent.Amplitude)));
             }
 

@@ -73,7 +73,7 @@ namespace BradeZo.Tide.Selrilix
                         // Chart ids start at 1 and are read until the manager returns null;
                         // realDataSize gives the useful length, since the shared buffer may be
                         // larger.
-                        data = ChartsManager.GetSelrilixData(chartId, _Buffer, zoneFile, ref realDataSize);
+                        data = ChartsManager.GetSelrilixData(chartId, _Buffer, zoneFile, out realDataSize);
                         ++chartId;
                         if (data != null)
                         {

@@ -135,7 +135,7 @@ namespace BradeZo.Tide.UI
                 // The label box is 10 pixels high and centred on the grid line; 3 pixels of width
                 // are kept free.
                 MxRectangle legendRectangle = new MxRectangle(dataPixel.X - sizeOfHeightTextPanel, dataPixel.Y - 5, width, 10);
-                TideGraphFactory.DrawLabels(gpuGraphics, resultText, GpuFontType.FontSmall, legendRectangle, _TextForLegend, DrawTextJustification.Left, DrawTextJustification.Center);
+                TideGraphFactory.DrawLabels(gpuGraphics, resultText, GpuFontType.Small, legendRectangle, _TextForLegend, DrawTextJustification.Near, DrawTextJustification.Center);
             }
         }
 
@@ -159,7 +159,7 @@ namespace BradeZo.Tide.UI
             {
                 string resultText = SpeedDynamicFormatTypeConverter.Instance.ConvertToString(heightData.Data);
 
-                MxSizeF strSize = gpuGraphics.MeasureString(GpuFontType.FontSmall, resultText);
+                MxSizeF strSize = gpuGraphics.MeasureString(GpuFontType.Small, resultText);
                 int strWidthInInt = (int)strSize.Width;
 
                 if (strWidthInInt > maxWidth)
@@ -422,7 +422,7 @@ namespace BradeZo.Tide.UI
             // 300-pixel graph; the sampler picks its steps from 0.2, 0.5, 1, 2 and 5.
             int numberOfSample = (int)Math.Round(size.Height / 50f, 0);
 
-            SampledDataCollection<Speed, SpeedUnit> sample = new SampledDataCollection<Speed, SpeedUnit>(minValue, maxValue, unitSettings.BoatSpeedUnit, sampleData, numberOfSample, SampledDataStepType.AllOf);
+            SampledDataCollection<Speed, SpeedUnit> sample = new SampledDataCollection<Speed, SpeedUnit>(minValue, maxValue, unitSettings.BoatSpeedUnit, sampleData, numberOfSample, AtomicTypes.SampledDataStepType.Regular);
 
             return sample;
         }

@@ -1,5 +1,4 @@
 using System;
-using BradeZo.Framework.Math;
 using BradeZo.Core.Drawing;
 using BradeZo.Framework;
 using GpuEngine;

@@ -36,7 +36,7 @@ namespace BradeZo.Tide.UI
             int numberOfLines = (int)Math.Round((double)(projector.Size.Height / 50.0), 0);
 
             SampledDataCollection<Distance, DistanceUnit> heightSampler = new SampledDataCollection<Distance, DistanceUnit>(
-                height1, height2, unitSettings.HeightUnit, usefulHeights, numberOfLines, AtomicTypes.SampledDataStepType.NearestOf);
+                height1, height2, unitSettings.HeightUnit, usefulHeights, numberOfLines, AtomicTypes.SampledDataStepType.Regular);
 
             return heightSampler;
         }
@@ -54,7 +54,7 @@ namespace BradeZo.Tide.UI
                 double usedHeight = DataConverter.ConvertToSpecifiedUnit(sampledData.Data, unitSettings.HeightUnit);
                 var height = usedHeight.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-                MxSizeF legendStringSize = gpuGraphics.MeasureString(GpuGraphics.GpuFontType.GPU_FONT_DEFAULT, height);
+                MxSizeF legendStringSize = gpuGraphics.MeasureString(GpuGraphics.GpuFontType.Normal, height);
 
                 int legendWidth = (int)legendStringSize.Width;
                 if (legendWidth > maxLegendWidth)
@@ -102,11 +102,11 @@ namespace BradeZo.Tide.UI
                 DrawLabels(
                    gpuGraphics,
                    height,
-                   GpuGraphics.GpuFontType.GPU_FONT_DEFAULT,
+                   GpuGraphics.GpuFontType.Normal,
                    labelRegion,
                    _TextForLegend,
-                   GpuGraphics.DrawTextJustification.GPU_TEXT_RIGHT,          // Because the y axis in on the right
-                   GpuGraphics.DrawTextJustification.GPU_TEXT_CENTER);
+                   GpuGraphics.DrawTextJustification.Far,          // Because the y axis in on the right
+                   GpuGraphics.DrawTextJustification.Center);
             }
         }
 

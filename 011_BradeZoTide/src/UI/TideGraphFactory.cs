@@ -209,7 +209,7 @@ namespace BradeZo.Tide.UI
             {
                 MxRectangle mxRectangleCurve = new MxRectangle(0, 3, projector.Size.Width, 0);
                 string label = StringTables.Tides.NoTideStationAvailable;
-                gpuGraphics.DrawText(label, GpuGraphics.GpuFontType.GPU_FONT_DEFAULT, colors.AxisAndTextColor, mxRectangleCurve, GpuGraphics.DrawTextJustification.GPU_TEXT_CENTER, GpuGraphics.DrawTextJustification.GPU_TEXT_TOP, GpuGraphics.Wrap.GPU_TEXT_NOWRAP);
+                gpuGraphics.DrawText(label, GpuGraphics.GpuFontType.Normal, colors.AxisAndTextColor, mxRectangleCurve, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Near, GpuGraphics.Wrap.None);
             }
             else
             {
@@ -264,17 +264,17 @@ namespace BradeZo.Tide.UI
                 // Format de l'heure à afficher: 15/07 08h48
                 string timeString = ShortTimeDynamicFormatTypeConverter.Instance.ConvertToString(datas.instantDate);
                 // Drawn 33 px below the chart, within the 50 px reserved at line 120.
-                gpuGraphics.DrawText(timeString, GpuGraphics.GpuFontType.GPU_FONT_DEFAULT, colors.AxisAndTextColor, new MxPointF(xMaree, projector.Size.Height + 33), GpuGraphics.DrawTextJustification.GPU_TEXT_CENTER, GpuGraphics.DrawTextJustification.GPU_TEXT_TOP);
+                gpuGraphics.DrawText(timeString, GpuGraphics.GpuFontType.Normal, colors.AxisAndTextColor, new MxPointF(xMaree, projector.Size.Height + 33), GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Near);
 
                 // Affichage des altitudes sur les axes
                 // Format de l'altitude à afficher : 12,68
                 string usedHeight = HeightDynamicFormatTypeConverter.Instance.ConvertToString(minLevelWater);
-                gpuGraphics.DrawText(usedHeight, GpuGraphics.GpuFontType.GPU_FONT_DEFAULT, colors.AxisAndTextColor, new MxPointF(size.Width - 75, projector.Size.Height + 20), GpuGraphics.DrawTextJustification.GPU_TEXT_LEFT, GpuGraphics.DrawTextJustification.GPU_TEXT_TOP);
+                gpuGraphics.DrawText(usedHeight, GpuGraphics.GpuFontType.Normal, colors.AxisAndTextColor, new MxPointF(size.Width - 75, projector.Size.Height + 20), GpuGraphics.DrawTextJustification.Near, GpuGraphics.DrawTextJustification.Near);
 
 
                 // Format de l'altitude à afficher : 12,68 
                 usedHeight = HeightDynamicFormatTypeConverter.Instance.ConvertToString(maxLevelWater);
-                gpuGraphics.DrawText(usedHeight, GpuGraphics.GpuFontType.GPU_FONT_DEFAULT, colors.AxisAndTextColor, new MxPointF(size.Width - 75, 0), GpuGraphics.DrawTextJustification.GPU_TEXT_LEFT, GpuGraphics.DrawTextJustification.GPU_TEXT_TOP);
+                gpuGraphics.DrawText(usedHeight, GpuGraphics.GpuFontType.Normal, colors.AxisAndTextColor, new MxPointF(size.Width - 75, 0), GpuGraphics.DrawTextJustification.Near, GpuGraphics.DrawTextJustification.Near);
 
                 // Dessin du trait de fond horizontal gris.
                 gpuGraphics.DrawHorizontalSegment(-20, yPts, projector.Size.Width + 10, 2, colors.AxisAndTextColor, @"LINE_Solid");
@@ -292,7 +292,7 @@ namespace BradeZo.Tide.UI
                         {
                             // The converted value is treated as radians: it is turned into degrees
                             // when the icon is drawn.
-                            angleVan = (float)(DataConverter.ConvertToSpecifiedUnit(direction, AngleUnit.NauticalAngle));
+                            angleVan = (float)(DataConverter.ConvertToSpecifiedUnit(direction, AngleUnit.Radian));
                         }
 
                         // affichage du van.

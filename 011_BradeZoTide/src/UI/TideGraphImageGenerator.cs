@@ -10,7 +10,6 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.Framework;
 using BradeZo.Tide.BusinessObjects;
-using BradeZo.Framework.Math;
 
 namespace BradeZo.Tide.UI
 {
@@ -21,8 +20,8 @@ namespace BradeZo.Tide.UI
     /// </summary>
     public class TideGraphImageGenerator : IDisposable
     {
-        static readonly Duration _TILE_DURATION = Duration.FromSpecifiedUnit(12, BradeZo.AtomicTypes.Unit.DurationUnit.hour);
-        static readonly List<Duration> _SUNRISE_SUNSET_DURATIONS = new List<Duration>() { Duration.FromSpecifiedUnit(24, BradeZo.AtomicTypes.Unit.DurationUnit.hour) };
+        static readonly Duration _TILE_DURATION = Duration.FromSpecifiedUnit(12, BradeZo.AtomicTypes.Unit.DurationUnit.Hour);
+        static readonly List<Duration> _SUNRISE_SUNSET_DURATIONS = new List<Duration>() { Duration.FromSpecifiedUnit(24, BradeZo.AtomicTypes.Unit.DurationUnit.Hour) };
         private TideAndCurrentApi _TideAndCurrentApi;
         private UnitSettings _UnitSettings;
 
@@ -263,8 +262,8 @@ namespace BradeZo.Tide.UI
         private string Id { get; set; }
         private Duration OffsetDateRangeCover { get; set; }
 
-        public static readonly Duration TILE_DURATION = Duration.FromSpecifiedUnit(12, BradeZo.AtomicTypes.Unit.DurationUnit.hour);
-        public static readonly Duration DefaultCacheOffset_6Hours = Duration.FromSpecifiedUnit(6, BradeZo.AtomicTypes.Unit.DurationUnit.hour);
+        public static readonly Duration TILE_DURATION = Duration.FromSpecifiedUnit(12, BradeZo.AtomicTypes.Unit.DurationUnit.Hour);
+        public static readonly Duration DefaultCacheOffset_6Hours = Duration.FromSpecifiedUnit(6, BradeZo.AtomicTypes.Unit.DurationUnit.Hour);
         private static Duration _TileApparitionDelay = Duration.FromDayHourMinuteSecondMillisecond(0, 0, 0, 0, 50);
 
         public TiledTexturePool(Duration desiredCoverage, MxSize tileSize, string id, Duration offsetForCache, bool ARGBTexture = true)

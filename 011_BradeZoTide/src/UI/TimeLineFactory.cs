@@ -1,7 +1,6 @@
 using System;
 using BradeZo.Core.Drawing;
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Framework.Tool.Location;
 using BradeZo.AtomicTypes;
 using BradeZo.Globalization;
 using GpuEngine;
@@ -186,7 +185,7 @@ namespace BradeZo.Tide.UI
                         // month the band mostly covers.
                         Date dateNextLocal = datePrevious.Add(Duration.FromDayHourMinuteSecond(15, 0, 0, 0));
                         var text = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(dateNextLocal.Month);
-                        TideGraphFactory.DrawLabels(gpuGraphics, text, GpuGraphics.GpuFontType.Strict12, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
+                        TideGraphFactory.DrawLabels(gpuGraphics, text, GpuGraphics.GpuFontType.Normal, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
                         DrawDebug(gpuGraphics, new MxPoint((int)(position.X), (int)(typeTop + (typeBottom - typeTop) / 2)));
                     }
                     break;
@@ -195,7 +194,7 @@ namespace BradeZo.Tide.UI
                     {
                         // Full label DAY + days since today
                         var text = (string[])RelativeDateTimeDynamicFormatTypeConverter.Instance.ConvertTo(datePrevious, typeof(string[]));
-                        TideGraphFactory.DrawLabels(gpuGraphics, text[0], GpuGraphics.GpuFontType.Strict12, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
+                        TideGraphFactory.DrawLabels(gpuGraphics, text[0], GpuGraphics.GpuFontType.Normal, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
                         DrawDebug(gpuGraphics, new MxPoint((int)(position.X), (int)(typeTop + (typeBottom - typeTop) / 2)));
                     }
                     break;
@@ -208,7 +207,7 @@ namespace BradeZo.Tide.UI
                         // width of one interval. For example, at 20 px per hour the box runs from
                         // x−10 to x+10.
                         bandRectangle = new MxRectangle((int)(currentPoint.X - width / 2), (int)typeTop, width, (int)(typeBottom - typeTop));
-                        TideGraphFactory.DrawLabels(gpuGraphics, text, GpuGraphics.GpuFontType.Strict10, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
+                        TideGraphFactory.DrawLabels(gpuGraphics, text, GpuGraphics.GpuFontType.Small, bandRectangle, _TextColor, GpuGraphics.DrawTextJustification.Center, GpuGraphics.DrawTextJustification.Center);
                         DrawDebug(gpuGraphics, new MxPoint((int)currentPoint.X, (int)(typeTop + (typeBottom - typeTop) / 2)));
                     }
                     break;
@@ -226,7 +225,7 @@ namespace BradeZo.Tide.UI
                     return Date.FromUtcValues(date.Year, date.Month, date.Day);
 
                 case TimeType.Hour:
-                    return Date.FromUtcValues(date.Year, date.Month, date.Day, date.Hour);
+                    return Date.FromUtcValues(date.Year, date.Month, date.Day, date.Hour, 0, 0);
             }
             // Any other TimeType returns Date.Empty.
             return Date.Empty;

@@ -1,4 +1,5 @@
 using System.Reflection;
+using SQLite.Net.Attributes;
 
 namespace BradeZo.TideCurrent.Data
 {
@@ -9,10 +10,10 @@ namespace BradeZo.TideCurrent.Data
 	[Obfuscation]
 	internal class MeanExtremeHeightsData
 	{
-		public float? MeanHWSpringsMetres;
-		public float? MeanHWNeapsMetres;
-		public float? MeanLWSpringsMetres;
-		public float? MeanLWNeapsMetres;
+		[Column("MeanHWSprings")] public float? MeanHWSpringsMetres { get; set; }
+		[Column("MeanHWNeaps")] public float? MeanHWNeapsMetres { get; set; }
+		[Column("MeanLWSprings")] public float? MeanLWSpringsMetres { get; set; }
+		[Column("MeanLWNeaps")] public float? MeanLWNeapsMetres { get; set; }
 
 		private static MeanExtremeHeightsData _Zero;
 		/// <summary>

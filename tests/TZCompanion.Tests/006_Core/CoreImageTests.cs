@@ -10,6 +10,7 @@ namespace TZCompanion.Tests
     /// 006: CoreImage thumbnails and large images scaled through the platform given to CoreApi,
     /// and the platform names the libraries test.
     /// </summary>
+    [Collection("CoreApi")]
     public class CoreImageTests
     {
         /// <summary>
