@@ -22,14 +22,20 @@ namespace BradeZo.Azure.Client
             }
         }
 
+        /// <summary>
+        /// Settings are kept in the application's default shared preferences.
+        /// </summary>
         public bool TryReadSetting(string name, out string value)
         {
-            value = null;
-            return false;
+            value = PreferenceManager.GetDefaultSharedPreferences(Application.Context).GetString(name, null);
+            return value != null;
         }
 
         public void WriteSetting(string name, string value)
         {
+            var editor = PreferenceManager.GetDefaultSharedPreferences(Application.Context).Edit();
+            editor.PutString(name, value);
+            editor.Commit();
         }
     }
 }

@@ -47,6 +47,24 @@ namespace BradeZo.Azure.Client
 		}
 		
 		/// <summary>
+		/// Logs on, then calls the configured completed delegate once the log-on has ended: a signed-in user is
+		/// then saved and set as the client's current user; a cancelled or failed log-on is logged.
+		/// </summary>
+		internal async void LogOnThenComplete()
+		{
+			try
+			{
+				await LogOnAsync();
+			}
+			catch (Exception exception)
+			{
+				BradeZo.Framework.Logger.Error("ObneNex log-on has not completed.", exception);
+			}
+
+			_Authenticator.Configuration.AuthenticationCompletedDelegate();
+		}
+
+		/// <summary>
 		/// Logs into the BradeZo Azure infrastructure using the web service feed.
 		/// </summary>
 		protected override Task<string> PlatformSpecificLogOnAsync()
@@ -105,7 +123,6 @@ namespace BradeZo.Azure.Client
 				if (!e.IsAuthenticated)
 				{
 					tcs.SetCanceled();
-					_Authenticator.Configuration.AuthenticationCompletedDelegate();
 				}
 				else
 				{
@@ -115,12 +132,10 @@ namespace BradeZo.Azure.Client
 					if (e.Account.Properties.TryGetValue("auth", out auth))
 					{
 						tcs.TrySetResult(auth);
-						_Authenticator.Configuration.AuthenticationCompletedDelegate();
 					}
 					else
 					{
 						tcs.TrySetException(new InvalidOperationException(Resources.IAuthenticationBroker_AuthenticationTokenNotFound));
-						_Authenticator.Configuration.AuthenticationCompletedDelegate();
 					}
 				}
 			};

@@ -19,10 +19,10 @@ namespace BradeZo.Azure.Client
 			IDictionary<string, string> parameters = null)
 		{
             AuthenticationUiBuilder auth = new AuthenticationUiBuilder(client, configuration, parameters);
-            // The ready handler must be attached before LogOnAsync, because the ready event fires
+            // The ready handler must be attached before LogOnThenComplete, because the ready event fires
             // synchronously during that call.
             var taskToGetUi = PrepareUi(auth);
-            auth.LogOnAsync();
+            auth.LogOnThenComplete();
             // Blocking here does not deadlock because the ready event has already completed the
             // task by this point.
             return taskToGetUi.GetAwaiter().GetResult();

@@ -24,7 +24,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/SharedPreferences", "", "Android.Content.ISharedPreferencesInvoker")]
-	public interface ISharedPreferences : IJavaObject
+	public partial interface ISharedPreferences : IJavaObject
 	{
 	}
 

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Preferences
 {
 	[Register ("android/preference/PreferenceManager", DoNotGenerateAcw = true)]
-	public class PreferenceManager : Java.Lang.Object
+	public partial class PreferenceManager : Java.Lang.Object
 	{
 		protected PreferenceManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
