@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Unit;
-using BradeZo.Core.Events;
 using BradeZo.Core.Threading;
 using BradeZo.Framework;
 using BradeZo.IOC;
@@ -140,7 +139,7 @@ namespace BradeZo.UserObject
                     Route route = userObject as Route;
 
                     // Get our points associated to each leg
-                    RoutePoint fromPoint = new RoutePoint(_UserObjectRepository.ActiveRouteInfo.Origin, RoutePointCreationMode.Standalone);
+                    RoutePoint fromPoint = new RoutePoint(_UserObjectRepository.ActiveRouteInfo.Origin, RoutePointCreationMode.Standard);
                     RoutePoint toPoint = null;
                     int indexOfNextRealDestinationPoint = -1;
 
@@ -159,7 +158,7 @@ namespace BradeZo.UserObject
                         // A temporary destination, such as a waypoint or a goto, is rebuilt as a
                         // standalone point. The saved next real index tells the route where to
                         // resume after it; it is -1 when there is no route.
-                        toPoint = new RoutePoint(_UserObjectRepository.ActiveRouteInfo.TemporaryDestination, RoutePointCreationMode.Standalone);
+                        toPoint = new RoutePoint(_UserObjectRepository.ActiveRouteInfo.TemporaryDestination, RoutePointCreationMode.Standard);
                         indexOfNextRealDestinationPoint = (int)_UserObjectRepository.ActiveRouteInfo.IndexOfNextRealDestinationPoint;
                     }
 

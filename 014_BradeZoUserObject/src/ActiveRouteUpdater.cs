@@ -1,8 +1,8 @@
+using BradeZo.AtomicTypes;
 using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.Core.Threading;
-using BradeZo.DynamicTypes.Services;
 using BradeZo.Framework;
 using BradeZo.IOC;
 using BradeZo.Model;
@@ -99,12 +99,12 @@ namespace BradeZo.UserObject
             // The plumb test is enabled by CircleOrPlumbAutomatically and the circle test by
             // PlumbOrCircleAutomatically; only BothCircleAndPlumb enables both. Any other mode
             // enables neither, and the method returns false.
-            if (waypointSwitchMode == WaypointSwitchingModeAlternatives.CircleOrPlumbAutomatically || waypointSwitchMode == WaypointSwitchingModeAlternatives.BothCircleAndPlumb)
+            if (waypointSwitchMode == WaypointSwitchingModeAlternatives.CrossLine || waypointSwitchMode == WaypointSwitchingModeAlternatives.CircleCrossLine)
             {
                 isPlumb = true;
             }
 
-            if (waypointSwitchMode == WaypointSwitchingModeAlternatives.PlumbOrCircleAutomatically || waypointSwitchMode == WaypointSwitchingModeAlternatives.BothCircleAndPlumb)
+            if (waypointSwitchMode == WaypointSwitchingModeAlternatives.Circle || waypointSwitchMode == WaypointSwitchingModeAlternatives.CircleCrossLine)
             {
                 isCircle = true;
             }
@@ -113,7 +113,7 @@ namespace BradeZo.UserObject
             if (isCircle && loxoDistanceAndCourse.Distance < switchingModeCircleValue)
             {
                 change = true;
-                reason = LegChangedReason.MobileEnteredInDestinationCircle;
+                reason = LegChangedReason.CircleEntered;
             }
             // The plumb test only runs when the circle test failed, so a circle hit always reports
             // MobileEnteredInDestinationCircle even in BothCircleAndPlumb mode.
@@ -126,10 +126,10 @@ namespace BradeZo.UserObject
                 // leg course of 90° with the boat-to-waypoint course at 270° gives 180°, which
                 // counts as reached.
                 var angle = MobileDistanceFromEndAndCourse.Course.Subtract(loxoDistanceAndCourse.Course).SetInRangeZeroToTwoPi();
-                change = Calculator.IsAngleInSector(angle, Angle.FromRadian(System.Math.PI / 2), Angle.FromRadian((3*System.Math.PI) / 2), AngularSectorConstructionMode.FirstAngleIsInsideSector, true);
+                change = Calculator.IsAngleInSector(angle, Angle.FromRadian(System.Math.PI / 2), Angle.FromRadian((3*System.Math.PI) / 2), AngularSectorConstructionMode.Clockwise, true);
                 if (change)
                 {
-                    reason = LegChangedReason.MobileIsAtRightAngleWithLeg;
+                    reason = LegChangedReason.PerpendicularPassed;
                 }
             }
             return change;
@@ -144,7 +144,7 @@ namespace BradeZo.UserObject
         internal static bool IsAlreadyPassedLegAccordingToStratStepSideValue(Position originPosition, RoutePoint destination, Position mobilePosition, 
             ref AtomicPair<Angle> Limits)
         {
-            if (destination.StepSide != StepSide.CentralLine)
+            if (destination.StepSide != StepSide.Over)
             {
                 var mobileToWpCourse = Calculator.EstimateDistanceAndCourse(mobilePosition, destination.Position).Course;
                 var orthoLineCourse = Calculator.EstimateDistanceAndCourse(mobilePosition, originPosition).Course;
@@ -153,19 +153,19 @@ namespace BradeZo.UserObject
                 {
                     Limits = new AtomicPair<Angle>(mobileToWpCourse.Subtract(_90), mobileToWpCourse.Add(_90));
                 }
-                if (Calculator.IsAngleInSector(mobileToWpCourse, Limits.First, Limits.Second, AngularSectorConstructionMode.FirstAngleIsInsideSector, false))
+                if (Calculator.IsAngleInSector(mobileToWpCourse, Limits.First, Limits.Second, AngularSectorConstructionMode.Clockwise, false))
                 {
                     if (Calculator.IsAngleInSector(mobileToWpCourse, mobileToWpCourse.Subtract(_90),
-                                                   originToWpCourse, AngularSectorConstructionMode.FirstAngleIsInsideSector, false))
+                                                   originToWpCourse, AngularSectorConstructionMode.Clockwise, false))
                     {
                         Limits = new AtomicPair<Angle>(orthoLineCourse, Limits.Second);
-                        return destination.StepSide == StepSide.Right;
+                        return destination.StepSide == StepSide.StarBoard;
                     }
                     else if (Calculator.IsAngleInSector(mobileToWpCourse, originToWpCourse,
-                                                        mobileToWpCourse.Add(_90), AngularSectorConstructionMode.FirstAngleIsInsideSector, false))
+                                                        mobileToWpCourse.Add(_90), AngularSectorConstructionMode.Clockwise, false))
                     {
                         Limits = new AtomicPair<Angle>(Limits.First, orthoLineCourse);
-                        return destination.StepSide == StepSide.Left;
+                        return destination.StepSide == StepSide.PortBoard;
                     }
                 }
             }
@@ -235,7 +235,7 @@ namespace BradeZo.UserObject
                 if (activeRoute.IsManOverBoard)
                 {
                     distance = Distance.FromMeter(0);
-                    mode = WaypointSwitchingModeAlternatives.PlumbOrCircleAutomatically;
+                    mode = WaypointSwitchingModeAlternatives.Circle;
                 }
                 LegChangedReason reason;
                 var waypointReached = IsWaypointReached(activeRoute.ActiveLeg.Origin.Position, activeRoute.ActiveLeg.Destination, mobilePosition, distance, mode, out reason);
@@ -253,15 +253,15 @@ namespace BradeZo.UserObject
                     }
                     else
                     {
-                        if (userObjectSettings.EndOfRouteOperation == EndOfRouteOperationAlternatives.EndOfRouteWithAlarm)
+                        if (userObjectSettings.EndOfRouteOperation == EndOfRouteOperationAlternatives.STOP)
                         {
-                            if (reason == LegChangedReason.MobileEnteredInDestinationCircle)
+                            if (reason == LegChangedReason.CircleEntered)
                             {
-                                activeRoute.TerminateActiveRoute(RouteTerminatedReason.Reached);
+                                activeRoute.TerminateActiveRoute(RouteTerminatedReason.ArrivalCircleEntered);
                             }
-                            else if (reason == LegChangedReason.MobileIsAtRightAngleWithLeg)
+                            else if (reason == LegChangedReason.PerpendicularPassed)
                             {
-                                activeRoute.TerminateActiveRoute(RouteTerminatedReason.Abandoned);
+                                activeRoute.TerminateActiveRoute(RouteTerminatedReason.PerpendicularPassed);
                             }
                         }
                     }
@@ -310,8 +310,8 @@ namespace BradeZo.UserObject
                 {
                     // The smooth-path course and distance become the "loxodromic" outputs and the
                     // straight-line ones become the "orthodromic" outputs.
-                    EstimateDistanceAndCourse(boatPosition, currentRoutePointPosition, PositionComputeMode.SmoothPathCalculation, out dtm, out ctoLineCurrentToNext);
-                    EstimateDistanceAndCourse(boatPosition, currentRoutePointPosition, PositionComputeMode.StraightLineCalculation, out dtmToDestLoxo, out ctoLineNextToCurrent);
+                    EstimateDistanceAndCourse(boatPosition, currentRoutePointPosition, PositionComputeMode.Orthodromic, out dtm, out ctoLineCurrentToNext);
+                    EstimateDistanceAndCourse(boatPosition, currentRoutePointPosition, PositionComputeMode.Loxodromic, out dtmToDestLoxo, out ctoLineNextToCurrent);
 
                     var nextWP = activeRoute.GetNextDestination();
                     if (nextWP != null)
@@ -570,13 +570,13 @@ namespace BradeZo.UserObject
                 // Port when the bearing to the waypoint lies in the half-plane from the leg course
                 // to the leg course plus 180°; otherwise Starboard.
                 if (Calculator.IsAngleInSector(currentBearingToRtPoint, legBearingToDestination, legBearingToDestination + Angle.PI,
-                                               AngularSectorConstructionMode.FirstAngleIsInsideSector, false))
+                                               AngularSectorConstructionMode.Clockwise, false))
                 {
-                    result = RouteDirectionToSteer.Port;
+                    result = RouteDirectionToSteer.Left;
                 }
                 else
                 {
-                    result = RouteDirectionToSteer.Starboard;
+                    result = RouteDirectionToSteer.Right;
                 }
             }
             return result;

@@ -24,7 +24,7 @@ namespace BradeZo.UserObject
         /// A ship within 80 % of the range raises a warning; at 100 % or more the status becomes an
         /// alarm.
         /// </summary>
-        readonly Percentage _WarningZone = Percentage.FromSpecifiedReference(80, PercentageReference._0_100);
+        readonly Percentage _WarningZone = Percentage.FromSpecifiedReference(80, PercentageReference.OneHundred);
         PositionAverager _PositionAverager = new PositionAverager();
 
         public event Action<ChangedEventSource> AnchorWatchChanged;
@@ -52,14 +52,14 @@ namespace BradeZo.UserObject
             AnchorWatch.Position = position;
             AnchorWatch.ActivationDate = AtomicTypes.Data.Date.UtcNow;
             _UserObjectRepository.UpdateAnchorWatch(AnchorWatch);
-            OnAnchorWatchChanged(ChangedEventSource.UserSetting);
+            OnAnchorWatchChanged(ChangedEventSource.LocalOther);
         }
 
         public void Deactivate()
         {
             AnchorWatch.Position = Position.Empty;
             _UserObjectRepository.UpdateAnchorWatch(AnchorWatch);
-            OnAnchorWatchChanged(ChangedEventSource.UserSetting);
+            OnAnchorWatchChanged(ChangedEventSource.LocalOther);
         }
 
         public IAction CreateModifyAnchorWatchAction()
@@ -95,7 +95,7 @@ namespace BradeZo.UserObject
             // 30 samples. A delay under half a second still keeps one sample. Changing the delay
             // rebuilds the buffer and drops the samples already taken.
             _PositionAverager.EnsureSize((int)Math.Round(AnchorWatch.WarningDelay.TotalSeconds));
-            var newStatus = AnchorWatchStatus.Off;
+            var newStatus = AnchorWatchStatus.Safe;
             // Watching needs an active watch, a known ship position, an anchor position and a
             // positive range. Otherwise the status stays Off.
             bool isWatching = AnchorWatch.IsActive
@@ -113,10 +113,10 @@ namespace BradeZo.UserObject
                     var l = Calculator.EstimateDistanceAndCourse(AveragedOwnShipPosition, AnchorWatch.Position).Distance;
                     // The distance is taken as a fraction of the range: 40 m away with a 50 m
                     // range gives 0.8, which is a warning.
-                    var percentage = Percentage.FromSpecifiedReference(l / AnchorWatch.Range, PercentageReference._0_1);
+                    var percentage = Percentage.FromSpecifiedReference(l / AnchorWatch.Range, PercentageReference.One);
                     if (percentage >= Percentage.OneHundred)
                     {
-                        newStatus = AnchorWatchStatus.Alarm;
+                        newStatus = AnchorWatchStatus.Danger;
                     }
                     else
                     {
@@ -126,7 +126,7 @@ namespace BradeZo.UserObject
                         }
                         else
                         {
-                            newStatus = AnchorWatchStatus.Off;
+                            newStatus = AnchorWatchStatus.Safe;
                         }
                     }
                 }

@@ -71,7 +71,7 @@ namespace BradeZo.UserObject
 
 			// Recomputation is deferred to idle periods. The handler only acts after more than 500
 			// ms of elapsed idle time.
-			idleService.AddTimeStampedClient(this.IdleService_StampedIdle, idleTag:nameof(PlanningRouteUpdater));
+			idleService.AddTimeStampedClient(this.IdleService_StampedIdle, id:nameof(PlanningRouteUpdater));
 
 			this.SubscribeToEvents();
 
@@ -351,7 +351,7 @@ namespace BradeZo.UserObject
 				{
 					if (useCurrentsForCalculation == true)
 					{
-						RouteStreamCalculator.ComputeAndFillEta(detailledPoints, this.StreamGetter, defaultSpeedSetting);
+						RouteStreamCalculator.ComputeAndFillEta(detailledPoints, this.StreamGetter, defaultSpeedSetting, false);
 					}
 					else
 					{
@@ -418,7 +418,7 @@ namespace BradeZo.UserObject
 								SpeedAndCourse stream = SpeedAndCourse.Empty;
 								if (useCurrentsForCalculation == true)
 								{
-									stream = this.StreamGetter.GetStream(routePoint.Position, midPosition, routePoint.TidalCurrentId, routePoint.EstimatedTimeOfArrival, staticDataOnly: true, ignorewind: true);
+									stream = this.StreamGetter.GetStream(routePoint.Position, midPosition, routePoint.TidalCurrentId, routePoint.EstimatedTimeOfArrival, useTidalStream: true, useWeatherStream: false);
 								}
 								if (stream.IsEmpty == true)
 								{

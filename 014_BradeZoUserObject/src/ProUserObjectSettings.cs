@@ -12,7 +12,7 @@ namespace BradeZo.UserObject
         /// </summary>
         public ProUserObjectSettings()
         {
-            _IconsSet = IconsSet.Default;
+            _IconsSet = IconsSet.Classic;
             _DisplayFuelRangeAlarm = true;
         }
     }

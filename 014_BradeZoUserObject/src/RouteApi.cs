@@ -66,7 +66,7 @@ namespace BradeZo.UserObject
         {
             try
             {
-                if (e.ChangedEventType == ChangedEventType.Removed)
+                if (e.ChangedEventType == ChangedEventType.Delete)
                 {
                     // Removing an object that is both planned and active clears both, since the
                     // two checks are independent rather than else-if.
@@ -88,11 +88,11 @@ namespace BradeZo.UserObject
                 }
                 else
                 {
-                    if (e.ChangedEventType == ChangedEventType.Modified)
+                    if (e.ChangedEventType == ChangedEventType.Modify)
                     {
                         // Only changes arriving by reception reload point data; when a route is
                         // both active and planned, only the active one is reloaded.
-                        if (e.ChangedEventSource == ChangedEventSource.Reception)
+                        if (e.ChangedEventSource == ChangedEventSource.Synchronization)
                         {
                             if (!ActiveRoute.IsEmpty && e.ChangedObjects.Contains(ActiveRoute.Route))
                             {
@@ -252,7 +252,7 @@ namespace BradeZo.UserObject
 
         public void StopActiveRoute()
         {
-            ActiveRoute.TerminateActiveRoute(RouteTerminatedReason.CancelledByUser);
+            ActiveRoute.TerminateActiveRoute(RouteTerminatedReason.Canceled);
         }
 
         public bool CanStartActiveRoute()

@@ -281,9 +281,9 @@ namespace BradeZo.UserObject
             var stream = streamGetter.GetStream(positionCenter, positionCenter, usStreamId, date);
             var speedInStreamCoord = stream.Speed;
             var normalizedSpeedInStreamCoord = SpeedAndCourse.FromSpeedAndCourse(speedInStreamCoord, stream.Course.Subtract(distanceAndCourse.Course).SetInRangeZeroToTwoPi());
-            var xSpeed = normalizedSpeedInStreamCoord.XSpeed.ConvertToSpecifiedUnit(SpeedUnit.KnotUnit);
-            var ySpeed = normalizedSpeedInStreamCoord.YSpeed.ConvertToSpecifiedUnit(SpeedUnit.KnotUnit);
-            var boatSpeed = speed.ConvertToSpecifiedUnit(SpeedUnit.KnotUnit);
+            var xSpeed = normalizedSpeedInStreamCoord.XSpeed.ConvertToSpecifiedUnit(SpeedUnit.Knot);
+            var ySpeed = normalizedSpeedInStreamCoord.YSpeed.ConvertToSpecifiedUnit(SpeedUnit.Knot);
+            var boatSpeed = speed.ConvertToSpecifiedUnit(SpeedUnit.Knot);
             // The cross-track current component must be cancelled by the boat's own speed. If it
             // is as large as the speed through water, no heading holds the direct line, so no
             // route is returned.
@@ -380,7 +380,7 @@ namespace BradeZo.UserObject
                     // before the loop stops.
                     while ((result.IsEmpty || !ReachedWaypoint(start, end, result.Last.Position))
                     && Calculator.IsAngleInSector(currentAngleOffset, AngleZero.Subtract(MaxAngleOffset), MaxAngleOffset,
-                    AngularSectorConstructionMode.OpenBoth, true))
+                    AngularSectorConstructionMode.Clockwise, true))
                     {
                         var angle = startAngle.Add(currentAngleOffset);
                         var list = ComputeLegOneAngle(start, end, centerUsStream, usStreamId, startDate, timeStep, speed, angle, iterationLimite, streamGetter);
@@ -389,7 +389,7 @@ namespace BradeZo.UserObject
                         // Only a non-negative offset is stepped up before the sign flip, so a
                         // negative offset is merely mirrored back to its positive size. This is
                         // what makes each size get tried on both sides exactly once.
-                        if (Calculator.IsAngleInSector(currentAngleOffset, AngleZero, AnglePI, AngularSectorConstructionMode.OpenBoth, true))
+                        if (Calculator.IsAngleInSector(currentAngleOffset, AngleZero, AnglePI, AngularSectorConstructionMode.Clockwise, true))
                         {
                             currentAngleOffset = currentAngleOffset.Add(angleStep);
                         }
@@ -518,7 +518,7 @@ namespace BradeZo.UserObject
             // Shifting by 90 degrees maps the forward half-plane (within ±90 degrees of the
             // heading) onto the open 0 to 180 degree sector.
             var limitUp = dc.Course.Subtract(requested).Add(Angle90);
-            var isForward = Calculator.IsAngleInSector(limitUp.SetInRangeZeroToTwoPi(), AngleZero, AnglePI, AngularSectorConstructionMode.OpenBoth, true);
+            var isForward = Calculator.IsAngleInSector(limitUp.SetInRangeZeroToTwoPi(), AngleZero, AnglePI, AngularSectorConstructionMode.Clockwise, true);
             return isForward;
         }
 

@@ -6,11 +6,8 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.IOC;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.UserObject;
-using BradeZo.Model.WeatherRouting;
 using BradeZo.Model;
 using BradeZo.Model.DataRecorder;
-using BradeZo.Toolkit.Diagnostics;
-using BradeZo.Toolkit.GraphicTools;
 using BradeZo.UserObject.UserObjectActions;
 using BradeZo.Globalization;
 

@@ -154,7 +154,7 @@ namespace BradeZo.UserObject
 			{
 				// A stale or missing per-type layer Id resolves to the default layer instead of
 				// null, so callers always get a layer.
-				return GetUserLayerFromGuid(UserLayerSettings.MarksDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.ReturnDefaultUserLayer);
+				return GetUserLayerFromGuid(UserLayerSettings.MarksDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.DefaultLayer);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace BradeZo.UserObject
 			}
 			else
 			{
-				return GetUserLayerFromGuid(UserLayerSettings.EventsDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.ReturnDefaultUserLayer);
+				return GetUserLayerFromGuid(UserLayerSettings.EventsDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.DefaultLayer);
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace BradeZo.UserObject
 			}
 			else
 			{
-				return GetUserLayerFromGuid(UserLayerSettings.OwnshipTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.ReturnDefaultUserLayer);
+				return GetUserLayerFromGuid(UserLayerSettings.OwnshipTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.DefaultLayer);
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace BradeZo.UserObject
 			}
 			else
 			{
-				return GetUserLayerFromGuid(UserLayerSettings.ArpaTargetsTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.ReturnDefaultUserLayer);
+				return GetUserLayerFromGuid(UserLayerSettings.ArpaTargetsTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.DefaultLayer);
 			}
 		}
 
@@ -202,7 +202,7 @@ namespace BradeZo.UserObject
 			}
 			else
 			{
-				return GetUserLayerFromGuid(UserLayerSettings.AisTargetsTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.ReturnDefaultUserLayer); ;
+				return GetUserLayerFromGuid(UserLayerSettings.AisTargetsTrackDefaultLayerIdWhenNotUsingActiveLayerAsDefaultLayer, IfNotFoundReturn.DefaultLayer); ;
 			}
 		}
 
@@ -218,7 +218,7 @@ namespace BradeZo.UserObject
 				case MobileType.Arpa:
 					userLayer = GetActiveUserLayerForArpaTargetsTracks();
 					break;
-				case MobileType.Ownship:
+				case MobileType.OwnShip:
 					userLayer = GetActiveUserLayerForOwnshipTracks();
 					break;
 			}
@@ -240,7 +240,7 @@ namespace BradeZo.UserObject
 				}
 			}
 
-			if (ifNotFoundReturn == IfNotFoundReturn.ReturnDefaultUserLayer)
+			if (ifNotFoundReturn == IfNotFoundReturn.DefaultLayer)
 				return GetDefaultLayer();
 			
 			return null;
@@ -393,7 +393,7 @@ namespace BradeZo.UserObject
 			this._Repository.CreateUserLayer(layer);
 
 			// Raise change events
-			OnChanged(new List<UserLayer>() { layer }, UserLayersChangedType.Added);
+			OnChanged(new List<UserLayer>() { layer }, UserLayersChangedType.ItemsCreated);
 		}
 
 		public void AddLayers(IEnumerable<UserLayer> layers)
@@ -402,7 +402,7 @@ namespace BradeZo.UserObject
 			this._Repository.CreateUserLayers(layers);
 
 			// Raise change events
-			OnChanged(new List<UserLayer>(layers), UserLayersChangedType.Added);
+			OnChanged(new List<UserLayer>(layers), UserLayersChangedType.ItemsCreated);
 		}
 
 		/// <summary>
@@ -439,7 +439,7 @@ namespace BradeZo.UserObject
 			this._Repository.UpdateUserLayer(userLayer, enablingAndOrDisablingLayer);
 
 			// Raise changed events
-			OnChanged(new List<UserLayer>() { userLayer }, UserLayersChangedType.Modified);
+			OnChanged(new List<UserLayer>() { userLayer }, UserLayersChangedType.ItemsChanged);
 		}
 
 		public void ModifyLayers(IEnumerable<UserLayer> userLayers, bool enablingAndOrDisablingLayers)
@@ -448,7 +448,7 @@ namespace BradeZo.UserObject
 			this._Repository.UpdateUserLayers(userLayers, enablingAndOrDisablingLayers);
 
 			// Raise change events
-			OnChanged(new List<UserLayer>(userLayers), UserLayersChangedType.Modified);
+			OnChanged(new List<UserLayer>(userLayers), UserLayersChangedType.ItemsChanged);
 		}
 
 		/// <summary>
@@ -491,7 +491,7 @@ namespace BradeZo.UserObject
 			this._Repository.DeleteUserLayer(userLayer);
 
 			// Raise changed events
-			OnChanged(new List<UserLayer>() { userLayer }, UserLayersChangedType.Deleted);
+			OnChanged(new List<UserLayer>() { userLayer }, UserLayersChangedType.ItemsDeleted);
 		}
 
 		public void DeleteLayers(IEnumerable<UserLayer> userLayers)
@@ -510,7 +510,7 @@ namespace BradeZo.UserObject
 			this._Repository.DeleteUserLayers(userLayers);
 
 			// Raise changed events
-			OnChanged(new List<UserLayer>(userLayers), UserLayersChangedType.Deleted);
+			OnChanged(new List<UserLayer>(userLayers), UserLayersChangedType.ItemsDeleted);
 		}
 
 		/// <summary>
@@ -578,7 +578,7 @@ namespace BradeZo.UserObject
 
 		private void RepositoryDatabaseChanged(object sender, EventArgs e)
 		{
-			this.OnChanged(null, UserLayersChangedType.Imported);
+			this.OnChanged(null, UserLayersChangedType.Reset);
 		}
 
 		private void OnChanged(IList<UserLayer> items, UserLayersChangedType dataChangedType)

@@ -1,6 +1,5 @@
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Azure.Client;
-using BradeZo.Azure.Client.CloudFileStorage;
 using BradeZo.Core;
 using BradeZo.Core.Threading;
 using BradeZo.Framework;
@@ -9,8 +8,6 @@ using BradeZo.Model;
 using BradeZo.Model.DataRecorder;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.UserObject;
-using BradeZo.Tide;
-using BradeZo.Toolkit.Pcl.Collections;
 using BradeZo.UserObject.DataSynchronization;
 using BradeZo.UserObject.Repository;
 using BradeZo.UserObject.UserObjectActions;
@@ -572,7 +569,7 @@ namespace BradeZo.UserObject
         private void CheckAddLimits(IEnumerable<IUserObject> userObjects)
         {
             (List<IUserObject> validUserObject, UserObjectLimitExceededReason reason) = UserObjectLimitChecker.CheckLimits(this, userObjects);
-            if (reason != UserObjectLimitExceededReason.None)
+            if (reason != UserObjectLimitExceededReason.NoError)
             {
                 throw new UserObjectLimitExceededException(reason);
             }
@@ -611,7 +608,7 @@ namespace BradeZo.UserObject
                         // 50-point polyline passes and a 51-point polyline throws.
                         if (polylineBoundary.Positions.Length > UserObjectApplicationData.Instance.MaximumPointsPerPolylineUserObjectInDefaultLayer)
                         {
-                            throw new UserObjectLimitExceededException(UserObjectLimitExceededReason.MaxPointsPerPolylineInDefaultLayerReached);
+                            throw new UserObjectLimitExceededException(UserObjectLimitExceededReason.NumberOfPointsInPolylineBoundaryObject);
                         }
                     }
                 }
@@ -634,7 +631,7 @@ namespace BradeZo.UserObject
                         // With the default of 500, a route is rejected from 501 points.
                         if (route.Points.Count > UserObjectApplicationData.Instance.MaximumPointsPerRouteUserObjectInDefaultLayer)
                         {
-                            throw new UserObjectLimitExceededException(UserObjectLimitExceededReason.MaxPointsPerRouteInDefaultLayerReached);
+                            throw new UserObjectLimitExceededException(UserObjectLimitExceededReason.NumberOfPointsInRouteObject);
                         }
                     }
                 }

@@ -75,12 +75,12 @@ namespace BradeZo.UserObject
             // point count, against the limit.
             if (nbPolylineUserObjectToAdd > 0 && nbPolylineUserObjectInDefaultLayer + nbPolylineUserObjectToAdd > GetLimit(typeof(PolylineBoundary)))
             {
-                limitExceededReasons.Add(UserObjectLimitExceededReason.MaximumPolylineLimitExceeded);
+                limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfPolylineBoundaryObjects);
             }
             // A mismatch means at least one polyline was dropped for having too many points.
             if (nbPolylineUserObjectToAdd != nbPolylineUserObjectWithMoreThan250PointToAdd)
             {
-                limitExceededReasons.Add(UserObjectLimitExceededReason.MaximumPointsExceeded);
+                limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfPointsInPolylineBoundaryObject);
             }
 
             int nbRouteUserObjectInDefaultLayer = api.Routes.Where(o => o.UserLayer == defaultLayer).Count();
@@ -120,12 +120,12 @@ namespace BradeZo.UserObject
 
             if (nbRouteUserObjectToAdd > 0 && nbRouteUserObjectInDefaultLayer + nbRouteUserObjectToAdd > GetLimit(typeof(Route)))
             {
-                limitExceededReasons.Add(UserObjectLimitExceededReason.MaximumRouteLimitExceeded);
+                limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfRouteObjects);
             }
 
             if (moreThanMaximumAllowedPoint)
             {
-                limitExceededReasons.Add(UserObjectLimitExceededReason.MaximumPointsPerRouteExceeded);
+                limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfPointsInRouteObject);
             }
 
             ret = CheckLimitForPointObject(api.TripItems, defaultLayer, userObjects);
@@ -133,7 +133,7 @@ namespace BradeZo.UserObject
             limitExceededReasons.Add(ret.limitExceededReason);
 
             // None is ignored, so the result is None only when every check passed.
-            var limitExceededReason = limitExceededReasons.FirstOrDefault(reason => reason != UserObjectLimitExceededReason.None);
+            var limitExceededReason = limitExceededReasons.FirstOrDefault(reason => reason != UserObjectLimitExceededReason.NoError);
 
             return (userObjectsAccepted, limitExceededReason);
         }
@@ -183,7 +183,7 @@ namespace BradeZo.UserObject
             where T : IUserObject
         {
             int limit = GetLimit(typeof(T));
-            UserObjectLimitExceededReason limitExceededReason = UserObjectLimitExceededReason.None;
+            UserObjectLimitExceededReason limitExceededReason = UserObjectLimitExceededReason.NoError;
             // Only objects of exactly the layer instance defaultLayer are counted, using reference
             // or overridden equality.
             int nbObjectInDefaultLayer = existingUserObjects.Where(o => o.UserLayer == defaultLayer).Count();
@@ -201,7 +201,7 @@ namespace BradeZo.UserObject
             // The reason reflects the whole batch overflowing, even when some of it was accepted.
             if (nbObjectToAdd > 0 && nbObjectInDefaultLayer + nbObjectToAdd > limit)
             {
-                limitExceededReason = UserObjectLimitExceededReason.MaximumLimitExceeded;
+                limitExceededReason = UserObjectLimitExceededReason.NumberOfPointObjects;
             }
 
             return (userObjectsAccepted, limitExceededReason);

@@ -55,16 +55,16 @@ namespace BradeZo.UserObject
 
             // Must be set before the settings types are bound or created, so their defaults pick
             // up US values.
-            var isUsProduct = CultureInfo.CurrentCulture.WorldZoneId() == WorldZoneId.US;
+            var isUsProduct = CultureInfo.CurrentCulture.WorldZoneId() == WorldZoneId.NorthAmerica;
             UserObjectSettings.USE_US_DEFAULT_VALUES = isUsProduct;
 
             // All settings variants are bound under UserObjectSettings, so consumers resolve the
             // edition-specific defaults.
-            if (ConfigurationPolicy.ProductDefinition.ProductType == Product.PRO)
+            if (ConfigurationPolicy.ProductDefinition.ProductType == Product.EvbeNexPro)
             {
                 RootWorkItem.Services.Bind<ProUserObjectSettings, UserObjectSettings>();
             }
-            else if (ConfigurationPolicy.ProductDefinition.ProductType == Product.BILLFISH)
+            else if (ConfigurationPolicy.ProductDefinition.ProductType == Product.BillFishTabletPC)
             {
                 RootWorkItem.Services.Bind<BillFishUserObjectSettings, UserObjectSettings>();
             }
@@ -116,12 +116,12 @@ namespace BradeZo.UserObject
             UserObjectSettings settings = RootWorkItem.Services.Get<UserObjectSettings>();
             // The storage key "UserObject" matches the XmlRoot of every settings variant, so any
             // edition loads the same stored data.
-            settingManager.AddSetting(settings, "UserObject", StorageLocation.Local);
+            settingManager.AddSetting(settings, "UserObject", StorageLocation.CurrentUser);
 
             RootWorkItem.Items.AddNew<ActiveRouteUpdater>();
             PlanningRouteUpdater planningRouteUpdater = new PlanningRouteUpdater();
             // Tides and currents are used for route planning only in PRO and ANALYSIS.
-            planningRouteUpdater.CanUseTidesAndCurrentsInRouteComputation = ConfigurationPolicy.ProductDefinition.ProductType == Product.PRO ||
+            planningRouteUpdater.CanUseTidesAndCurrentsInRouteComputation = ConfigurationPolicy.ProductDefinition.ProductType == Product.EvbeNexPro ||
                 ConfigurationPolicy.ProductDefinition.ProductType == Product.ANALYSIS;
             RootWorkItem.Items.Add(planningRouteUpdater);
 
@@ -130,7 +130,7 @@ namespace BradeZo.UserObject
             RootWorkItem.Items.AddNew<FishSpeciesUpdater>();
 
             UserLayerSettings userLayerSettings = RootWorkItem.Services.Get<UserLayerSettings>();
-            settingManager.AddSetting(userLayerSettings, "UserLayer", StorageLocation.Local);
+            settingManager.AddSetting(userLayerSettings, "UserLayer", StorageLocation.CurrentUser);
 
             Injector injector = RootWorkItem.Services.Get<Injector>();
             injector.Inject(ViewModels.UserLayerTypeConverter.Instance);

@@ -18,6 +18,7 @@ using NetTopologySuite.Geometries.Prepared;
 using NetTopologySuite.Operation.Distance;
 using System.Linq;
 using BradeZo.AtomicTypes.CompositeData;
+using Position = BradeZo.AtomicTypes.Data.Position;
 
 namespace BradeZo.UserObject.Alarms
 {
@@ -225,7 +226,7 @@ namespace BradeZo.UserObject.Alarms
         {
             var closestDistance = Distance.Empty;
             var closestPosition = Position.Empty;
-            var alarmZoneStatus = AlarmZoneStatus.Ok;
+            var alarmZoneStatus = AlarmZoneStatus.None;
 
             string name = string.Empty;
 
@@ -287,15 +288,15 @@ namespace BradeZo.UserObject.Alarms
 
                     if (crossing)
                     {
-                        alarmZoneStatus = AlarmZoneStatus.Crossed;
+                        alarmZoneStatus = AlarmZoneStatus.CrossingTheEdge;
                     }
                     else if (closestDistance <= Distance.FromCentimeter(1.0))
                     {
-                        alarmZoneStatus = AlarmZoneStatus.Inside;
+                        alarmZoneStatus = AlarmZoneStatus.InZone;
                     }
                     else if (closestDistance < distanceLimit)
                     {
-                        alarmZoneStatus = AlarmZoneStatus.Near;
+                        alarmZoneStatus = AlarmZoneStatus.GettingClose;
                     }
                 }
             }
@@ -393,13 +394,13 @@ namespace BradeZo.UserObject.Alarms
                 if (boundary is PolylineBoundary)
                 {
                     var polyline = boundary as PolylineBoundary;
-                    localPositions = polyline.BuildPositions(1);
+                    localPositions = PolylineTools.BuildPositions(polyline, 1);
                     isAPolygon = polyline.IsClosed;
                 }
                 else if (boundary is CircleBoundary)
                 {
                     // A circle is approximated by a closed ring built from BuildPositions(90).
-                    localPositions = (boundary as CircleBoundary).BuildPositions(90);
+                    localPositions = CircleBoundaryTools.BuildPositions(boundary as CircleBoundary, 90);
                     isAPolygon = true;
                 }
                 else

@@ -180,7 +180,7 @@ namespace BradeZo.UserObject.DataSynchronization
                             {
                                 _HubConnection = _BradeZoAzureClient.BuildBradeZoHubConnection(
                                     new Uri("https://userdata.example/signalr/sync"),
-                                    TransportKind.SignalR);
+                                    TransportKind.Best);
 
                                 _HubConnection.RegisterToAsyncEvent<SynchronizationInfo>("OptimizedSynchroCloudIsNeeded",
                                     synchronizationInfo =>
@@ -367,7 +367,7 @@ namespace BradeZo.UserObject.DataSynchronization
                         .WithHeader("lease", _Lease.ToString(CultureInfo.InvariantCulture))
                         .WithHeader("batch-size", chunk.Count().ToString(CultureInfo.InvariantCulture))
                         .WithContent(content)
-                        .CompressContentUsing(CompressionEncodingType.GZip)
+                        .CompressContentUsing(CompressionEncodingType.Gzip)
                         .GetResponse()
                         .ConfigureAwait(false))
                     {
@@ -495,7 +495,7 @@ namespace BradeZo.UserObject.DataSynchronization
                 };
 
                 var operationResult = await _BradeZoCloudFileAccess.UploadAsync($"{LargeDataContainerPrefix}{largeData.Guid}", localStream, metadata);
-                if (operationResult != OperationResult.OK)
+                if (operationResult != OperationResult.Succeed)
                 {
                     throw new InvalidOperationException($"Cannot upload large data (id={largeData.Guid})");
                 }

@@ -321,7 +321,7 @@ namespace BradeZo.UserObject.DataSynchronization
             catch (Exception e)
             {
                 Database.RollbackTransaction();
-                _SynchronizationEventLogger.AddErrorEvent(fromCloud ? SynchronizationType.Cloud : SynchronizationType.Connection, "Error writing to database", e);
+                _SynchronizationEventLogger.AddErrorEvent(fromCloud ? SynchronizationType.Cloud : SynchronizationType.Local, "Error writing to database", e);
                 Logger.Error(nameof(AddOrUpdateLayersAndObjects), e);
             }
 
@@ -391,7 +391,7 @@ namespace BradeZo.UserObject.DataSynchronization
             catch (Exception e)
             {
                 Database.RollbackTransaction();
-                _SynchronizationEventLogger.AddErrorEvent(fromCloud ? SynchronizationType.Cloud : SynchronizationType.Connection, "Error writing to database", e);
+                _SynchronizationEventLogger.AddErrorEvent(fromCloud ? SynchronizationType.Cloud : SynchronizationType.Local, "Error writing to database", e);
                 Logger.Error(nameof(AddLargeData), e);
             }
         }

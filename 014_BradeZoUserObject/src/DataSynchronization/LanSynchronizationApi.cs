@@ -512,7 +512,7 @@ namespace BradeZo.UserObject.DataSynchronization
                {
                   if (item.Value is AtomicTypes.Data.Position pos)
                   {
-                     var value = PositionConverter.ConvertToLatLon(pos, AngleUnit.DecimalDegrees);
+                     var value = PositionConverter.ConvertToLatLonWgs84(pos, AngleUnit.Degree);
                      activeRoute += $"Route Origin: {value.Latitude:0.000}, {value.Longitude:0.000}<br/>";
                   }
                }
@@ -523,7 +523,7 @@ namespace BradeZo.UserObject.DataSynchronization
                      if (pos.IsEmpty == true)
                         continue;
 
-                     var value = PositionConverter.ConvertToLatLon(pos, AngleUnit.DecimalDegrees);
+                     var value = PositionConverter.ConvertToLatLonWgs84(pos, AngleUnit.Degree);
                      activeRoute += $"Route Temporary Destination: {value.Latitude:0.000}, {value.Longitude:0.000}<br/>";
                   }
                }

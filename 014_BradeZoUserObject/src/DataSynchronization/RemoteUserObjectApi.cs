@@ -2,6 +2,7 @@ using BradeZo.Core;
 using BradeZo.Core.Services.WebServer;
 using BradeZo.Core.Threading;
 using BradeZo.IOC;
+using BradeZo.Model;
 using BradeZo.Model.UserObject;
 using BradeZo.UserObject.Repository;
 using BradeZo.UserObject.Tzx;
@@ -164,7 +165,7 @@ namespace BradeZo.UserObject.DataSynchronization
                 {
                     continue;
                 }
-                UserLayer userLayer = _UserLayerApi.GetUserLayerFromGuid(guid);
+                UserLayer userLayer = _UserLayerApi.GetUserLayerFromGuid(guid, IfNotFoundReturn.Null);
                 if (userLayer != null && !userLayer.IsProtected)
                 {
                     if (userLayer == _UserLayerApi.ActiveLayer)
@@ -203,7 +204,7 @@ namespace BradeZo.UserObject.DataSynchronization
                 {
                     continue;
                 }
-                UserLayer existingLayer = _UserLayerApi.GetUserLayerFromGuid(userLayer.Id);
+                UserLayer existingLayer = _UserLayerApi.GetUserLayerFromGuid(userLayer.Id, IfNotFoundReturn.Null);
                 if (existingLayer != null)
                 {
                     existingLayer.CopyFrom(userLayer);
@@ -349,8 +350,8 @@ namespace BradeZo.UserObject.DataSynchronization
 
                             RouteType routeType = (userObject as Route).RouteType;
                             if ((routeType == RouteType.Routing && type == USEROBJECT_ROUTINGROUTE)
-                                || (routeType == RouteType.Simple && type == USEROBJECT_ROUTE)
-                                || (routeType == RouteType.SAR && type == USEROBJECT_SARROUTE))
+                                || (routeType == RouteType.Standard && type == USEROBJECT_ROUTE)
+                                || (routeType == RouteType.SearchAndRescue && type == USEROBJECT_SARROUTE))
                             {
                                 UserObjectDto dto = new UserObjectDto();
                                 dto.UpdateFrom(userObject);

@@ -1,6 +1,4 @@
 using BradeZo.AtomicTypes.Data;
-using BradeZo.Azure.Client.CloudFileStorage.Services;
-using BradeZo.Azure.Client.SignalR.Core.Common;
 using BradeZo.Core;
 using BradeZo.Core.Threading;
 using BradeZo.Framework;
@@ -283,7 +281,7 @@ namespace BradeZo.UserObject.DataSynchronization
         /// </summary>
         public void AddEvent(SynchronizationType synchronizationType, string description, bool isVerboseEvent = false)
         {
-            Logger.Debug("Sync: " + description, LoggerFilter.DataSynchronization);
+            Logger.Debug("Sync: " + description, LoggerFilter.Synchronization);
 
             lock (_Lock)
             {
@@ -327,7 +325,7 @@ namespace BradeZo.UserObject.DataSynchronization
         /// </summary>
         public void AddErrorEvent(SynchronizationType synchronizationType, string description, Exception exception)
         {
-            Logger.Debug("Sync error: " + description + Environment.NewLine + exception.ToString(), LoggerFilter.DataSynchronization);
+            Logger.Debug("Sync error: " + description + Environment.NewLine + exception.ToString(), LoggerFilter.Synchronization);
 
             lock (_Lock)
             {

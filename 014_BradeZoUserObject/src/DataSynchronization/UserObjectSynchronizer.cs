@@ -374,7 +374,7 @@ namespace BradeZo.UserObject.DataSynchronization
             {
                 System.Net.IPAddress masterAddress = master.Addresses.First();
                 AcquireLockStatus status = await _LanApi.TryAcquireLockAsync(masterAddress, _UserObjectRepository.Info.UniqueID).ConfigureAwait(false);
-                if (status == AcquireLockStatus.Success)
+                if (status == AcquireLockStatus.Accepted)
                 {
                     Stopwatch syncStopwatch = Stopwatch.StartNew();
 

@@ -633,7 +633,7 @@ namespace BradeZo.UserObject.Repository
             {
                 // Only positions are stored, so every reloaded point is given the draw creation
                 // mode, whatever mode it was created with.
-                List<RoutePoint> routePoints = positions.Select((p) =>  new RoutePoint(p, RoutePointCreationMode.DrawMode)).ToList();
+                List<RoutePoint> routePoints = positions.Select((p) =>  new RoutePoint(p, RoutePointCreationMode.Standard)).ToList();
                 route = new Route(routePoints, routeUserLayer, guid)
                 {
                     RouteType = BuildRouteType(this.ObjectType),
@@ -705,10 +705,10 @@ namespace BradeZo.UserObject.Repository
                     return RouteType.SearchAndRescue;
 
                 case UserObjectDto.RoutingRoute:
-                    return RouteType.PassagePlanning;
+                    return RouteType.Routing;
 
                 default:
-                    return RouteType.Normal;
+                    return RouteType.Standard;
             }
         }
 
@@ -844,7 +844,7 @@ namespace BradeZo.UserObject.Repository
         {
             switch (route.RouteType)
             {
-                case RouteType.Normal:
+                case RouteType.Standard:
                     this.ObjectType = (Int32)UserObjectDto.Route;
                     break;
 
@@ -852,7 +852,7 @@ namespace BradeZo.UserObject.Repository
                     this.ObjectType = (Int32)UserObjectDto.SearchAndRescueRoute;
                     break;
 
-                case RouteType.PassagePlanning:
+                case RouteType.Routing:
                     this.ObjectType = (Int32)UserObjectDto.RoutingRoute;
                     break;
 

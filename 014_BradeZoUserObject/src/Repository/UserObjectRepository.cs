@@ -139,7 +139,7 @@ namespace BradeZo.UserObject.Repository
             {
                 // NavPad uses the small-platform large-data quota; every other product uses the
                 // big-platform quota.
-                if (_ConfigurationPolicy.ProductDefinition.ProductType == Security.Product.NavPad)
+                if (_ConfigurationPolicy.ProductDefinition.ProductType == Security.Product.IPad)
                 {
                     return UserObjectApplicationData.Instance.MaximumLargeDataSmallPlatform;
                 }
@@ -302,7 +302,7 @@ namespace BradeZo.UserObject.Repository
             // stamp, so it stays available for recovery. File.Move throws if a file with that name
             // already exists.
             File.Move(DatabaseFilename, backupFilename);
-            _DatabaseRecoveryReporter.AddDatabaseStatusMessage(Path.GetFileName(DatabaseFilename), ErrorLoggerMessageStatus.Critical);
+            _DatabaseRecoveryReporter.AddDatabaseStatusMessage(Path.GetFileName(DatabaseFilename), ErrorLoggerMessageStatus.Renamed);
         }
 
         private void LoadAllObjects()
@@ -323,7 +323,7 @@ namespace BradeZo.UserObject.Repository
 
                 var anchorWatchInfo = ReadAnchorWatchInformation();
                 AnchorWatchInformation.CopyFrom(anchorWatchInfo);
-                AnchorWatchChanged?.Invoke(ChangedEventSource.Local);
+                AnchorWatchChanged?.Invoke(ChangedEventSource.LocalOther);
 
                 if (_UserLayers == null)
                 {
@@ -596,7 +596,7 @@ namespace BradeZo.UserObject.Repository
             return collection;
         }
 
-        private void OnChanged(ChangedEventType changedEventType, IEnumerable<IUserObject> changedUserObjects, ChangedEventSource changedEventSource = ChangedEventSource.Local)
+        private void OnChanged(ChangedEventType changedEventType, IEnumerable<IUserObject> changedUserObjects, ChangedEventSource changedEventSource = ChangedEventSource.LocalOther)
         {
             if (Changed != null)
             {
@@ -608,7 +608,7 @@ namespace BradeZo.UserObject.Repository
         {
             if (Changed != null)
             {
-                Changed(this, new ChangedEventArgs(ChangedEventType.ResetCollection));
+                Changed(this, new ChangedEventArgs(ChangedEventType.Reset));
             }
         }
 
@@ -651,7 +651,8 @@ namespace BradeZo.UserObject.Repository
                 case Security.Product.NavDock:
                 case Security.Product.StationKeepingMasterDisplay:
                 case Security.Product.NavPacker:
-                case Security.Product.NavPad:
+                case Security.Product.IPad:
+                case Security.Product.TZCompanion:
                     return true;
 
                 default:
@@ -903,7 +904,7 @@ namespace BradeZo.UserObject.Repository
                 AddUserObjectToMasterCollection(userObject);
             }
 
-            OnChanged(ChangedEventType.CreateUserObject, userObjects);
+            OnChanged(ChangedEventType.Add, userObjects);
             EnqueueDatabaseOperation(new DatabaseOperationBatch(RawSqliteTable.Operation.Add, userObjects));
         }
 
@@ -918,7 +919,7 @@ namespace BradeZo.UserObject.Repository
                 userObject.LastModificationDate = Date.UtcNow;
             }
 
-            OnChanged(ChangedEventType.DeleteUserObject, userObjects);
+            OnChanged(ChangedEventType.Delete, userObjects);
             EnqueueDatabaseOperation(new DatabaseOperationBatch(RawSqliteTable.Operation.Delete, userObjects));
         }
 
@@ -928,7 +929,7 @@ namespace BradeZo.UserObject.Repository
             {
                 userObject.LastModificationDate = Date.UtcNow;
             }
-            OnChanged(ChangedEventType.UpdateUserObject, userObjects);
+            OnChanged(ChangedEventType.Modify, userObjects);
             EnqueueDatabaseOperation(new DatabaseOperationBatch(RawSqliteTable.Operation.Edit, userObjects));
         }
 
@@ -1054,7 +1055,7 @@ namespace BradeZo.UserObject.Repository
 
         private void UserObject_GeometryChanged(object sender, EventArgs e)
         {
-            OnChanged(ChangedEventType.UpdateUserObjectGeometry, new IUserObject[] { sender as IUserObject }, ChangedEventSource.UserAction);
+            OnChanged(ChangedEventType.GeometryChanged, new IUserObject[] { sender as IUserObject }, ChangedEventSource.MoveTool);
         }
         private void ExecuteModifyUserObjectsCommand(RawSqliteTable.Operation operation, IEnumerable<IUserObject> userObjects)
         {
@@ -1463,23 +1464,23 @@ namespace BradeZo.UserObject.Repository
                 // Trace and unspecified rows are counted together under Unspecified.
                 case (int)UserObjectDtoType.Unspecified:
                 case (int)UserObjectDtoType.Trace:
-                    foundType = UserObjectDatabaseStatsType.Unspecified;
+                    foundType = UserObjectDatabaseStatsType.Unknown;
                     break;
 
                 case (int)UserObjectDtoType.Mark:
-                    foundType = UserObjectDatabaseStatsType.Marks;
+                    foundType = UserObjectDatabaseStatsType.Mark;
                     break;
 
                 case (int)UserObjectDtoType.Annotation:
-                    foundType = UserObjectDatabaseStatsType.Annotations;
+                    foundType = UserObjectDatabaseStatsType.Annotation;
                     break;
 
                 case (int)UserObjectDtoType.Catch:
-                    foundType = UserObjectDatabaseStatsType.Catches;
+                    foundType = UserObjectDatabaseStatsType.Catch;
                     break;
 
                 case (int)UserObjectDtoType.Photo:
-                    foundType = UserObjectDatabaseStatsType.Photos;
+                    foundType = UserObjectDatabaseStatsType.Photo;
                     break;
 
                 case (int)UserObjectDtoType.Route:
@@ -1487,22 +1488,22 @@ namespace BradeZo.UserObject.Repository
                 // as Routes.
                 case (int)UserObjectDtoType.AnnotationLine:
                 case (int)UserObjectDtoType.AnnotationIcon:
-                    foundType = UserObjectDatabaseStatsType.Lines;
+                    foundType = UserObjectDatabaseStatsType.Line;
                     break;
 
                 case (int)UserObjectDtoType.AnnotationArea:
-                    foundType = UserObjectDatabaseStatsType.Areas;
+                    foundType = UserObjectDatabaseStatsType.Area;
                     break;
 
                 case (int)UserObjectDtoType.Circle:
-                    foundType = UserObjectDatabaseStatsType.Circles;
+                    foundType = UserObjectDatabaseStatsType.Circle;
                     break;
                 case (int)UserObjectDtoType.TripItem:
-                    foundType = UserObjectDatabaseStatsType.TripItems;
+                    foundType = UserObjectDatabaseStatsType.TripItem;
                     break;
 
                 case (int)UserObjectDtoType.PlanningRoute:
-                    foundType = UserObjectDatabaseStatsType.Routes;
+                    foundType = UserObjectDatabaseStatsType.Route;
                     break;
 
                 default:
@@ -1519,25 +1520,25 @@ namespace BradeZo.UserObject.Repository
             {
                 case UserObjectDatabaseStatsType.Unknown:
                     break;
-                case UserObjectDatabaseStatsType.Marks:
+                case UserObjectDatabaseStatsType.Mark:
                     return "Marks";
-                case UserObjectDatabaseStatsType.Annotations:
+                case UserObjectDatabaseStatsType.Annotation:
                     return "Annotations";
-                case UserObjectDatabaseStatsType.Photos:
+                case UserObjectDatabaseStatsType.Photo:
                     return "Photos";
-                case UserObjectDatabaseStatsType.Catches:
+                case UserObjectDatabaseStatsType.Catch:
                     return "Catches";
-                case UserObjectDatabaseStatsType.Circles:
+                case UserObjectDatabaseStatsType.Circle:
                     return "Circles";
-                case UserObjectDatabaseStatsType.Lines:
+                case UserObjectDatabaseStatsType.Line:
                     return "Lines";
-                case UserObjectDatabaseStatsType.Areas:
+                case UserObjectDatabaseStatsType.Area:
                     return "Areas";
-                case UserObjectDatabaseStatsType.Routes:
+                case UserObjectDatabaseStatsType.Route:
                     return "Routes";
-                case UserObjectDatabaseStatsType.NetCatches:
+                case UserObjectDatabaseStatsType.NetCatch:
                     return "Net Catches";
-                case UserObjectDatabaseStatsType.TripItems:
+                case UserObjectDatabaseStatsType.TripItem:
                     return "Trip Items";
             }
 
@@ -1632,7 +1633,7 @@ namespace BradeZo.UserObject.Repository
 
                 if (Changed != null)
                 {
-                    Changed(this, new ChangedEventArgs(ChangedEventType.ResetCollection));
+                    Changed(this, new ChangedEventArgs(ChangedEventType.Reset));
                 }
             }
         }
@@ -2279,17 +2280,17 @@ namespace BradeZo.UserObject.Repository
                 // edits.
                 if (userObjectsAdded.Count > 0)
                 {
-                    OnChanged(ChangedEventType.CreateUserObject, userObjectsAdded, ChangedEventSource.Synchronization);
+                    OnChanged(ChangedEventType.Add, userObjectsAdded, ChangedEventSource.Synchronization);
                 }
 
                 if (userObjectsUpdated.Count > 0)
                 {
-                    OnChanged(ChangedEventType.UpdateUserObject, userObjectsUpdated, ChangedEventSource.Synchronization);
+                    OnChanged(ChangedEventType.Modify, userObjectsUpdated, ChangedEventSource.Synchronization);
                 }
 
                 if (userObjectsDeleted.Count > 0)
                 {
-                    OnChanged(ChangedEventType.DeleteUserObject, userObjectsDeleted, ChangedEventSource.Synchronization);
+                    OnChanged(ChangedEventType.Delete, userObjectsDeleted, ChangedEventSource.Synchronization);
                 }
             }
             catch (Exception ex)
@@ -2416,7 +2417,7 @@ namespace BradeZo.UserObject.Repository
 
             if (Changed != null)
             {
-                Changed(this, new ChangedEventArgs(ChangedEventType.ResetCollection));
+                Changed(this, new ChangedEventArgs(ChangedEventType.Reset));
             }
         }
 

@@ -110,10 +110,10 @@ namespace BradeZo.UserObject.SearchAndRescue
             // Clockwise picks the "Plus" angles, which the field comments call anti-clockwise
             // turns. Each Minus angle is 2π minus its Plus counterpart, so the two choices mirror
             // each other. For example, 3π/2 and π/2 are the same 90° turn taken the other way.
-            Angle90 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Clockwise ? AnglePlus90 : AngleMinus90;
-            Angle60 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Clockwise ? AnglePlus60 : AngleMinus60;
-            Angle45 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Clockwise ? AnglePlus45 : AngleMinus45;
-            Angle120 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Clockwise ? AnglePlus120 : AngleMinus120;
+            Angle90 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Starboard ? AnglePlus90 : AngleMinus90;
+            Angle60 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Starboard ? AnglePlus60 : AngleMinus60;
+            Angle45 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Starboard ? AnglePlus45 : AngleMinus45;
+            Angle120 = searchAndRescueTurningMode == SearchAndRescueTurningMode.Starboard ? AnglePlus120 : AngleMinus120;
         }
 
         /// <summary>

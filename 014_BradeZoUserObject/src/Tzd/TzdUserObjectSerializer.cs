@@ -9,6 +9,7 @@ using BradeZo.AtomicTypes.Services;
 using BradeZo.AtomicTypes.Unit;
 using BradeZo.Core;
 using BradeZo.Framework;
+using BradeZo.Model;
 using BradeZo.Model.UserObject;
 using BradeZo.UserObject.Tzd.XmlObjects;
 
@@ -190,8 +191,8 @@ namespace BradeZo.UserObject.Tzd
 
                     // The stored int is cast straight to the enum. An unknown value matches none
                     // of the branches, and the point is skipped.
-                    var pointType = (TzdPointType)xmlPoint.PointType;
-                    if (pointType == TzdPointType.Text)
+                    var pointType = (DatabaseWaypointType)xmlPoint.PointType;
+                    if (pointType == DatabaseWaypointType.TextWaypoint)
                     {
                         var importedText = new AnnotationMark(xmlPoint.Position, xmlPoint.Id, userLayer)
                         {
@@ -207,7 +208,7 @@ namespace BradeZo.UserObject.Tzd
 
                         importList.Add(importedText);
                     }
-                    else if (pointType == TzdPointType.Photo)
+                    else if (pointType == DatabaseWaypointType.PhotoWaypoint)
                     {
                         string pictureName = HtmlNoteTools.GetPicturePathFromHtmlNote(xmlPoint.HtmlNote);
                         if (pictureName != null)
@@ -246,7 +247,7 @@ namespace BradeZo.UserObject.Tzd
                     else
                     {
                         // Skip quick points (they are route points in TZD app)
-                        if (!xmlPoint.IsQuick && pointType == TzdPointType.Waypoint)
+                        if (!xmlPoint.IsQuick && pointType == DatabaseWaypointType.BasicWaypoint)
                         {
                             var importedMark = new Mark(xmlPoint.Position, xmlPoint.Id, userLayer)
                             {
@@ -360,15 +361,15 @@ namespace BradeZo.UserObject.Tzd
                                 }
                             }
 
-                            var multiPointType = (TzdMultiPointType)xmlMultiPoint.MultiPointType;
+                            var multiPointType = (DatabaseRouteType)xmlMultiPoint.MultiPointType;
                             // Both Route and Navigation multipoints become Routes.
-                            if (multiPointType == TzdMultiPointType.Route || multiPointType == TzdMultiPointType.Navigation)
+                            if (multiPointType == DatabaseRouteType.BasicRoute || multiPointType == DatabaseRouteType.RoutingRoute)
                             {
                                 List<RoutePoint> routePoints = new List<RoutePoint>();
 
                                 foreach (var xmlPoint in xmlPointList)
                                 {
-                                    routePoints.Add(new RoutePoint(xmlPoint.Position, RoutePointCreationMode.Instead)
+                                    routePoints.Add(new RoutePoint(xmlPoint.Position, RoutePointCreationMode.Standard)
                                     {
                                         Name = xmlPoint.Name
                                     });
@@ -395,7 +396,7 @@ namespace BradeZo.UserObject.Tzd
 									importList.Add(importedRoute);
 								}
                             }
-                            else if (multiPointType == TzdMultiPointType.Polyline)
+                            else if (multiPointType == DatabaseRouteType.Surface)
                             {
                                 List<Position> positions = new List<Position>();
                                 foreach (var xmlPoint in xmlPointList)
@@ -422,10 +423,10 @@ namespace BradeZo.UserObject.Tzd
                                 switch (xmlMultiPoint.AutoArpaState)
                                 {
                                     case 1:
-                                        importedPolyline.FlagSet(BoundaryFlags.MonitoringPriority, true);
+                                        importedPolyline.FlagSet(BoundaryFlags.ArpaAutoAcquisition, true);
                                         break;
                                     case 2:
-                                        importedPolyline.FlagSet(BoundaryFlags.MonitoringExclusion, true);
+                                        importedPolyline.FlagSet(BoundaryFlags.ArpaExclusion, true);
                                         break;
                                 }
 
@@ -435,43 +436,43 @@ namespace BradeZo.UserObject.Tzd
                                 {
                                     var monitoringLevelBits = (BoundaryFlags)xmlMultiPoint.MonitoringLevelBits;
 
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring0))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel0))
                                     {
                                         importedPolyline.SetMonitoring(0, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring1))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel1))
                                     {
                                         importedPolyline.SetMonitoring(1, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring2))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel2))
                                     {
                                         importedPolyline.SetMonitoring(2, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring3))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel3))
                                     {
                                         importedPolyline.SetMonitoring(3, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring4))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel4))
                                     {
                                         importedPolyline.SetMonitoring(4, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring5))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel5))
                                     {
                                         importedPolyline.SetMonitoring(5, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring6))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel6))
                                     {
                                         importedPolyline.SetMonitoring(6, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring7))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel7))
                                     {
                                         importedPolyline.SetMonitoring(7, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring8))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel8))
                                     {
                                         importedPolyline.SetMonitoring(8, true);
                                     }
-                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring9))
+                                    if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel9))
                                     {
                                         importedPolyline.SetMonitoring(9, true);
                                     }
@@ -479,12 +480,12 @@ namespace BradeZo.UserObject.Tzd
 
                                 if (xmlMultiPoint.RadarGeoMask)
                                 {
-                                    importedPolyline.FlagSet(BoundaryFlags.RadarGeoMask, true);
+                                    importedPolyline.FlagSet(BoundaryFlags.RadarMask, true);
                                 }
 
                                 importList.Add(importedPolyline);
                             }
-                            else if (multiPointType == TzdMultiPointType.Circle)
+                            else if (multiPointType == DatabaseRouteType.BoundaryCircle)
                             {
                                 // A circle is rebuilt only when exactly one point, the center, is
                                 // related to it. Export writes the center that way, as a single
@@ -509,10 +510,10 @@ namespace BradeZo.UserObject.Tzd
                                     switch (xmlMultiPoint.AutoArpaState)
                                     {
                                         case 1:
-                                            importedCircle.FlagSet(BoundaryFlags.MonitoringPriority, true);
+                                            importedCircle.FlagSet(BoundaryFlags.ArpaAutoAcquisition, true);
                                             break;
                                         case 2:
-                                            importedCircle.FlagSet(BoundaryFlags.MonitoringExclusion, true);
+                                            importedCircle.FlagSet(BoundaryFlags.ArpaExclusion, true);
                                             break;
                                     }
 
@@ -520,43 +521,43 @@ namespace BradeZo.UserObject.Tzd
                                     {
                                         var monitoringLevelBits = (BoundaryFlags)xmlMultiPoint.MonitoringLevelBits;
 
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring0))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel0))
                                         {
                                             importedCircle.SetMonitoring(0, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring1))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel1))
                                         {
                                             importedCircle.SetMonitoring(1, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring2))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel2))
                                         {
                                             importedCircle.SetMonitoring(2, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring3))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel3))
                                         {
                                             importedCircle.SetMonitoring(3, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring4))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel4))
                                         {
                                             importedCircle.SetMonitoring(4, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring5))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel5))
                                         {
                                             importedCircle.SetMonitoring(5, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring6))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel6))
                                         {
                                             importedCircle.SetMonitoring(6, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring7))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel7))
                                         {
                                             importedCircle.SetMonitoring(7, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring8))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel8))
                                         {
                                             importedCircle.SetMonitoring(8, true);
                                         }
-                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.Monitoring9))
+                                        if (monitoringLevelBits.HasFlag(BoundaryFlags.MonitoringLevel9))
                                         {
                                             importedCircle.SetMonitoring(9, true);
                                         }
@@ -564,7 +565,7 @@ namespace BradeZo.UserObject.Tzd
 
                                     if (xmlMultiPoint.RadarGeoMask)
                                     {
-                                        importedCircle.FlagSet(BoundaryFlags.RadarGeoMask, true);
+                                        importedCircle.FlagSet(BoundaryFlags.RadarMask, true);
                                     }
 
                                     importList.Add(importedCircle);
@@ -652,7 +653,7 @@ namespace BradeZo.UserObject.Tzd
                             xmlPoint = new XmlPoint()
                             {
                                 Id = mark.Guid,
-                                PointType = (int)TzdPointType.Waypoint,
+                                PointType = (int)DatabaseWaypointType.BasicWaypoint,
                                 Position = mark.Position,
                                 Name = fixedName,
                                 Color = (int)mark.Color,
@@ -683,7 +684,7 @@ namespace BradeZo.UserObject.Tzd
                             xmlPoint = new XmlPoint()
                             {
                                 Id = text.Guid,
-                                PointType = (int)TzdPointType.Text,
+                                PointType = (int)DatabaseWaypointType.TextWaypoint,
                                 Position = text.Position,
                                 Name = fixedName,
                                 Color = (int)text.Color,
@@ -713,12 +714,12 @@ namespace BradeZo.UserObject.Tzd
                             xmlMultiPoint = new XmlMultiPoint()
                             {
                                 Id = route.Guid,
-                                MultiPointType = (int)TzdMultiPointType.Route,
+                                MultiPointType = (int)DatabaseRouteType.BasicRoute,
                                 Name = fixedName,
                                 HtmlNote = HtmlNoteTools.ConvertCommentToHtml(fixedComment),
                                 CreationDate = route.CreationDate.ToDateTime(),
                                 ModificationDate = route.LastModificationDate.ToDateTime(),
-                                LinePattern = (int)TzdLinePattern.None,
+                                LinePattern = (int)BoundaryLinePattern.Plain,
                                 From = string.IsNullOrEmpty(route.From) ? null : route.From,
                                 To = string.IsNullOrEmpty(route.To) ? null : route.To,
                                 Color = (int)route.Color,
@@ -743,7 +744,7 @@ namespace BradeZo.UserObject.Tzd
                                     CreationDate = Date.UtcNow.ToDateTime(),
                                     ModificationDate = Date.UtcNow.ToDateTime(),
                                     IsQuick = true,
-                                    PointType = (int)TzdPointType.Waypoint,
+                                    PointType = (int)DatabaseWaypointType.BasicWaypoint,
                                     Name = point.Name,
                                 };
 
@@ -773,7 +774,7 @@ namespace BradeZo.UserObject.Tzd
                             xmlMultiPoint = new XmlMultiPoint()
                             {
                                 Id = polyline.Guid,
-                                MultiPointType = (int)TzdMultiPointType.Polyline,
+                                MultiPointType = (int)DatabaseRouteType.Surface,
                                 Name = fixedName,
                                 HtmlNote = HtmlNoteTools.ConvertCommentToHtml(fixedComment),
                                 CreationDate = polyline.CreationDate.ToDateTime(),
@@ -783,10 +784,10 @@ namespace BradeZo.UserObject.Tzd
                                 Transparency = polyline.Transparency,
                                 LayerId = xmlLayer.Id,
                                 Color = (int)polyline.Color,
-								AutoArpaState = polyline.FlagGet(BoundaryFlags.MonitoringPriority) ? 1 : (polyline.FlagGet(BoundaryFlags.MonitoringExclusion) ? 2 : 0),
+								AutoArpaState = polyline.FlagGet(BoundaryFlags.ArpaAutoAcquisition) ? 1 : (polyline.FlagGet(BoundaryFlags.ArpaExclusion) ? 2 : 0),
                                 Alarm = polyline.IsAProximityAlarmZone,
                                 Locked = polyline.IsLocked,
-                                RadarGeoMask = polyline.FlagGet(BoundaryFlags.RadarGeoMask),
+                                RadarGeoMask = polyline.FlagGet(BoundaryFlags.RadarMask),
 								MonitoringLevelBits = (int)polyline.Flags & (int)BoundaryFlags.MonitoringAll,
 							};
 
@@ -800,7 +801,7 @@ namespace BradeZo.UserObject.Tzd
                                     Position = position,
                                     CreationDate = Date.UtcNow.ToDateTime(),
                                     IsQuick = true,
-                                    PointType = (int)TzdPointType.Waypoint
+                                    PointType = (int)DatabaseWaypointType.BasicWaypoint
                                 };
 
                                 pointsDictionary.Add(currentPointGuid, xmlPoint);
@@ -831,7 +832,7 @@ namespace BradeZo.UserObject.Tzd
                             xmlMultiPoint = new XmlMultiPoint()
                             {
                                 Id = circle.Guid,
-                                MultiPointType = (int)TzdMultiPointType.Circle,
+                                MultiPointType = (int)DatabaseRouteType.BoundaryCircle,
                                 Name = fixedName,
                                 HtmlNote = HtmlNoteTools.ConvertCommentToHtml(fixedComment),
                                 CreationDate = circle.CreationDate.ToDateTime(),
@@ -844,7 +845,7 @@ namespace BradeZo.UserObject.Tzd
                                 Alarm = circle.IsAProximityAlarmZone,
                                 Locked = circle.IsLocked,
                                 Radius = circle.Radius.ConvertToSpecifiedUnit(DistanceUnit.Meter),
-								AutoArpaState = circle.FlagGet(BoundaryFlags.MonitoringPriority) ? 1 : (circle.FlagGet(BoundaryFlags.MonitoringExclusion) ? 2 : 0),
+								AutoArpaState = circle.FlagGet(BoundaryFlags.ArpaAutoAcquisition) ? 1 : (circle.FlagGet(BoundaryFlags.ArpaExclusion) ? 2 : 0),
 								MonitoringLevelBits = (int)circle.Flags & (int)BoundaryFlags.MonitoringAll,
 							};
 
@@ -857,7 +858,7 @@ namespace BradeZo.UserObject.Tzd
                                 Id = centerPointGuid,
                                 IsQuick = true,
                                 Position = circle.Position,
-                                PointType = (int)TzdPointType.Waypoint,
+                                PointType = (int)DatabaseWaypointType.BasicWaypoint,
                                 CreationDate = Date.UtcNow.ToDateTime(),
                                 ModificationDate = Date.UtcNow.ToDateTime()
                             };

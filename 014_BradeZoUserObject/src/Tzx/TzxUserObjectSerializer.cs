@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using BradeZo.AtomicTypes.Data;
+using BradeZo.AtomicTypes.Unit;
 using BradeZo.Model;
 using BradeZo.Model.UserObject;
 using BradeZo.UserObject.ImportExport;
@@ -300,8 +301,8 @@ namespace BradeZo.UserObject.Tzx {
             progress += incrementProgress;
             // The estimate can overshoot the real number of items, so progress is capped at 50 for
             // this stage.
-            if (progress > Percentage.FromSpecifiedReference(50)) {
-              progress = Percentage.FromSpecifiedReference(50);
+            if (progress > Percentage.FromSpecifiedReference(50, PercentageReference.OneHundred)) {
+              progress = Percentage.FromSpecifiedReference(50, PercentageReference.OneHundred);
             }
 
             ProgressHandler(progress);
@@ -360,8 +361,8 @@ namespace BradeZo.UserObject.Tzx {
             }
 
             progress += incrementProgress;
-            if (progress > Percentage.FromSpecifiedReference(50)) {
-              progress = Percentage.FromSpecifiedReference(50);
+            if (progress > Percentage.FromSpecifiedReference(50, PercentageReference.OneHundred)) {
+              progress = Percentage.FromSpecifiedReference(50, PercentageReference.OneHundred);
             }
 
             ProgressHandler(progress);
@@ -440,8 +441,8 @@ namespace BradeZo.UserObject.Tzx {
             progress += incrementProgress;
             // Capped at 70 because the length-based estimate may produce more steps than there are
             // items.
-            if (progress > Percentage.FromSpecifiedReference(70)) {
-              progress = Percentage.FromSpecifiedReference(70);
+            if (progress > Percentage.FromSpecifiedReference(70, PercentageReference.OneHundred)) {
+              progress = Percentage.FromSpecifiedReference(70, PercentageReference.OneHundred);
             }
 
             ProgressHandler(progress);

@@ -1,6 +1,5 @@
 using BradeZo.Framework;
 using BradeZo.Model.UserObject;
-using BradeZo.Toolkit.Pcl;
 
 namespace BradeZo.UserObject.UserObjectActions
 {

@@ -6,7 +6,6 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.Model.UserObject;
 using BradeZo.Model.Weather;
 using BradeZo.Framework;
-using BradeZo.Toolkit.Geodesy;
 using BradeZo.Core;
 
 namespace BradeZo.UserObject.ViewModels
@@ -323,7 +322,7 @@ namespace BradeZo.UserObject.ViewModels
 		{
 			get
 			{
-				var data = GetData(WeatherParameter.DeltaCarbonDioxideInSeaWater);
+				var data = GetData(WeatherParameter.DeltaSurfacePartialPressureOfCarbonDioxideInSeaWater);
 				return data != null ? (WeatherExoticAtomicData)data : WeatherExoticAtomicData.Empty;
 			}
 		}
@@ -332,7 +331,7 @@ namespace BradeZo.UserObject.ViewModels
 		{
 			get
 			{
-				var data = GetData(WeatherParameter.DeltaSeaWaterPh);
+				var data = GetData(WeatherParameter.DeltaSeaWaterPhReportedOnTotalScale);
 				return data != null ? (WeatherExoticAtomicData)data : WeatherExoticAtomicData.Empty;
 			}
 		}
@@ -460,7 +459,7 @@ namespace BradeZo.UserObject.ViewModels
 		{
 			get
 			{
-				var data = GetData(WeatherParameter.CarbonDioxideInSeaWater);
+				var data = GetData(WeatherParameter.SurfacePartialPressureOfCarbonDioxideInSeaWater);
 				return data != null ? (WeatherExoticAtomicData)data : WeatherExoticAtomicData.Empty;
 			}
 		}
@@ -469,7 +468,7 @@ namespace BradeZo.UserObject.ViewModels
 		{
 			get
 			{
-				var data = GetData(WeatherParameter.SeaWaterPh);
+				var data = GetData(WeatherParameter.SeaWaterPhReportedOnTotalScale);
 				return data != null ? (WeatherExoticAtomicData)data : WeatherExoticAtomicData.Empty;
 			}
 		}

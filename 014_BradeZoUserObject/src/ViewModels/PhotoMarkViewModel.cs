@@ -5,7 +5,6 @@ using BradeZo.Core;
 using BradeZo.Framework;
 using BradeZo.Model;
 using BradeZo.Model.UserObject;
-using BradeZo.Toolkit.Collections;
 
 namespace BradeZo.UserObject.ViewModels
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using BradeZo.Model.Ais;
 
 namespace BradeZo.UserObject.Tzd.XmlObjects
 {
