@@ -54,8 +54,8 @@ namespace BradeZo.IOC
 		}
 
 		///<summary>
-		///	Creates an object with its injection constructor, else its parameterless constructor,
-		///	and injects it.
+		///	Creates an object with its injection constructor, else its parameterless constructor, else
+		///	its only constructor, and injects it.
 		///</summary>
 		///<param name = "type">Type to create</param>
 		internal object Create(Type type)
@@ -69,16 +69,18 @@ namespace BradeZo.IOC
 		}
 
 		///<summary>
-		///	Calls the injection constructor of the type, else its parameterless constructor.
+		///	Calls the injection constructor of the type, else its parameterless constructor, else its
+		///	only constructor.
 		///</summary>
 		///<param name = "type">Type to create</param>
 		internal object Construct(Type type)
 		{
 			ConstructorInfo[] constructors = type.GetConstructors(_MemberFlags);
 			ConstructorInfo constructor = constructors.FirstOrDefault(c => c.IsDefined(typeof(InjectionConstructorAttribute), true))
-				?? constructors.FirstOrDefault(c => c.GetParameters().Length == 0);
+				?? constructors.FirstOrDefault(c => c.GetParameters().Length == 0)
+				?? (constructors.Length == 1 ? constructors[0] : null);
 			if (constructor == null)
-				throw new InvalidOperationException(type.FullName + " has neither an injection constructor nor a parameterless constructor");
+				throw new InvalidOperationException(type.FullName + " has neither an injection constructor, a parameterless constructor nor a single constructor");
 			return constructor.Invoke(BindingFlags.DoNotWrapExceptions, null, ResolveParameters(constructor, type), null);
 		}
 

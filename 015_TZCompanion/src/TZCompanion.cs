@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BradeZo.Azure.Client;
 using BradeZo.Core;
-using BradeZo.Core.Interface;
 using BradeZo.Core.Services;
 using BradeZo.Core.Services.WebServer;
 using BradeZo.Core.Telemetry;
@@ -315,13 +314,13 @@ namespace TZCompanion
                 // the flags are never cleared.
                 if (!_SentLanEvent && syncLogger.LanSynchronizing)
                 {
-                    TelemetryHelper.SendEvent(TelemetryEventType.STATS, "LAN_Sync_Started", TelemetryEventBehavior.SendNowOnce);
+                    TelemetryHelper.SendEvent(TelemetryEventType.STATS, "LAN_Sync_Started", TelemetryEventBehavior.OneTimePerRuntime);
                     _SentLanEvent = true;
                 }
                 if (!_SentCloudEvent && syncLogger.CloudSynchronizing)
                 {
                     // This event reports cloud sync starting, although its name begins with "LAN".
-                    TelemetryHelper.SendEvent(TelemetryEventType.STATS, "LAN_Cloud_Started", TelemetryEventBehavior.SendNowOnce);
+                    TelemetryHelper.SendEvent(TelemetryEventType.STATS, "LAN_Cloud_Started", TelemetryEventBehavior.OneTimePerRuntime);
                     _SentCloudEvent = true;
                 }
                 e.Reset();

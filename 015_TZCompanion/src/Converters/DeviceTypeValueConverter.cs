@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using BradeZo.Core;
-using BradeZo.UIUtilities.Converters;
 using Xamarin.Forms;
 
 namespace TZCompanion.Converters

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using BradeZo.Model.UserObject;
-using BradeZo.UIUtilities.Converters;
 using BradeZo.UserObject;
 using Xamarin.Forms;
 

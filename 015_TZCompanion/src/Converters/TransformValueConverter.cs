@@ -4,7 +4,6 @@ using System.Globalization;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using BradeZo.Model.UserObject;
-using BradeZo.UIUtilities.Converters;
 using Xamarin.Forms;
 
 namespace TZCompanion.Converters

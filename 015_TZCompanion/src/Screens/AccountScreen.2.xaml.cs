@@ -1,9 +1,4 @@
-using BradeZo.DotNetStandard;
-using BradeZo.Globalization.DotNetStandard;
-using BradeZo.Model.DotNetStandard;
-using BradeZo.Toolkit.Pcl.DotNetStandard;
 using System;
-using TZCompanion.DataBase;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -13,10 +8,35 @@ namespace TZCompanion.Screens
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AccountScreen : ContentPage
 	{
-		public AccountScreen ()
-		{
-			InitializeComponent ();
-		}
+		// Controls built by InitializeComponent, named as a XAML page would name them.
+		private Label UserNameLabel;
+		private Label UserLoggedAsLabel;
+		private Button LogoutButton;
+		private Label DatabaseStatsLabel;
+		private Label MarkStatsLabel;
+		private Label MarkCountLabel;
+		private Label PhotoStatsLabel;
+		private Label PhotoCountLabel;
+		private Label CatchStatsLabel;
+		private Label CatchCountLabel;
+		private Label RouteStatsLabel;
+		private Label RouteCountLabel;
+		private Label AreaStatsLabel;
+		private Label AreaCountLabel;
+		private Label LineStatsLabel;
+		private Label LineCountLabel;
+		private Label CircleStatsLabel;
+		private Label CircleCountLabel;
+		private Label LastLocalSyncLabel;
+		private Label LastLocalSyncValue;
+		private Label LastCloudSyncLabel;
+		private Label LastCloudSyncValue;
+		private Label UnitsLabel;
+		private Switch UnitsToggle;
+		private Button FeedbackButton;
+		private Button SyncLogButton;
+		private Button LogsButton;
+		private Label VersionLabel;
 
 		private void InitializeComponent()
 		{

@@ -7,7 +7,6 @@ using BradeZo.AtomicTypes.Unit;
 using BradeZo.Framework;
 using BradeZo.Globalization;
 using BradeZo.UserObject.Repository;
-using BradeZo.Toolkit.Pcl;
 
 using TZCompanion.Services;
 using Xamarin.Essentials;
@@ -194,14 +193,14 @@ namespace TZCompanion.Screens
                 _UnitSettings.MassUnit = MassUnit.Kilogram;
                 _UnitSettings.ShortLengthUnit = DistanceUnit.Centimeter;
                 _UnitSettings.DepthUnit = DistanceUnit.Meter;
-                _UnitSettings.TemperatureUnit = TemperatureUnit.Celsius;
+                _UnitSettings.TemperatureUnit = TemperatureUnit.DegreeCelsius;
             }
             else
             {
                 _UnitSettings.MassUnit = MassUnit.Pound;
                 _UnitSettings.ShortLengthUnit = DistanceUnit.Inch;
                 _UnitSettings.DepthUnit = DistanceUnit.Foot;
-                _UnitSettings.TemperatureUnit = TemperatureUnit.Fahrenheit;
+                _UnitSettings.TemperatureUnit = TemperatureUnit.DegreeFahrenheit;
             }
         }
 

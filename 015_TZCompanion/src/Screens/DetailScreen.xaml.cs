@@ -4,7 +4,6 @@ using BradeZo.Framework;
 using BradeZo.Globalization;
 using BradeZo.Model.UserObject;
 using BradeZo.UserObject.ViewModels;
-using Microsoft.Practices.ObjectBuilder2;
 using TZCompanion.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -165,7 +164,7 @@ namespace TZCompanion.Screens
 			{
 
 				// If the catch was deleted,
-				if (e.ChangedEventType == ChangedEventType.Deleted)
+				if (e.ChangedEventType == ChangedEventType.Delete)
 				{
 					// PopToRootAsync leaves both this screen and any edit page pushed above it.
 					await SuperTasker.PostOnUIThreadAsync(async () =>

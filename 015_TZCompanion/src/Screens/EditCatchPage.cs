@@ -6,6 +6,35 @@ namespace TZCompanion.Screens {
 
     public partial class EditCatchPage : ContentPage {
 
+        // Controls built by InitializeComponent, named as a XAML page would name them.
+        private Grid GridLayout;
+        private CachedImage CurrentPhoto;
+        private ImageButton EditImageButton;
+        private ImageButton DeleteImageButton;
+        private RelativeLayout CurrentPhotoLayout;
+        private Image NameImage;
+        private Entry NameEntry;
+        private Image CommentImage;
+        private Entry CommentEntry;
+        private CachedImage WeightImage;
+        private Entry WeightEntry;
+        private Label WeightUnitLabel;
+        private CachedImage LengthImage;
+        private Entry LengthEntry;
+        private Label LengthUnitLabel;
+        private Image SpeciesImage;
+        private Picker SpeciesPicker;
+        private Image DepthImage;
+        private Entry DepthEntry;
+        private Label DepthUnitLabel;
+        private Image PressureImage;
+        private Entry PressureEntry;
+        private Label PressureUnitLabel;
+        private Image SstImage;
+        private Entry SstEntry;
+        private Label SstUnitLabel;
+        private Button DeleteButton;
+
         /// <summary>
         /// Builds the page in code: row 0 (star) holds the photo, rows 1-8 are fixed 40-unit rows,
         /// so the grid needs one star row plus 8 fixed rows.

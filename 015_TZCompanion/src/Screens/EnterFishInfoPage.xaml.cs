@@ -10,7 +10,6 @@ using BradeZo.UserObject;
 using TZCompanion.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using TZCompanion.Models;
 using System.Threading.Tasks;
 using BradeZo.Core;
 

@@ -393,20 +393,20 @@ namespace TZCompanion.Screens
                     {
                         try
                         {
-                            // An Updated object is only added if it is absent. Objects already
+                            // An added object is only added if it is absent. Objects already
                             // listed keep their position and are not moved.
-                            if (e.ChangedEventType == ChangedEventType.Updated)
+                            if (e.ChangedEventType == ChangedEventType.Add)
                             {
                                 if (!_UserObjects.Contains(userObject))
                                 {
                                     this.AddObjectToUserObjectList(userObject);
                                 }
                             }
-                            else if (e.ChangedEventType == ChangedEventType.Removed)
+                            else if (e.ChangedEventType == ChangedEventType.Delete)
                             {
                                 _UserObjects.Remove(userObject);
                             }
-                            else if (e.ChangedEventType == ChangedEventType.UpdatedWithoutSynch)
+                            else if (e.ChangedEventType == ChangedEventType.Modify)
                             {
                                 if (_UserObjects.Contains(userObject))
                                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using BradeZo.Toolkit;
 using TZCompanion.Cells;
 using TZCompanion.Services;
 using Xamarin.Forms;

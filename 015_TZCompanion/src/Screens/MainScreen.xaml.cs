@@ -1,7 +1,6 @@
 using TZCompanion.Screens;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using WebTools.Classes;
 namespace TZCompanion.Screens
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]

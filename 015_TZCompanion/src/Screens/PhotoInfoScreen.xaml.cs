@@ -1,9 +1,7 @@
 using FFImageLoading.Transformations;
 using BradeZo.Core;
 using BradeZo.Framework;
-using BradeZo.Model.Core;
 using BradeZo.Model.UserObject;
-using BradeZo.Toolkit.Pcl;
 using System;
 using System.IO;
 using System.Linq;
@@ -77,7 +75,7 @@ namespace TZCompanion.Screens
             // Only changes that include this page's mark matter; other user objects are ignored.
             if (e.ChangedObjects.Contains(_PhotoMark))
             {
-                if (e.ChangedEventType == ChangedEventType.Remove)
+                if (e.ChangedEventType == ChangedEventType.Delete)
                 {
                     // A removed mark leaves nothing to show, so navigation returns to the root on
                     // the UI thread instead of refreshing.

@@ -215,7 +215,7 @@ namespace TZCompanion.Screens
             IReadOnlyList<SynchronizationEvent> currentSyncEvents;
             if (_CloudEventsSwitch.IsToggled && _LocalEventsSwitch.IsToggled)
             {
-                currentSyncEvents = _SynchronizationEventLogger.GetRecentEvents();
+                currentSyncEvents = _SynchronizationEventLogger.GetRecentEvents(null);
             }
             else if (_CloudEventsSwitch.IsToggled)
             {
@@ -223,7 +223,7 @@ namespace TZCompanion.Screens
             }
             else if (_LocalEventsSwitch.IsToggled)
             {
-                currentSyncEvents = _SynchronizationEventLogger.GetRecentEvents(SynchronizationType.LocalWifi);
+                currentSyncEvents = _SynchronizationEventLogger.GetRecentEvents(SynchronizationType.Local);
             }
             else
             {

@@ -65,12 +65,12 @@ namespace TZCompanion.Services
         Stopwatch _LocationTimer;
 
         /// <summary>
-        /// Leaves every field unset, so no idle client, socket or barometer is started; the getters
-        /// rely on the dates, which stay at their default here.
+        /// Starts no idle client, socket or barometer; only the freshness window is set, so the
+        /// readings given to ParseNmea can be read back through the getters.
         /// </summary>
         public DataSyncService(Boolean forUnitTests)
         {
-
+            _Timeout = Duration.FromHourMinuteSecond(0, 0, 30);
         }
 
         public DataSyncService()
@@ -235,8 +235,6 @@ namespace TZCompanion.Services
 
         void StartSyncServices()
         {
-            // Registered as a super-idle client but removed via the time-stamped removal on sleep,
-            // so the two calls act on different registrations.
             _IdleService.AddSuperIdleAsyncClient(SyncPhoneLocation, "DataSyncService_SyncPhoneLocation");
             OpenUdpConnection();
             StartBarometerReading();
@@ -244,7 +242,7 @@ namespace TZCompanion.Services
 
         void StopSyncServices()
         {
-            _IdleService.RemoveTimeStampedIdleAsyncClient(SyncPhoneLocation);
+            _IdleService.RemoveSuperIdleAsyncClient(SyncPhoneLocation);
             CloseUdpConnection();
             StopBarometerReading();
         }

@@ -143,6 +143,26 @@ namespace TZCompanion.Services
 		{
 		}
 
+		public void Perf(string id, string description)
+		{
+		}
+
+		public void StartPerf(string id, LoggerFilter loggerFilter)
+		{
+		}
+
+		public void Perf(string id)
+		{
+		}
+
+		public void SetLicenseInformation(string info)
+		{
+		}
+
+		public void SetOSInformation(string info)
+		{
+		}
+
 		public void Debug(string debugDescription)
 		{
 			LoggerItem loggerItem = new LoggerItem

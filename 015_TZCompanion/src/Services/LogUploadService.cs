@@ -208,7 +208,7 @@ namespace TZCompanion.Services
 			bool hasLogs = _Entries != null && _Entries.Count > 0;
 
 			if (hasLogs == true)
-				hasLogs = await (WebService.Instance.InternetConnectivityStatus == ConnectivityStatus.Connected);
+				hasLogs = (await WebService.Instance.InternetConnectivityStatus) == ConnectivityStatus.Connected;
 
 			// Send pending logs
 			if (hasLogs == true)

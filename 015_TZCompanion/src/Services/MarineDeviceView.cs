@@ -46,7 +46,7 @@ namespace TZCompanion.Services
 
 		public MarineDeviceView()
         {
-			_DefaultMarineDevice = new MarineDevice("USER_REFERENCE", new MarineDeviceSettings(), MarineDeviceType.WaypointPose);
+			_DefaultMarineDevice = new MarineDevice("USER_REFERENCE", new MarineDeviceSettings(), MarineDeviceType.UserReference);
 			// The default device is given a non-empty position so consumers reading it get a
 			// usable value.
 			_DefaultMarineDevice.Position = Position.NotEmpty;

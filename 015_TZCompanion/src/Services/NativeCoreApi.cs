@@ -1,10 +1,9 @@
 using BradeZo.Core;
-using BradeZo.Core.CoreApi;
+using static BradeZo.Core.CoreApi;
 using BradeZo.Framework;
 using System;
 using System.Drawing;
 using System.IO;
-using TZCompanion.Resources;
 using Xamarin.Forms;
 
 namespace TZCompanion.Services
@@ -134,12 +133,12 @@ namespace TZCompanion.Services
             throw new NotSupportedException();
         }
 
-        public Stream GetImageData(String imagePath, Size imageSize, CoreImageFormat imageFormat, Boolean keepAspectRatio = true)
+        public Stream GetImageData(String imagePath, System.Drawing.Size imageSize, CoreImageFormat imageFormat, Boolean keepAspectRatio = true)
         {
             throw new System.NotSupportedException();
         }
 
-        public Stream GetImageData(byte[] imageArray, Size imageSize, CoreImageFormat imageFormat, Boolean keepAspectRatio = true)
+        public Stream GetImageData(byte[] imageArray, System.Drawing.Size imageSize, CoreImageFormat imageFormat, Boolean keepAspectRatio = true)
         {
             // Scaling goes through the IImageScaler registered on the root work item, so that
             // service must be registered before this is called. The imageFormat argument is not

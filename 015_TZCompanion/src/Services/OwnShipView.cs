@@ -12,7 +12,7 @@ namespace TZCompanion.Services
     {
         public OwnShipView()
         {
-            var ownShipDescription = MobileDescription.Create("ownShipMobile");
+            var ownShipDescription = MobileDescription.Create("ownShipMobile", MobileType.OwnShip);
 
             RealOwnShip = new OwnShipMobile(ownShipDescription);
             SmoothOwnShip = new OwnShipMobile(ownShipDescription);

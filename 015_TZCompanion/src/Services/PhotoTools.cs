@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TZCompanion.Resources;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -1,4 +1,4 @@
-using BradeZo.Core.CoreApi;
+using BradeZo.Core;
 using BradeZo.Framework;
 using System;
 using System.IO;

@@ -8,7 +8,7 @@ namespace TZCompanion.Services
     {
         public static void SendEvent(TelemetryEventType eventType, string eventName, string eventProperty = null)
         {
-                SendEvent(eventType, eventName, TelemetryEventBehavior.None, eventProperty);
+                SendEvent(eventType, eventName, TelemetryEventBehavior.Normal, eventProperty);
         }
         
         /// <summary>
