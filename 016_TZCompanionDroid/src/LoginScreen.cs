@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
+[assembly: ExportRenderer(typeof(global::TZCompanion.LoginScreen), typeof(TZCompanion.Droid.LoginScreen))]
+
 namespace TZCompanion.Droid
 {
     public class LoginScreen : PageRenderer

@@ -22,14 +22,15 @@ namespace TZCompanion.Droid.Services
 				// Don't start job if app is in foreground.
 				var foregroundTest = new ActivityManager.RunningAppProcessInfo();
 				ActivityManager.GetMyMemoryState(foregroundTest);
-				// The sync is skipped entirely while the app's process is in the foreground.
-				if (foregroundTest.Importance != Importance.Foreground)
+				// The sync is skipped entirely while the app's process is in the foreground, and when
+				// the process was started for the job alone, before any activity made the app.
+				if (foregroundTest.Importance != Importance.Foreground && TZCompanion.Instance != null)
 				{
 					var logger = ((BradeZoApplication)TZCompanion.Instance).RootWorkItem.Services.Get<SynchronizationEventLogger>();
 					var synchronizerService = ((BradeZoApplication)TZCompanion.Instance).RootWorkItem.Services.Get<IUserObjectSynchronizer>();
 
-					logger.AddEvent(SynchronizationType.Download, "Android data sync job starting.", false);
-					logger.AddEvent(SynchronizationType.Upload, "Android data sync job starting.", false);
+					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job starting.", false);
+					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job starting.", false);
 
 					var sw = Stopwatch.StartNew();
 
@@ -41,8 +42,8 @@ namespace TZCompanion.Droid.Services
 					while (sw.ElapsedMilliseconds < 20000)
 						TZCompanion.Instance.PulseIdle();
 
-					logger.AddEvent(SynchronizationType.Download, "Android data sync job performed.", false);
-					logger.AddEvent(SynchronizationType.Upload, "Android data sync job performed.", false);
+					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job performed.", false);
+					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job performed.", false);
 					Logger.Information("Android data sync job performed.");
 				}
 				// Passing false means the job is not rescheduled.
