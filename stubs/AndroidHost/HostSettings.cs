@@ -3,7 +3,8 @@
 //   data           the device's data folder (the app's files are in DATA/data/AndroidHost/files); default
 //                  ~/.local/share/AndroidHost
 //   cloud          the cloud's address, e.g. http://127.0.0.1:5080/ (written as the app's Login.Url.Override,
-//                  Files.Url.Override, UserData.Url.Override and Extranet.Url.Override settings)
+//                  Files.Url.Override, UserData.Url.Override, Extranet.Url.Override and
+//                  Connectivity.Url.Override settings)
 //   gps            the phone's position "latitude,longitude" in degrees (no fix when unset)
 //   pressure       the phone's barometer in hPa (no barometer when unset)
 //   pictures       the phone's pictures folder (default DATA/sdcard/Pictures, empty)

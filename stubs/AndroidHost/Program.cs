@@ -17,7 +17,7 @@ namespace AndroidHost
 {
     static class Program
     {
-        static readonly string[] _CloudOverrideSettings = { "Login.Url.Override", "Files.Url.Override", "UserData.Url.Override", "Extranet.Url.Override" };
+        static readonly string[] _CloudOverrideSettings = { "Login.Url.Override", "Files.Url.Override", "UserData.Url.Override", "Extranet.Url.Override", "Connectivity.Url.Override" };
 
         static UiLoop _Ui;
         static Screen _Screen;

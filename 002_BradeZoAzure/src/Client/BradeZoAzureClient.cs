@@ -50,6 +50,7 @@ namespace BradeZo.Azure.Client
             // With no configuration given, a default one with all four values null is used.
             Configuration = configuration ?? new BradeZoAzureClientConfiguration(null, null, null, null);
             BradeZoSignInEndPointUri = BradeZoAzureClientConfiguration.GetLoginUrl();
+            BradeZoAzureClientConfiguration.ApplyConnectivityUrlOverride();
             _CurrentUserLocker = new object();
             Initialize();
         }

@@ -9,6 +9,7 @@ namespace BradeZo.Azure.Client
         private const string _ApplicationIdSettingKey = "Application.Installation.Id";
         private const string _LoginUrl = "https://login.service.example/";
         private const string _LoginUrlOverrideKey  = "Login.Url.Override";
+        private const string _ConnectivityUrlOverrideKey = "Connectivity.Url.Override";
         /// <summary>
         /// Settings that point the other fixed cloud hosts elsewhere, as Login.Url.Override does for the login host.
         /// </summary>
@@ -127,6 +128,22 @@ namespace BradeZo.Azure.Client
             catch {}
 
             return new Uri(_LoginUrl);
+        }
+
+        /// <summary>
+        /// A readable override setting points the internet connectivity check at that address instead of its
+        /// built-in servers; a missing setting, storage failure or malformed URI leaves the check as it is.
+        /// </summary>
+        internal static void ApplyConnectivityUrlOverride()
+        {
+            try
+            {
+                if (Platform.ApplicationStorage.TryReadSetting(_ConnectivityUrlOverrideKey, out string value))
+                {
+                    BradeZo.Core.Web.InternetConnectivityChecker.UseServerToCheck(new Uri(value));
+                }
+            }
+            catch {}
         }
 
         /// <summary>

@@ -23,6 +23,14 @@ namespace BradeZo.Core.Web
         public static void ForceInternetConnection() => _ForceInternetConnection = true;
 
         /// <summary>
+        /// Probes the given server instead of the built-in ones: an answer from it, with its name
+        /// resolving to the addresses it has now, counts as a connection.
+        /// </summary>
+        public static void UseServerToCheck(Uri url) => _ServersToCheck = new[] {
+            new ConnectivityCheckConfiguration(url.AbsoluteUri, url.Host, Dns.GetHostAddresses(url.Host).Select(ip => ip.ToString()).ToArray())
+        };
+
+        /// <summary>
         /// Probes one server: a HEAD request without redirects, then a DNS lookup compared with
         /// known addresses to tell a real connection from a captive portal.
         /// </summary>
@@ -146,7 +154,7 @@ namespace BradeZo.Core.Web
             return status;
         }
 
-        private static readonly ConnectivityCheckConfiguration[] _ServersToCheck = new[] {
+        private static ConnectivityCheckConfiguration[] _ServersToCheck = new[] {
             new ConnectivityCheckConfiguration("https://weather.marineapp.example/monitor.txt", "weather.marineapp.example", "203.0.113.10"),
             new ConnectivityCheckConfiguration("http://www.msftncsi.com/ncsi.txt", "dns.msftncsi.com", "131.107.255.255", "fd3e:4f5a:5b81::1")
         };
