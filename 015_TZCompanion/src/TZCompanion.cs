@@ -110,6 +110,8 @@ namespace TZCompanion
             }
         }
 
+        bool _ServicesStarted;
+
         public void StartServices()
         {
             IUserObjectDatabaseAccess db = RootWorkItem.Services.Get<IUserObjectDatabaseAccess>();
@@ -119,6 +121,14 @@ namespace TZCompanion
                 // use it.
                 db.OpenDatabase();
             }
+
+            // After a logout the next main screen only opens the new database: the services that
+            // the first main screen started keep running.
+            if (_ServicesStarted)
+            {
+                return;
+            }
+            _ServicesStarted = true;
 
             // A service that is both registered and added as an item is called once, because Union
             // removes duplicate references.

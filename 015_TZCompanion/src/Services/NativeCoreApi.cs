@@ -161,9 +161,13 @@ namespace TZCompanion.Services
             throw new NotSupportedException();
         }
 
+        /// <summary>
+        /// Shown as an alert on the current page, from the UI thread, since callers post it from
+        /// the idle thread (014 does when the cloud turns sync off).
+        /// </summary>
         public void ShowErrorBox(String message)
         {
-            throw new NotSupportedException();
+            SuperTasker.PostOnUIThread(() => Application.Current?.MainPage?.DisplayAlert(ResourceStrings.Error, message, ResourceStrings.Ok));
         }
 
         public void ShowProgressDialog(Boolean allowAbort, String title, String message, String cancelButtonName, Action onCancelAction, out Action close, out Action<BradeZo.AtomicTypes.Data.Percentage> setProgress)

@@ -177,7 +177,7 @@ namespace TZCompanion.Tests
         }
 
         /// <summary>Starts stubs/CloudServer on a free port; disposing the result stops it.</summary>
-        static IDisposable StartCloud(string data, out Uri url, [CallerFilePath] string here = "")
+        internal static IDisposable StartCloud(string data, out Uri url, [CallerFilePath] string here = "")
         {
             var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
             foreach (var argument in new[] { "run", "--project", Path.Combine(Path.GetDirectoryName(here), "../../../stubs/CloudServer"), "--", "--port", "0", "--data", data })

@@ -100,7 +100,7 @@ namespace TZCompanion.Tests
         /// TZCompanion's boot: the app binds its services, then the modules of the user object
         /// assembly bind and load; StartServices opens the store and ends the boot.
         /// </summary>
-        class StoreApplication : BradeZoApplication
+        internal class StoreApplication : BradeZoApplication
         {
             readonly int _CommandPort;
             readonly int _DiscoveryPort;
@@ -180,12 +180,12 @@ namespace TZCompanion.Tests
             }
         }
 
-        static StoreApplication Boot(int commandPort = 0)
+        internal static StoreApplication Boot(int commandPort = 0)
         {
             return new StoreApplication(NewDataFolder(), commandPort == 0 ? FreePort(SocketType.Stream) : commandPort, FreePort(SocketType.Dgram));
         }
 
-        static CatchMark LogCatch(StoreApplication app, string name, byte[] photo = null)
+        internal static CatchMark LogCatch(StoreApplication app, string name, byte[] photo = null)
         {
             var api = app.Get<IUserObjectApi>();
             var catchMark = new CatchMark(Position.FromWgs84LatLonDegree(43.29, 5.37), null, api.GetDefaultLayer()) { Name = name, FishSpeciesId = 3 };
@@ -269,6 +269,8 @@ namespace TZCompanion.Tests
             foreach (var app in new[] { master, client })
             {
                 app.Get<BradeZoAzureClient>().CurrentUser = new BradeZoUser("skipper");
+                // LAN only: a user with no cloud account does not try the cloud.
+                app.Get<UserObjectSettings>().EnableCloudSync = false;
             }
             master.StartServices();
             client.StartServices();

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using BradeZo.Core;
 using TZCompanion.Services;
@@ -25,12 +26,13 @@ namespace TZCompanion.Tests
             var service = new LogUploadService();
             service.Initialize(idleService, null);
             service.EndBoot();
-            Assert.True(await service.AddPendingLog(report, LogReportType.Feedback, "Phone", DateTime.Now, "a@b.example", "It broke"));
+            Assert.True(await service.AddPendingLog(report, LogReportType.Feedback, "Phone", DateTime.Now, "a@b.example", "Kept across a restart"));
 
-            // The queue is written by the upload pass, which runs every 5 s while the app is idle.
-            var entriesFile = Path.Combine(CoreApi.PathManagerDataPath, "PendingReports", "Entries.xml");
+            // The queue is written by the upload pass, which runs every 5 s while the app is idle, to the folder
+            // the service takes once for the process (another test may have used it first).
+            var entriesFile = (string)typeof(LogUploadService).GetField("_LogEntryFilePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var clock = Stopwatch.StartNew();
-            while (!File.Exists(entriesFile) && clock.Elapsed < TimeSpan.FromSeconds(40))
+            while (!(File.Exists(entriesFile) && File.ReadAllText(entriesFile).Contains("Kept across a restart")) && clock.Elapsed < TimeSpan.FromSeconds(40))
             {
                 idleService.PulseIdle();
                 Thread.Sleep(200);
@@ -40,9 +42,8 @@ namespace TZCompanion.Tests
             restarted.Initialize(new IdleService(), null);
             restarted.EndBoot();
 
-            var entry = Assert.Single(restarted.Entries);
+            var entry = Assert.Single(restarted.Entries, e => e.UserDescription == "Kept across a restart");
             Assert.Equal(LogStatus.PendingUpload, entry.Status);
-            Assert.Equal("It broke", entry.UserDescription);
             Assert.True(File.Exists(entry.Location));
         }
     }
