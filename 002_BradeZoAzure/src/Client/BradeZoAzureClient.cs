@@ -291,7 +291,7 @@ namespace BradeZo.Azure.Client
         /// </summary>
         public void LogOff()
         {
-            Task.Run(() => LogOffAsync().ConfigureAwait(false)).GetAwaiter().GetResult();
+            Task.Run(() => LogOffAsync()).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace BradeZo.Azure.Client
             IHttpResponseContentReader reader = resBuilder == null ? reqBuilder : resBuilder;
             var result = await reader.ReadDataWithJsonSerializer<object>(jsonSettings)
                                      .ConfigureAwait(false);
-            return result;
+            return result == null ? null : JsonConvert.DeserializeObject(JsonConvert.SerializeObject(result, jsonSettings), resultType, jsonSettings);
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace BradeZo.Azure.Client
         /// <remarks>
         /// The "api" segment is prepended to apiPath unless apiPath, without its leading "/" characters, already starts with it.
         /// </remarks>
-        public Task<HttpResponseMessage> InvokeApiAsync(Uri hostUri, string apiPath,
+        public async Task<HttpResponseMessage> InvokeApiAsync(Uri hostUri, string apiPath,
             HttpContent content, HttpMethod method,
             IDictionary<string, string> requestHeaders = null,
             IDictionary<string, string> parameters = null,
@@ -614,7 +614,12 @@ namespace BradeZo.Azure.Client
             }
 
             IHttpResponseReader resFinalBuilder = resBuilder == null ? reqBuilder : resBuilder;
-            return resFinalBuilder.GetResponse();
+            HttpResponseMessage response = await resFinalBuilder.GetResponse().ConfigureAwait(false);
+            if (raiseExceptionOnUnsuccessfulResult)
+            {
+                response.EnsureSuccessStatusCode();
+            }
+            return response;
         }
         #endregion
 
