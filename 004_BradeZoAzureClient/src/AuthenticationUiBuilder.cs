@@ -13,6 +13,8 @@ namespace BradeZo.Azure.Client
 	{
 		private readonly Authenticator _Authenticator;
 		private Fragment _AuthenticatorUi;
+		private TaskCompletionSource<string> _Tcs;
+		private bool _HandlersAttached;
 
 		internal event EventHandler AuthenticatorReady;
 
@@ -75,9 +77,12 @@ namespace BradeZo.Azure.Client
 
 			//using native login
 			var tcs = new TaskCompletionSource<string>();
+			_Tcs = tcs;
 
-			// Handlers are added on every call and never removed, so each repeated log-on adds
-			// another set to the same authenticator.
+			// Handlers are added once and complete the task source of the latest log-on.
+			if (!_HandlersAttached)
+			{
+			_HandlersAttached = true;
 			_Authenticator.StartUriLoaded += (o, e) =>
 			{
 				_Authenticator.Configuration.LoadCompleteDelegate(true);
@@ -122,7 +127,7 @@ namespace BradeZo.Azure.Client
 			{
 				if (!e.IsAuthenticated)
 				{
-					tcs.SetCanceled();
+					_Tcs.TrySetCanceled();
 				}
 				else
 				{
@@ -131,14 +136,15 @@ namespace BradeZo.Azure.Client
 					// faults instead of returning a token.
 					if (e.Account.Properties.TryGetValue("auth", out auth))
 					{
-						tcs.TrySetResult(auth);
+						_Tcs.TrySetResult(auth);
 					}
 					else
 					{
-						tcs.TrySetException(new InvalidOperationException(Resources.IAuthenticationBroker_AuthenticationTokenNotFound));
+						_Tcs.TrySetException(new InvalidOperationException(Resources.IAuthenticationBroker_AuthenticationTokenNotFound));
 					}
 				}
 			};
+			}
 
 			// Raised synchronously after handlers are wired, which is what lets
 			// GetAuthenticationUi obtain the fragment before returning.
