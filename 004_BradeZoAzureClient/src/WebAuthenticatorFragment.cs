@@ -80,7 +80,10 @@ namespace BradeZo.Azure.Client
 
             _WebView.AddView(_ActivityWaiter, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent));
 
-            _WebView.NextFocusForwardId = _Authenticator.Configuration.Controls.BackButton.Id;
+            if (_BackButtonView != null)
+            {
+                _WebView.NextFocusForwardId = _BackButtonView.Id;
+            }
 
             return _WebView;
         }
