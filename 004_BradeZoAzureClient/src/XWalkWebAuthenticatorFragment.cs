@@ -75,6 +75,7 @@ namespace BradeZo.Azure.Client
 
                 string text = BradeZoAzureClient.GetUserAgentHeader(_Authenticator.Configuration.ApplicationName, _Authenticator.Configuration.ApplicationVersion, _Authenticator.Configuration.ApplicationInstallationId);
                 webView.Settings.UserAgentString = string.Format(CultureInfo.InvariantCulture, "{0} {1}", webView.Settings.UserAgentString, text);
+                _WebView = webView;
                 CustomWebViewClient customWebViewClient = new CustomWebViewClient(this);
                 webView.SetResourceClient(customWebViewClient);
                 webView.SetUIClient(new XWalkUIClient(webView));
@@ -109,7 +110,10 @@ namespace BradeZo.Azure.Client
             if (_WebView != null)
             {
                 _WebView.AddView(_ActivityWaiter, new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent));
-                _WebView.NextFocusForwardId = _Authenticator.Configuration.Controls.BackButton.Id;
+                if (_BackButtonView != null)
+                {
+                    _WebView.NextFocusForwardId = _BackButtonView.Id;
+                }
             }
             return _WebView;
         }
