@@ -81,8 +81,14 @@ namespace BradeZo.Core.Sqlite
 
 		public void RollbackTransaction()
 		{
-			Execute("ROLLBACK");
-			Unlock();
+			try
+			{
+				Execute("ROLLBACK");
+			}
+			finally
+			{
+				Unlock();
+			}
 		}
 
 		public void Execute(string sqlCommand)
