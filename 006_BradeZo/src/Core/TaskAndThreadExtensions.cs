@@ -38,6 +38,8 @@ namespace BradeZo.Core
 					}
 				}
 			}
+
+			await task.ConfigureAwait(false);
 		}
 
 		/// <summary>
