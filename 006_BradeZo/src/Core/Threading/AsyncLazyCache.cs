@@ -87,7 +87,16 @@ namespace BradeZo.Core.Threading
 				return Value.GetAwaiter();
 
 			// Result waits for a still-running task before the predicate sees the value.
-			var cachedItem = Value.Result;
+			T cachedItem;
+			try
+			{
+				cachedItem = Value.Result;
+			}
+			catch (AggregateException)
+			{
+				Invalidate();
+				return Value.GetAwaiter();
+			}
 			if (!_ValidationMethod(cachedItem))
 				Invalidate();
 
