@@ -209,7 +209,8 @@ namespace BradeZo.Core
 		/// <returns>A hash code for this instance that is suitable for use in hashing algorithms and data structures such as a hash table.</returns>
 		public override int GetHashCode()
 		{
-			return ColorMarkers.GetHashCode() ^ MinValue.GetHashCode() ^ MaxValue.GetHashCode() ^ (GradientMode ? 1 : 0);
+			int markersHash = ColorMarkers.Aggregate(17, (h, cm) => unchecked(h * 31 + (cm == null ? 0 : cm.GetHashCode())));
+			return markersHash ^ MinValue.GetHashCode() ^ MaxValue.GetHashCode() ^ (GradientMode ? 1 : 0);
 		}
 
 		/// <summary>
