@@ -77,9 +77,8 @@ namespace BradeZo.Core.Web
 				builder.Append(Timeout.Value.TotalMilliseconds);
 
 			string handlerNames = string.Join(",", AdditionalHandlers.GetRegisteredTypes().Select(t => t.Name));
-			// Enumerating a NameValueCollection gives its keys only, so header values do not
-			// change the id.
-			string defaultHeaders = string.Join(",", DefaultHeaders.Cast<string>());
+			// Header names and their values both go into the id.
+			string defaultHeaders = string.Join(",", DefaultHeaders.AllKeys.Select(k => k + "=" + string.Join(";", DefaultHeaders.GetValues(k) ?? new string[0])));
 
 			using (MD5 md5 = MD5.Create())
 			{
