@@ -277,7 +277,16 @@ namespace BradeZo.Core.Web
 				var completionOption = requestMessage.GetProperty<HttpCompletionOption>("HttpCompletionOptionKey");
 				var cancellationToken = requestMessage.GetProperty<System.Threading.CancellationToken>("CancellationTokenKey");
 
-				return await HttpClient.SendAsync(requestMessage, completionOption, cancellationToken).ConfigureAwait(false);
+				try
+				{
+					return await HttpClient.SendAsync(requestMessage, completionOption, cancellationToken).ConfigureAwait(false);
+				}
+				finally
+				{
+					// Content shared with the stored message outlives this copy, so a retry can send it again.
+					if (requestMessage.Content != null && (requestMessage.Content == RequestMessage.Content || requestMessage.Content == requestMessage.GetProperty<HttpContent>("Request.HttpContentKey")))
+						requestMessage.Content = null;
+				}
 			}
 		}
 
@@ -340,9 +349,9 @@ namespace BradeZo.Core.Web
 
 
 			// Prioriaze given content object over constructed one
-			if (requestMessage.Content != null)
+			if (RequestMessage.Content != null)
 			{
-				return requestMessage.Content;
+				return RequestMessage.Content;
 			}
 
 			// Then prioritaze direct content
