@@ -33,7 +33,7 @@ namespace BradeZo.Core.Web
 			var strBuilder = new StringBuilder();
 			if (request != null)
 			{
-				string uri = request.RequestUri.IsAbsoluteUri ? request.RequestUri.AbsoluteUri : baseAdress.AbsoluteUri.TrimEnd('/') + request.RequestUri.OriginalString;
+				string uri = request.RequestUri.IsAbsoluteUri ? request.RequestUri.AbsoluteUri : baseAdress == null ? request.RequestUri.OriginalString : baseAdress.AbsoluteUri.TrimEnd('/') + "/" + request.RequestUri.OriginalString.TrimStart('/');
 				strBuilder.Append(request.Method).Append(" ").Append(uri).Append(" HTTP/").Append(request.Version).AppendLine();
 
 				// Only message headers are listed; content headers are not printed.
