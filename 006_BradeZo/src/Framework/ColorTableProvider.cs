@@ -699,8 +699,8 @@ namespace BradeZo.Framework
             quadriColors[59] = new QuadriColor(4287142027, 4284443232, 4281152044);
             quadriColors[60] = new QuadriColor(4287142027, 4284443232, 4281152044);
             quadriColors[61] = new QuadriColor(4280559650, 4278190080, 4278190080);
-            // Index 65 is never assigned in this palette, so the slot is null unless
-            // InitializeBradeZoColors fills it.
+            // Index 65 uses the same entry as the standard and S52 palettes.
+            quadriColors[65] = new QuadriColor(uint.MaxValue, 4278190080, 4278190080);
             quadriColors[62] = new QuadriColor(4281415216, 4280691236, 4279440908);
             quadriColors[63] = new QuadriColor(4278190080, 4278190080, 4278190080);
             quadriColors[64] = new QuadriColor(uint.MaxValue, uint.MaxValue, uint.MaxValue);
