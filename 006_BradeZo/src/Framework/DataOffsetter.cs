@@ -156,9 +156,9 @@ namespace BradeZo.Framework
 					case OffsetCase.AtomicDataExceptPosition:
 						return AbsoluteAtomicOffset(value as IAtomicData, offset as IAtomicData);
 					case OffsetCase.NumericType:
-						// The offset is turned into a double and the sum is a boxed double,
-						// whatever the numeric TData is.
-						return AbsoluteNumericOffset((Double) value, (Double) offset);
+						// The value and offset are turned into doubles, and the sum is
+						// converted back to TData.
+						return AbsoluteNumericOffset(Convert.ToDouble(value), Convert.ToDouble(offset));
 				}
 			}
 			catch (InvalidOperationException)
@@ -181,7 +181,7 @@ namespace BradeZo.Framework
 						// GetOffsetKindAndCase requires.
 						return RelativeAtomicOffset(value as IAtomicData, (Percentage) offset);
 					case OffsetCase.NumericType:
-						return RelativeNumericOffset((Double) value, (Percentage) offset);
+						return RelativeNumericOffset(Convert.ToDouble(value), (Percentage) offset);
 				}
 			}
 			catch (InvalidOperationException)
@@ -338,7 +338,7 @@ namespace BradeZo.Framework
 		{
 			try
 			{
-				return value + offset;
+				return Convert.ChangeType(value + offset, typeof(TData));
 			}
 			catch (InvalidOperationException)
 			{
@@ -467,9 +467,8 @@ namespace BradeZo.Framework
 		{
 			try
 			{
-				// The result here is the product value × offset, while the atomic branch returns v
-				// + v × offset.
-				return value * offset;
+				// The result here is value + value × offset, as in the atomic branch.
+				return Convert.ChangeType(value + value * offset, typeof(TData));
 			}
 			catch (InvalidOperationException)
 			{
