@@ -137,12 +137,14 @@ namespace BradeZo.Framework
 
 			// Si la nouvelle valeur n'est pas valide, on ne change rien,
 			// on va retourner la dernière interpolée
-			if (this._DataValidator.IsValidValue((T)value))
+			bool isValidValue = this._DataValidator.IsValidValue((T)value);
+			if (isValidValue || ((this.PreviousLastData != null) && (this.LastData != null)))
 			{
 				const int smallestAuthorizedDifference = 1;
 				
-				// The first sample counts as moving forward, so it is always stored.
-				int reverseTimeCase = this.LastUtcReception.IsEmpty ? smallestAuthorizedDifference : (utcReception - this.LastUtcReception).CompareTo(Duration.Zero);
+				// The first sample counts as moving forward, so it is always stored; an invalid
+				// sample is never stored.
+				int reverseTimeCase = !isValidValue ? 0 : (this.LastUtcReception.IsEmpty ? smallestAuthorizedDifference : (utcReception - this.LastUtcReception).CompareTo(Duration.Zero));
 				
 				// A reception time earlier than the stored one clears all history; this sample is
 				// not stored, and the invalid value is returned.
@@ -348,9 +350,8 @@ namespace BradeZo.Framework
 					case InterpolationCase.AtomicDataPosition:
 						return DataSmoother<T>.InterpolatePosition((Position)previous, (Position)actual, percent, (Position)defaultValue);
 					case InterpolationCase.NumericType:
-						// This unboxes to Double, so a T other than double throws
-						// InvalidCastException, which is not caught here.
-						return DataSmoother<T>.InterpolateNumeric((Double)previous, (Double)actual, percent, (Double)defaultValue);
+						// Converted to Double for the blend, then back to T.
+						return Convert.ChangeType(DataSmoother<T>.InterpolateNumeric(Convert.ToDouble(previous), Convert.ToDouble(actual), percent, Convert.ToDouble(defaultValue)), typeof(T));
 				}
 			}
 			catch (InvalidOperationException)
