@@ -101,8 +101,9 @@ namespace BradeZo.Framework
                 throw new ArgumentNullException("collection");
             }
 
-            // Count() may enumerate the source once and AddRange and the subscribe loop enumerate
-            // it again, so the source must give the same items each time.
+            // The source is copied once so Count(), AddRange and the subscribe loop all see the
+            // same items.
+            collection = collection.ToList();
             if (collection.Count() > 0)
             {
                 // Null entries inside the range are not checked here, unlike Add.
@@ -181,6 +182,7 @@ namespace BradeZo.Framework
                 throw new ArgumentNullException("collection");
             }
 
+            collection = collection.ToList();
             if (collection.Count() > 0)
             {
                 // Unlike AddRange, each item raises its own ItemDeleted event rather than one
