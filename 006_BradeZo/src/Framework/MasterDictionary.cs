@@ -250,6 +250,7 @@ namespace BradeZo.Framework
                 throw new ArgumentNullException("collection");
             }
 
+            collection = collection.ToList();
             if (collection.Count() > 0)
             {
                 foreach (var item in collection)
@@ -266,14 +267,17 @@ namespace BradeZo.Framework
             // The item is unsubscribed even when its key is not found.
             this.UnsubscribeToItem(item);
             var hashCodeKey = this.KeyComputer(item);
+            T stored;
+            this.MasterForContains.TryGetValue(hashCodeKey, out stored);
             var result = this.MasterForContains.Remove(hashCodeKey);
             if (result)
             {
+                this.UnsubscribeToItem(stored);
                 if (this.KeepSequence)
                 {
-                    // The list entry is found by item equality while the dictionary entry is found
-                    // by key.
-                    this.Master.Remove(item);
+                    // The list entry removed is the stored instance that the dictionary held under
+                    // the key.
+                    this.Master.Remove(stored);
                 }
             }
 
