@@ -37,6 +37,7 @@ namespace BradeZo.Framework
 			this.CoveredRanges = filteredCoveredRanges;
 			
 			List<Date> filteredEvents = events == null ? new List<Date>() : events.Where(e => !e.IsEmpty).ToList();
+			filteredEvents.Sort();
 			this.Events = filteredEvents;
 			
 			this._Dates = new List<Date>();
