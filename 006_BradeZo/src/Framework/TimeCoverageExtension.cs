@@ -31,7 +31,7 @@ namespace BradeZo.Framework
                     var endPeriod = dateRange.Second.ToDateTime().ToLocalTime();
                     // The last date added can pass the range end if it falls on the same local
                     // calendar day. discreteStep must be positive, or the loop never ends.
-                    while (currentDate < endPeriod || (currentDate.DayOfYear == endPeriod.DayOfYear && currentDate.Year == endPeriod.Year))
+                    while (currentDate < endPeriod || (currentDate.AddSeconds(-discreteStep.TotalSeconds) < endPeriod && currentDate.DayOfYear == endPeriod.DayOfYear && currentDate.Year == endPeriod.Year))
                     {
                         convertedDates.Add(Date.FromDateTime(currentDate));
                         currentDate = currentDate.AddSeconds(discreteStep.TotalSeconds);
