@@ -331,13 +331,12 @@ namespace BradeZo.Geometries
 			}
 			else
 			{
-				// With no unMameloner the raw integer values are used, so the coordinates stay
-				// scaled by 1000.
+				// With no unMameloner the values are only scaled back by 1000.
 				for (int i = 0; i < pathCount; i++)
 				{
-					positions[i] = new Position2D(path[i].X, path[i].Y);
+					positions[i] = new Position2D(UnMamelone(path[i].X), UnMamelone(path[i].Y));
 				}
-				positions[pathCount] = new Position2D(path[0].X, path[0].Y);
+				positions[pathCount] = new Position2D(UnMamelone(path[0].X), UnMamelone(path[0].Y));
 			}
 
 			MxPolyline polyline = new MxPolyline(positions);
