@@ -164,10 +164,10 @@ namespace BradeZo.Geometries
         private static bool IsSelfIntersected(MxPolyline line)
         {
             int pointCount = line.PointCount;
-            // With the closing point dropped, the last-to-first segment is never tested.
+            // With the closing point dropped, the last-to-first segment still ends at that point.
             if (line.IsClosed)
                 pointCount--;
-            int lastSegmentIndex = pointCount - 1;
+            int lastSegmentIndex = line.IsClosed ? pointCount : pointCount - 1;
 
             var positions = line.GetPositionsArray();
 
@@ -177,6 +177,9 @@ namespace BradeZo.Geometries
                 var p2 = positions[i + 1];
                 for (int j = i + 2; j < lastSegmentIndex; j++)
                 {
+                    // In a closed ring the last segment ends at the first point, next to segment 0.
+                    if (line.IsClosed && i == 0 && j == lastSegmentIndex - 1)
+                        continue;
                     var p3 = positions[j];
                     var p4 = positions[j + 1];
 
