@@ -6,8 +6,8 @@ namespace BradeZo.Geometries
     public static class MxGeometriesHelper
     {
         /// <summary>
-        /// Returns null both for incompatible geometry and for any exception, so the throw below
-        /// never reaches the caller. For a multipolygon the returned list is its own live list.
+        /// Returns null for incompatible geometry unless throwIfNotCompatible is set, and for any
+        /// other exception. For a multipolygon the returned list is its own live list.
         /// </summary>
         public static List<MxPolygon> ExtractPolygons(IMxGeometry geometry, bool throwIfNotCompatible)
         {
@@ -26,6 +26,10 @@ namespace BradeZo.Geometries
                     throw new ArgumentException("The specified geometry has no polygons");
 
                 return null;
+            }
+            catch (ArgumentException)
+            {
+                throw;
             }
             catch (Exception)
             {
