@@ -290,7 +290,7 @@ namespace BradeZo.Geometries
                                 }
 
                                 // Check equivalence of the 2 Polylines
-                                if (((p1.X == op1.X) && (p1.Y == op1.Y)) || ((p2.X == op2.X) && (p2.Y == op2.Y)))
+                                if (((p1.X == op1.X) && (p1.Y == op1.Y)) && ((p2.X == op2.X) && (p2.Y == op2.Y)))
                                 {
                                     return true;
                                 }
@@ -299,7 +299,7 @@ namespace BradeZo.Geometries
                                 // tested for overlap.
                                 if (p1.X == op1.X && p1.X == op2.X && p2.X == op1.X && p2.X == op2.X)
                                 {
-                                    if ((p1.Y <= op1.Y && p2.Y >= op1.Y) || (p1.Y <= op2.Y && p2.Y >= op2.Y) || (p1.Y >= op1.Y && p1.Y <= op2.Y))
+                                    if ((p1.Y <= op1.Y && p2.Y > op1.Y) || (p1.Y < op2.Y && p2.Y >= op2.Y) || (p1.Y >= op1.Y && p1.Y < op2.Y))
                                     {
                                         return true;
                                     }
@@ -310,7 +310,7 @@ namespace BradeZo.Geometries
                                 // detected.
                                 if (p1.Y == op1.Y && p1.Y == op2.Y && p2.Y == op1.Y && p2.Y == op2.Y)
                                 {
-                                    if ((p1.X <= op1.X && p2.X >= op1.X) || (p1.X <= op2.X && p2.X >= op2.X) || (p1.X >= op1.X && p1.X <= op2.X))
+                                    if ((p1.X <= op1.X && p2.X > op1.X) || (p1.X < op2.X && p2.X >= op2.X) || (p1.X >= op1.X && p1.X < op2.X))
                                     {
                                         return true;
                                     }
