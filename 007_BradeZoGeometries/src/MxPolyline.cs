@@ -221,6 +221,7 @@ namespace BradeZo.Geometries
         {
             // check length and configuration
             if (this.IsEmpty != polyline.IsEmpty) return false;
+            if (this.IsEmpty) return true;
             if (this.IsClosed != polyline.IsClosed) return false;
             if (this.PointCount != polyline.PointCount) return false;
 
@@ -234,18 +235,22 @@ namespace BradeZo.Geometries
             // search for the first occurence of the same first point for both lines, seek for a 2nd point to get a direction
             for (var i = 0; i < nbPointsToCheck; i++)
             {
+                if (!this.IsClosed && i > 0 && i < nbPointsToCheck - 1)
+                    continue;
                 if (_Positions[0].X == polyline._Positions[i].X && _Positions[0].Y == polyline._Positions[i].Y)
                 {
                     from = i;
-                    // A match at index 0 keeps the forward direction, because there is no earlier
-                    // point in the other polyline to test.
-                    if (i > 0)
-                        if (_Positions[1].X == polyline._Positions[i - 1].X && _Positions[1].Y == polyline._Positions[i - 1].Y)
+                    // For an open polyline a match at index 0 keeps the forward direction, because there is no earlier
+                    // point in the other polyline to test; a closed ring wraps to its last distinct point.
+                    if (i > 0 || this.IsClosed)
+                        if (_Positions[1].X == polyline._Positions[(i + nbPointsToCheck - 1) % nbPointsToCheck].X && _Positions[1].Y == polyline._Positions[(i + nbPointsToCheck - 1) % nbPointsToCheck].Y)
                             direction = -1;
                 }
             }
 
             if (from == -1)
+                return false;
+            if (!this.IsClosed && from != (direction == 1 ? 0 : nbPointsToCheck - 1))
                 return false;
 
             // k walks the other polyline in a ring over nbPointsToCheck points, wrapping at both
