@@ -15,8 +15,7 @@ namespace BradeZo.Geometries
         }
         
         /// <summary>
-        /// This shared scratch buffer is used by every public call, so concurrent parses write into
-        /// the same array.
+        /// Shared scratch buffer; each public call now uses its own array instead.
         /// </summary>
         static double[] _PointCoordinatesBuffer = new double[4];
 
@@ -28,7 +27,7 @@ namespace BradeZo.Geometries
             {
                 using (Stream stream = new MemoryStream(data))
                 {
-                    return ImportFromWkb(stream, _PointCoordinatesBuffer);
+                    return ImportFromWkb(stream, new double[4]);
                 }
             }
             catch
@@ -161,6 +160,7 @@ namespace BradeZo.Geometries
         }
 
         private static double[] _MultiPointBuffer;
+        private static readonly object _MultiPointLock = new object();
 
         private static MxMultiPoint ReadMultiPoint(BinaryReader reader, CoordinateSystem cs, int srid, double[] pointCoordinatesBuffer)
         {
@@ -169,13 +169,13 @@ namespace BradeZo.Geometries
 
             // Three values are kept per point: X, Y and Z, where Z is NaN when absent.
             var bufferLength = numPoints*3;
-            // The static buffer only grows and is replaced without a lock; locking it afterwards
-            // does not cover that replacement.
-            if (_MultiPointBuffer == null || _MultiPointBuffer.Length < bufferLength)
-                _MultiPointBuffer = new double[bufferLength];
-
-            lock (_MultiPointBuffer)
+            // The static buffer only grows and is replaced under the same lock that covers its
+            // use.
+            lock (_MultiPointLock)
             {
+                if (_MultiPointBuffer == null || _MultiPointBuffer.Length < bufferLength)
+                    _MultiPointBuffer = new double[bufferLength];
+
                 for (var i = 0; i < numPoints; i++)
                 {
                     reader.ReadByte(); // Byte order
@@ -202,17 +202,18 @@ namespace BradeZo.Geometries
         }
 
         private static double[] _LineBuffer;
+        private static readonly object _LineLock = new object();
         
         private static MxPolyline ReadLineString(BinaryReader reader, CoordinateSystem cs, int srid, double[] pointCoordinatesBuffer)
         {
             var numPoints = ReadCount(reader, 2 * 8);
 
             var bufferLength = numPoints*2;
-            if (_LineBuffer == null || _LineBuffer.Length < bufferLength)
-                _LineBuffer = new double[bufferLength];
-
-            lock (_LineBuffer)
+            lock (_LineLock)
             {
+                if (_LineBuffer == null || _LineBuffer.Length < bufferLength)
+                    _LineBuffer = new double[bufferLength];
+
                 for (var i = 0; i < numPoints; i++)
                 {
                     ReadPointCoordinates(reader, 1, cs, pointCoordinatesBuffer);
@@ -251,6 +252,7 @@ namespace BradeZo.Geometries
         }
 
         private static double[] _PolygonBuffer;
+        private static readonly object _PolygonLock = new object();
         
         private static MxPolygon ReadPolygon(BinaryReader reader, CoordinateSystem cs, int srid, double[] pointCoordinatesBuffer)
         {
@@ -264,11 +266,11 @@ namespace BradeZo.Geometries
                 var pointsLength = numPoints * 2;
                 // One spare point is reserved so an unclosed ring can be closed.
                 var bufferLength = (numPoints + 1) * 2;
-                if (_PolygonBuffer == null || _PolygonBuffer.Length < bufferLength)
-                    _PolygonBuffer = new double[bufferLength];
-
-                lock (_PolygonBuffer)
+                lock (_PolygonLock)
                 {
+                    if (_PolygonBuffer == null || _PolygonBuffer.Length < bufferLength)
+                        _PolygonBuffer = new double[bufferLength];
+
                     for (var j = 0; j < numPoints; j++)
                     {
                         ReadPointCoordinates(reader, 1, cs, pointCoordinatesBuffer);
