@@ -430,16 +430,15 @@ namespace BradeZo.Geometries
 
 		private static void WriteLinearRing(MxPolyline ring, BinaryWriter writer)
 		{
-            // The count written is one less than the stored point count, and only that many points
-            // are written. A ring holding 5 points writes a count of 4 and its first 4 points. A
-            // ring with no points would make this -1.
-            int ringPointCountMinusOne = ring.PointCount - 1;
+            // The count written is the stored point count, and every stored point is written.
+            // A ring holding 5 points writes a count of 5 and all 5 points.
+            int ringPointCount = ring.PointCount;
 
             // Write number of points
-            writer.Write(ringPointCountMinusOne);
+            writer.Write(ringPointCount);
 
             GpuEngine.Position2D[] positions = ring.GetPositionsArray();
-            for (int c = 0; c < ringPointCountMinusOne; c++)
+            for (int c = 0; c < ringPointCount; c++)
 			{
 				GpuEngine.Position2D position = positions[c];
 				// If it's already a 2D ring, 2D point will be written always
