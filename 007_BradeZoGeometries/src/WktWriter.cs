@@ -88,11 +88,19 @@ namespace BradeZo.Geometries
                     stringBuilder.Append(" ");
                     stringBuilder.Append(positionsArray[i].Y.ToString("R", CultureInfo.InvariantCulture));
                     // A ", " is appended after every point and the last one is trimmed after the
-                    // loop. With no points, the trim removes the " (" from the header instead.
+                    // loop. With no points, the output is "MULTIPOINTZ EMPTY" instead.
                     stringBuilder.Append(", ");
                 }
-                stringBuilder.Remove(stringBuilder.Length - 2, 2);
-                stringBuilder.Append(")");
+                if (localCount > 0)
+                {
+                    stringBuilder.Remove(stringBuilder.Length - 2, 2);
+                    stringBuilder.Append(")");
+                }
+                else
+                {
+                    stringBuilder.Clear();
+                    stringBuilder.Append("MULTIPOINTZ EMPTY");
+                }
                 result = stringBuilder.ToString();
             }
             catch (Exception)
