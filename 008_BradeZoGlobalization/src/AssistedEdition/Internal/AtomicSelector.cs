@@ -269,14 +269,13 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
 		/// </summary>
 		private static int GetDecimalValue(double value, int decimalDigits)
 		{
-			value = Math.Abs(value);
+			var decimalValue = (decimal)Math.Abs(value);
 
-			var intValue = (int)value;
-			value *= Math.Pow(10, decimalDigits);
-			intValue = (int)(intValue * Math.Pow(10, decimalDigits));
-			value -= intValue;
+			var intValue = Math.Truncate(decimalValue);
+			decimalValue -= intValue;
+			decimalValue *= (decimal)Math.Pow(10, decimalDigits);
 
-			return (int)value;
+			return (int)decimalValue;
 		}
 
 		/// <summary>
