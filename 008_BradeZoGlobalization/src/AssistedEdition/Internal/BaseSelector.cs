@@ -450,7 +450,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal {
             double result;
             // The invariant culture is tried first, so "1.5" parses the same way in every culture;
             // the given culture is only used as a fallback.
-            if (!double.TryParse(value, Style, CultureInfo.InvariantCulture, out result)) {
+            if (!double.TryParse(value, Style & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result)) {
                 if (!double.TryParse(value, Style, culture, out result)) {
                     throw new ArgumentOutOfRangeException(nameof(value));
                 }
