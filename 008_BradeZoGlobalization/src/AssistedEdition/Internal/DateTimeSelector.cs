@@ -431,7 +431,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                                     String month = ParseMonth(Culture, value);
 
                                     {
-                                        var availableMonthNames = GetAllowedMonthNames(Culture, dayNumber);
+                                        var availableMonthNames = GetAllowedMonthNames(Culture, dayNumber, selectedYear);
                                         return Selection.CreateMonth(selectBeginningIndex, part, Culture, availableMonthNames, month);
                                     }
                                 }
@@ -486,7 +486,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                         {
                             var dayNumber = (Int32)BaseSelector.ParsePart(value, selectBeginningIndex, 2, Culture);
 
-                            selectBeginningIndex = selectBeginningIndex + 3; // 2 + separator
+                            selectBeginningIndex = selectBeginningIndex + 2 + _PatternParts[3].Value.Length; // 2 + separator
                                         
                             selectBeginningIndex = selectBeginningIndex + 2; // Four digits
                             if (part == 3)
@@ -577,7 +577,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
             }
             /// YYYY/DD/MM (Multiple Islamique) or
             /// YY/DD/MM (Multiple Islamique)
-            else if ((_PatternParts[0].Id == DateTimePartId.Year) || _PatternParts[2].Id == DateTimePartId.YearTwoDigit)
+            else if ((_PatternParts[0].Id == DateTimePartId.Year) || _PatternParts[0].Id == DateTimePartId.YearTwoDigit)
             {
                 // When the year comes first, the editable digits begin after two fixed digits for
                 // a four-digit year, or one for a two-digit year.
