@@ -110,7 +110,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                                     else
                                     {
                                         // Gets selected value from currentPartsNumber. If currentPartsNumber = 1 Gets "5" when value is "5:15" on format "mm:ss"
-                                        Double gotValue = BaseSelector.ParsePart(value, 0, currentPartsNumber, Culture); // 5
+                                        Double gotValue = BaseSelector.ParsePart(value, selectBeginningIndex - currentPartsNumber, currentPartsNumber, Culture); // 5
 
                                         if (BaseSelector.ParsePart(maximumMatchValue, 0, currentPartsNumber, Culture) == gotValue)
                                         {
