@@ -97,7 +97,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                         // is read back from the current text.
                         int firstDegreeDigit = (int) ParsePart(value, index, 1, Culture);
                         return Selection.CreateNumeric(index + 1, part, Culture, 0,
-                            _IsLatitude ? (firstDegreeDigit == 8 ? 4 : 9) : (firstDegreeDigit == 1 ? 7 : 9));
+                            _IsLatitude ? 9 : (firstDegreeDigit == 1 ? 7 : 9));
                     }
                     if ((partToCheck == 2) && _IsLongitude) // Degrees[2]
                         return Selection.CreateNumeric(index + 2, part, Culture);
