@@ -186,6 +186,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
         public void UnselectAll()
         {
             RemoveCurrentSelection();
+            this.ActiveLine = -1;
             OnSelectionChanged();
         }
 
@@ -570,7 +571,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                 Boolean isCurrentlySelectable = (parts != null && part == 0);
                 Boolean isLastPart = (part == LinesCount - 1);
                 if (part > 0)
-                    isCurrentlySelectable = selectorsInformation[selectorsInformation.Count - 1].IsCurrentlySelectable && previousIsCurrentlySelectable; ;
+                    isCurrentlySelectable = parts != null && selectorsInformation[selectorsInformation.Count - 1].IsCurrentlySelectable && previousIsCurrentlySelectable; ;
                 selectorsInformation.Add(new SelectorInformation(part, isLastPart, isCurrentlySelectable, parts));
                 previousIsCurrentlySelectable = parts?.SingleOrDefault(p => p.IsLastPart)?.IsFilled ?? false;
             }
