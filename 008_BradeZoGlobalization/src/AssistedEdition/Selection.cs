@@ -563,9 +563,12 @@ namespace BradeZo.Globalization.AssistedEdition
                 return false;
             }
 
-            // When this instance has no set, the strings themselves are never compared and only
-            // the counts checked above decide equality.
-            return _ValidStringsHashSet?.SetEquals(other._ValidStringsHashSet ?? new HashSet<string>()) ?? true;
+            // When both instances have a set, the sets are compared; otherwise the strings are
+            // compared in order.
+            if (_ValidStringsHashSet != null && other._ValidStringsHashSet != null)
+                return _ValidStringsHashSet.SetEquals(other._ValidStringsHashSet);
+
+            return _ValidStrings.SequenceEqual(other._ValidStrings, _IsCaseSensitive ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>
