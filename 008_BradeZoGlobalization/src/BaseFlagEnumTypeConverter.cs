@@ -59,11 +59,11 @@ namespace BradeZo.Globalization
 						StringBuilder result = new StringBuilder(string.Empty);
 						foreach (KeyValuePair<ulong, TEnum> tmp in EnumValues)
 						{
-							// Any overlapping bit is enough, so a named multi-bit member shares
-							// bits with its own parts and shows up next to them. A zero member
-							// never matches, and an undefined value with no declared bits yields
-							// an empty string.
-							if ((enumValueUInt64 & tmp.Key) != 0)
+							// A member matches only when all of its bits are set, so a named
+							// multi-bit member shows up next to its parts when fully present. A
+							// zero member never matches, and an undefined value with no declared
+							// bits yields an empty string.
+							if (tmp.Key != 0 && (enumValueUInt64 & tmp.Key) == tmp.Key)
 							{
 								string valueText = (string)base.ConvertTo(culture, tmp.Value, destinationType);
 
