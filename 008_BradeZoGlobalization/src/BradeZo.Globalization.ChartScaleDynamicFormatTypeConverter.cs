@@ -101,7 +101,7 @@ namespace BradeZo.Globalization
 
                 // For 3,000,000 the loop stops at 1,000,000. A chartScale below 10 leaves the
                 // value at 1.
-                while (lowerPowerOfTen * 10 <= chartScale)
+                while (lowerPowerOfTen <= ulong.MaxValue / 10 && lowerPowerOfTen * 10 <= chartScale)
                 {
                   lowerPowerOfTen *= 10;
                 }
