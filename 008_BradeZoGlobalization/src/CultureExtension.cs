@@ -19,8 +19,7 @@ namespace BradeZo.Globalization
 
         /// <summary>
         /// Keys mix two-letter language names and full culture names. KeyboardLayout looks up the
-        /// language name first, so "fr" matches every French culture before any specific entry is
-        /// checked.
+        /// full culture name first, so a specific entry wins over its language entry such as "fr".
         /// </summary>
         private static readonly Dictionary<string, KeyboardLayout> SpecificKeyboardLayouts = new Dictionary<string, KeyboardLayout>()
         {
@@ -38,6 +37,8 @@ namespace BradeZo.Globalization
             { "fr", BradeZo.Globalization.KeyboardLayout.Azerty },
             { "fr-FR", BradeZo.Globalization.KeyboardLayout.Azerty },
             { "fr-BE", BradeZo.Globalization.KeyboardLayout.Azerty },
+            { "fr-CA", BradeZo.Globalization.KeyboardLayout.Qwerty },
+            { "fr-CH", BradeZo.Globalization.KeyboardLayout.Qwertz },
             { "gsw-FR", BradeZo.Globalization.KeyboardLayout.Azerty },
             { "ia-FR", BradeZo.Globalization.KeyboardLayout.Azerty },
             { "oc-FR", BradeZo.Globalization.KeyboardLayout.Azerty },
@@ -214,14 +215,14 @@ namespace BradeZo.Globalization
         {
             culture = EnsureNonNull(culture);
 
-            if (SpecificKeyboardLayouts.TryGetValue(culture.TwoLetterISOLanguageName, out KeyboardLayout keyboardLayout))
+            if (SpecificKeyboardLayouts.TryGetValue(culture.Name, out KeyboardLayout keyboardLayout))
             {
                 return keyboardLayout;
             }
 
-            // Reached only when the language name has no entry. For example, "de-DE" is found here
-            // because "de" alone is not a key.
-            if (SpecificKeyboardLayouts.TryGetValue(culture.Name, out keyboardLayout))
+            // Reached only when the full culture name has no entry. For example, "fr-MC" is found
+            // here through the "fr" key.
+            if (SpecificKeyboardLayouts.TryGetValue(culture.TwoLetterISOLanguageName, out keyboardLayout))
             {
                 return keyboardLayout;
             }
