@@ -150,6 +150,9 @@ namespace BradeZo.Globalization.CustomTypeConverters
 						string[] valueAsStringArray = value as string[];
 						// Two parts are joined with one space and parsed as a single string;
 						// arrays of any other length fall to the base converter.
+						if (valueAsStringArray != null && valueAsStringArray.Length == 2
+							&& valueAsStringArray[0] == NotAvailable && valueAsStringArray[1] == NotAvailable)
+							return Date.Empty;
 						if (valueAsStringArray != null && valueAsStringArray.Length == 2)
 							return ConvertFrom(culture,
 								string.Format(CultureInfo.InvariantCulture, "{0} {1}",
