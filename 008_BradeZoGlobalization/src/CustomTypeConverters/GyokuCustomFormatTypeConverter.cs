@@ -51,11 +51,12 @@ namespace BradeZo.Globalization.CustomTypeConverters
 						{
 							string gyoku = ConvertTo(culture, value, typeof(string)) as string;
 							// The result always has three parts. Only the first is NotAvailable
-							// when no area is known, and the parts stay that way if the text has
-							// no '-'.
+							// when no area is known; if the text has no '-', the whole text is the
+							// first part.
 							string[] result = {NotAvailable, string.Empty, string.Empty};
 							if (gyoku != NotAvailable)
 							{
+								result[0] = gyoku.Trim();
 								int separatorIndex = gyoku.IndexOf('-');
 								if (separatorIndex != -1)
 								{
