@@ -190,10 +190,10 @@ namespace BradeZo.Globalization.CustomTypeConverters
                                 throw new ArgumentOutOfRangeException("value");
 
                             InitializeFormat();
-                            // Easting and northing are parsed with the invariant culture, while
-                            // ConvertTo formats them with the user culture.
-                            double easting = _UtmFormat.ParseEastingValue(values[2], CultureInfo.InvariantCulture);
-                            double northing = _UtmFormat.ParseNorthingValue(values[3], CultureInfo.InvariantCulture);
+                            // Easting and northing are parsed with the same culture that
+                            // ConvertTo uses to format them.
+                            double easting = _UtmFormat.ParseEastingValue(values[2], culture);
+                            double northing = _UtmFormat.ParseNorthingValue(values[3], culture);
                             return Position.FromUniversalTransverseMercator(easting, northing, zone, hemisphere);
                         }
                     }
