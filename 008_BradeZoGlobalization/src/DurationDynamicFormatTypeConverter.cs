@@ -46,6 +46,8 @@ namespace BradeZo.Globalization
 		/// METHODS :
 		/// =========
 
+		private static readonly object _FormatLock = new object();
+
 		private static Duration _Zero = Duration.Zero;
 		/// <summary>
 		/// These limits select the smallest displayed unit: seconds below 1 h, minutes below 1 day,
@@ -117,10 +119,13 @@ namespace BradeZo.Globalization
 
 						if (atomicData > _MaximalValidValue)
 						{
-							// The shared SetFormat state on this singleton makes concurrent calls
-							// interfere with each other.
-							this.SetFormat("000D");
-							return Internal.Masker.MaskValue((string)base.ConvertTo(culture, _MaximalValidValue, destinationType), culture);
+							// The shared SetFormat state on this singleton is guarded so that
+							// concurrent calls do not interfere with each other.
+							lock (_FormatLock)
+							{
+								this.SetFormat("000D");
+								return Internal.Masker.MaskValue((string)base.ConvertTo(culture, _MaximalValidValue, destinationType), culture);
+							}
 						}
 
 						string dynamicFormat;
@@ -141,9 +146,12 @@ namespace BradeZo.Globalization
 							dynamicFormat = "#D";
 						}
 
-						this.SetFormat(dynamicFormat);
+						lock (_FormatLock)
+						{
+							this.SetFormat(dynamicFormat);
 
-						return base.ConvertTo(culture, atomicData, destinationType);
+							return base.ConvertTo(culture, atomicData, destinationType);
+						}
 					}
 				}
 				catch (NotSupportedException) { throw; }
