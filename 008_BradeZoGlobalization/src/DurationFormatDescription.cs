@@ -352,6 +352,9 @@ namespace BradeZo.Globalization {
                 // From here on, parts are computed from the magnitude, and the sign is carried
                 // separately.
                 value = value.Duration(); // Turn timespan to its absolute equivalent for parts computation below
+                // The whole span is rounded to the least shown part first, so a part that rounds
+                // up carries into the larger parts.
+                value = RoundToLeastPresentPart(value);
  
                 // The order matters. Each call subtracts what it printed from value, so later
                 // parts only see the remainder. For example, 1 day 3 h 30 min with days and hours
@@ -524,6 +527,23 @@ namespace BradeZo.Globalization {
                 return value2 == 0;
             }
             return false;
+        }
+
+        private TimeSpan RoundToLeastPresentPart(TimeSpan value) {
+            switch (_LeftToRightOrderedParts.Last(p => this[p].IsPresent)) {
+                case DurationPart.Day:
+                    return TimeSpan.FromDays(Math.Round(value.TotalDays, 0));
+                case DurationPart.Hour:
+                    return TimeSpan.FromHours(Math.Round(value.TotalHours, 0));
+                case DurationPart.Minute:
+                    return TimeSpan.FromMinutes(Math.Round(value.TotalMinutes, 0));
+                case DurationPart.Second:
+                    return TimeSpan.FromSeconds(Math.Round(value.TotalSeconds, 0));
+                case DurationPart.Millisecond:
+                    return TimeSpan.FromMilliseconds(Math.Round(value.TotalMilliseconds, 0));
+                default:
+                    return value;
+            }
         }
 
         /// <summary>
