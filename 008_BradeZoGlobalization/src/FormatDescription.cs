@@ -652,7 +652,7 @@ namespace BradeZo.Globalization {
 				// construit la chaine avec +X;-X
 				string s = value.ToString(overallFormat, culture);
 				// Important : si la valeur affichée équivaut à 0 (obtenue avec signe négatif, valeur = 0.0002, on a -0.0002 ou 0.0002), on supprime le signe pour ne pas l'afficher (ne pas afficher - 0 ou + 0)
-				bool willBeRounded = value < 0 && WillBeRounded((double)value, decimalPartDigits, 0);
+				bool willBeRounded = value < 0 && Math.Round(value, decimalPartDigits, MidpointRounding.AwayFromZero) >= 0;
 				decimal positiveValue = Math.Abs(value);
 				string absString = positiveValue.ToString(format, culture);
 				// génère le signe si besoin d'est
@@ -704,11 +704,8 @@ namespace BradeZo.Globalization {
 		/// <returns><em>true</em> si la chaine ne contient que des 9, sinon <em>false</em></returns>
 		private static bool IsOnlyNines(string s, CultureInfo culture) {
 			try {
-				// Only values that fit in an int are handled; a longer string throws and is
-				// reported as ArgumentOutOfRangeException.
-				int value = Int32.Parse(s, System.Globalization.NumberStyles.Integer, culture);
-				int onlyNines = (int)(Math.Pow(10, s.Length) - 1);
-				return value == onlyNines;
+				// Each character is compared with '9', so strings of any length are handled.
+				return s.Length > 0 && s.All(c => c == '9');
 			}
 			catch (ArgumentOutOfRangeException) { throw; }
 			catch (Exception) {
