@@ -71,8 +71,8 @@ namespace BradeZo.Globalization
 		private static string GetImageHtmlTag(string imagePath)
 		{
 			// Uses the invariant culture so the tag text does not depend on the user's culture.
-			// The path is inserted exactly as given, with no escaping.
-			return string.Format(CultureInfo.InvariantCulture, "{0}{1}{2}", _StartBalise, imagePath, _EndBalise);
+			// The path is HTML-encoded before it is inserted into the attribute.
+			return string.Format(CultureInfo.InvariantCulture, "{0}{1}{2}", _StartBalise, System.Net.WebUtility.HtmlEncode(imagePath), _EndBalise);
 		}
 
 		#endregion Static Private Method
@@ -177,7 +177,7 @@ namespace BradeZo.Globalization
 						// Takes off the length of the closing text from the end without checking
 						// it. Input that is too short makes Remove throw an ArgumentException,
 						// which is caught below so the value falls through to the base.
-						return stringValue.Remove(stringValue.Length - _EndBalise.Length, _EndBalise.Length);
+						return System.Net.WebUtility.HtmlDecode(stringValue.Remove(stringValue.Length - _EndBalise.Length, _EndBalise.Length));
 					}
 				}
 				catch (System.ArgumentException) { }
