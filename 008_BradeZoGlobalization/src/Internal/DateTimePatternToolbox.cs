@@ -508,14 +508,29 @@ namespace BradeZo.Globalization.Internal
                             unknownPart = " ";
                     }//if
 
-                    // The output is rebuilt from recognized parts and the text between them only.
-                    // Text before the first part and after the last one is not carried over, and
-                    // quoted text is taken from the quote-stripped offsets.
+                    // The loop rebuilds the output from recognized parts and the text between them.
+                    // Text before the first part and after the last one is added back after the
+                    // loop, and quoted text is taken from the quote-stripped offsets.
                     ret.Append(unknownPart);
                 }//if
 
                 ret.Append(part.Capture);
             }//for_i
+
+            if (ids.Count > 0)
+            {
+                if (ids[0].Start != 0)
+                {
+                    ret.Insert(0, pattern.Substring(0, ids[0].Start));
+                }//if
+
+                PartIdMatch lastPart = ids.Last();
+                int firstIndexOfLastUnknownPart = lastPart.Start + lastPart.Length;
+                if (firstIndexOfLastUnknownPart < pattern.Length)
+                {
+                    ret.Append(pattern.Substring(firstIndexOfLastUnknownPart));
+                }//if
+            }//if
 
             return ret.ToString();
 
