@@ -61,6 +61,8 @@ namespace BradeZo.Globalization.Internal
 			// ArgumentException, so the string comes back unchanged.
 			try
 			{
+				if (groupSeparator != null && groupSeparator.Length == 0)
+					return s;
 				int index = 0;
 				while (index != -1)
 				{
