@@ -56,7 +56,7 @@ namespace BradeZo.Globalization.Internal
             var strings = new string[normalFormats.Length];
 
             for (int i = 0; i < normalFormats.Length; i++)
-                strings[i] = GetString(unit, formats[i]);
+                strings[i] = GetString(unit, normalFormats[i]);
 
             return strings;
 		}
