@@ -63,8 +63,7 @@ namespace BradeZo.Globalization {
         public TextUIMetadata GetTextUIMetadata(Type businessObjectType) {
             TextUIMetadata textUIMetadata = null;
             // A type whose attribute lookup gives null is still stored with a null value. Later
-            // calls then find it in the map and return null without reaching the assignable
-            // search.
+            // calls then find it in the map and go on to the assignable search.
             if (!_MetadataMap.TryGetValue(businessObjectType, out textUIMetadata)) {
                 if (textUIMetadata == null) {
                     textUIMetadata = GetUIMetadataFromAttribute(businessObjectType, textUIMetadata);
@@ -76,11 +75,11 @@ namespace BradeZo.Globalization {
                     catch (ArgumentOutOfRangeException) {
                     }
                 }
-                if (textUIMetadata == null) {
-                    // The assignable match is returned but never cached, so this search runs on
-                    // every miss.
-                    textUIMetadata = GetUIMetadataFromAssignable(businessObjectType);
-                }
+            }
+            if (textUIMetadata == null) {
+                // The assignable match is returned but never cached, so this search runs on
+                // every miss.
+                textUIMetadata = GetUIMetadataFromAssignable(businessObjectType);
             }
             return textUIMetadata;
         }
@@ -112,7 +111,7 @@ namespace BradeZo.Globalization {
             foreach (Type objKey in _MetadataMap.Keys) {
                 // This returns the first registered base type or interface in dictionary
                 // enumeration order. If several keys match, which one wins is not fixed.
-                if (objKey.GetTypeInfo().IsAssignableFrom(type.GetTypeInfo())) {
+                if (objKey.GetTypeInfo().IsAssignableFrom(type.GetTypeInfo()) && _MetadataMap[objKey] != null) {
                     //Récupère la valeur sous clé objKey
                     textUIMetadata = _MetadataMap[objKey];
                     break;
