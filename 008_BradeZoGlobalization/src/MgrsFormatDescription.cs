@@ -17,7 +17,7 @@ namespace BradeZo.Globalization
 		/// <summary>
 		/// The regular expression that is capable of parsing a MGRS format.
 		/// </summary>
-		private static readonly Regex _Regex = new Regex(@"^(?<digits>[0]{1,5})(?>;(?<extenders>$[^;\x00]))*$");
+		private static readonly Regex _Regex = new Regex(@"^(?<digits>[0]{1,5})(?>;(?<extenders>[^\x00]+))*$");
 		
 		/// <summary>
 		/// The maximal precision.
@@ -232,9 +232,9 @@ namespace BradeZo.Globalization
 		///
 		internal String FormatValue(int eastingOrNorthing, CultureInfo culture)
 		{
-			// The value is scaled down to the chosen precision and rounded half away from zero; at
-			// precision 3 the coefficient is 100, so 12350 becomes 123.5 and prints as "124".
-			eastingOrNorthing = (int)Math.Round((double)eastingOrNorthing / (double)this.Coefficient, MidpointRounding.AwayFromZero);
+			// The value is scaled down to the chosen precision and truncated, as grid references
+			// require; at precision 3 the coefficient is 100, so 12350 becomes 123 and prints as "123".
+			eastingOrNorthing = eastingOrNorthing / this.Coefficient;
 			return this.ValueFormat.FormatValue((decimal)eastingOrNorthing, culture);
 		}
 		
