@@ -435,7 +435,7 @@ namespace BradeZo.Globalization {
                     object val = GetBoundPropertyValue();
                     string[] txts = GetTextParts(val);
                     // Texts always has at least two entries, which callers can index as 0 and 1.
-                    if (txts == null) {
+                    if (txts == null || txts.Length == 0) {
                         _Texts = new[] { string.Empty, string.Empty };
                     }
                     else if (txts.Length == 1) {
