@@ -71,9 +71,9 @@ namespace BradeZo.Globalization
 				next = CaseSensitive(next);
 			}
 
-			previous = OptionalSpace(previous, SpaceLocation.After, spacingMode, whiteSpaces);
+			previous = OptionalSpace(MakeEnglobingGroup(previous), SpaceLocation.After, spacingMode, whiteSpaces);
 
-			var pattern = MakeEnglobingGroup(Format("{0}{1}", previous, next));
+			var pattern = MakeEnglobingGroup(Format("{0}{1}", previous, MakeEnglobingGroup(next)));
 
 			if (isPreviousCaseInsensitive && isNextCaseInsensitive) {
 				pattern = CaseInsensitive(pattern);
@@ -392,7 +392,7 @@ namespace BradeZo.Globalization
 		private static string PrivateBuildPattern(IPAddressV4PatternParameters patternConfiguration)
 		{
 			try {
-				var anyDigitPattern = "25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?";
+				var anyDigitPattern = MakeEnglobingGroup("25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?");
 
 				var b1 = Capture(anyDigitPattern, patternConfiguration.FirstByteCaptureName);
 				var b2 = Capture(anyDigitPattern, patternConfiguration.SecondByteCaptureName);
