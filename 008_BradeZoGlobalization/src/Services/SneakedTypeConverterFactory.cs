@@ -40,6 +40,11 @@ namespace BradeZo.Globalization.Services
                         else
                         {
                             t = tp.BaseType;
+                            tp = t.GetTypeInfo();
+                            if (!typeof(ITypeConverter).GetTypeInfo().IsAssignableFrom(tp))
+                            {
+                                t = null;
+                            }
                         }
                     }
                     else
