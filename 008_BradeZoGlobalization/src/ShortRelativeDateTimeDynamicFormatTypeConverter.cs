@@ -90,10 +90,9 @@ namespace BradeZo.Globalization
                             Duration offset = Duration.FromDayHourMinuteSecond(0, 0, 0, (int)timeZoneOffsetToLocal.TotalSeconds);
                             Date now = Date.UtcNow + offset;
 
-                            // The converted value is moved by the local offset before the day
-                            // comparison. This is a different date from the one the Relative
-                            // converter compares.
-                            stringArray[0] = FormatDate(dateParts, Date.FromDateTime(dateAndTime) + offset, now);
+                            // The converted value already carries the time-zone offset, so its
+                            // clock time is used as is for the day comparison.
+                            stringArray[0] = FormatDate(dateParts, Date.FromDateTime(DateTime.SpecifyKind(dateAndTime, DateTimeKind.Utc)), now);
                             stringArray[1] = FormatTime(timeParts);
                         }
 
