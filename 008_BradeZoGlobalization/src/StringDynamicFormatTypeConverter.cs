@@ -156,9 +156,8 @@ namespace BradeZo.Globalization
                 return true;
             }
 
-            // This calls base.CanConvertTo with the source type, not base.CanConvertFrom, so the
-            // answer for other source types comes from the base's output rules.
-            return base.CanConvertTo(sourceType);
+            // The answer for other source types comes from the base's input rules.
+            return base.CanConvertFrom(sourceType);
         }
                 #endregion ITypeConverter Members
     }
