@@ -28,7 +28,7 @@ namespace BradeZo.Globalization
 	    /// Digits give the northing precision, 1 to 7 zeros, though the constructor rejects fewer
 	    /// than 2.
 	    /// </summary>
-	    private static readonly Regex _Regex = new Regex(@"^(?<digits>[0]{1,7})(?>;(?<extenders>$[^;\x00]))*$");
+	    private static readonly Regex _Regex = new Regex(@"^(?<digits>[0]{1,7})(?>;(?<extenders>[^\x00]+))*$");
 
 		#endregion
 
