@@ -122,6 +122,9 @@ namespace BradeZo.IOC.Commands
 			// IsStateRegistered check keeps each method subscribed only once per command.
 			foreach (UICommandStateAttribute attribute in methodInfo.GetCustomAttributes(typeof(UICommandStateAttribute), true))
 			{
+				if (attribute.CommandName != targetID)
+					continue;
+
 				// A command stored under this name that is not a UICommand gives null here, and
 				// then no state handler is attached.
 				var uiCommand = workItem.Commands[attribute.CommandName] as UICommand;
@@ -157,6 +160,9 @@ namespace BradeZo.IOC.Commands
 			// twice to one command.
 			foreach (CommandHandlerAttribute attribute in methodInfo.GetCustomAttributes(typeof(CommandHandlerAttribute), true))
 			{
+				if (attribute.CommandName != targetID)
+					continue;
+
 				var command = workItem.Commands[attribute.CommandName];
 
 				if (!command.IsHandlerRegistered(target, methodInfo))
