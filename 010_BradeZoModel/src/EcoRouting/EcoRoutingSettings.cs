@@ -115,8 +115,8 @@ namespace BradeZo.Model.EcoRouting
         }
 
         /// <summary>
-        /// The notification carries the name "Speed", not "AverageSpeed", so bindings on
-        /// AverageSpeed do not refresh.
+        /// The notification carries the name "AverageSpeed", so bindings on AverageSpeed
+        /// refresh.
         /// </summary>
         public Speed AverageSpeed
         {
@@ -126,7 +126,7 @@ namespace BradeZo.Model.EcoRouting
                 if (_Speed != value)
                 {
                     _Speed = value;
-                    OnPropertyChanged(nameof(Speed));
+                    OnPropertyChanged(nameof(AverageSpeed));
                 }
             }
         }
@@ -304,8 +304,8 @@ namespace BradeZo.Model.EcoRouting
 
  
         /// <summary>
-        /// The notification is raised as "OptimizationMode", so listeners must subscribe to that
-        /// name.
+        /// The notification carries the name "SpatialOptimization", so bindings on
+        /// SpatialOptimization refresh.
         /// </summary>
         public bool SpatialOptimization
         {
@@ -315,7 +315,7 @@ namespace BradeZo.Model.EcoRouting
                 if (_SpatialOptimization != value)
                 {
                     _SpatialOptimization = value;
-                    OnPropertyChanged("OptimizationMode");
+                    OnPropertyChanged(nameof(SpatialOptimization));
                 }
             }
         }
