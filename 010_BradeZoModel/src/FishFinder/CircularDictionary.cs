@@ -276,7 +276,7 @@ public class CircularDictionary<K, T> : IEnumerable<T> {
 			
 			// Copies items in time order into destination, which must already hold enough items to
 			// be written by index.
-			if (_HeadIndex>_TailIndex)
+			if (_HeadIndex>=_TailIndex)
 			{
                 int maxBufferIndex = Count - 1;
                 int bufferIndex=_TailIndex;
