@@ -210,13 +210,12 @@ namespace BradeZo.Model.MarineDevices
 
                 // Otherwise the target is projected in geographic terms from the source, with
                 // course relative to the source heading plus its true heading. It is then measured
-                // from this device, and the course is made relative to the source's heading again,
-                // not to this device's.
+                // from this device, and the course is made relative to this device's heading.
                 Position pos = Calculator.EstimatePosition(deviceSource.Position,
                     distanceAndCourse.Distance, distanceAndCourse.Course + deviceSource.TrueHeading);
 
                 result = Calculator.EstimateDistanceAndCourse(this.Position, pos);
-                result = DistanceAndCourse.FromDistanceAndCourse(result.Distance, result.Course - deviceSource.TrueHeading);
+                result = DistanceAndCourse.FromDistanceAndCourse(result.Distance, result.Course - this.TrueHeading);
             }
 
             return result;
