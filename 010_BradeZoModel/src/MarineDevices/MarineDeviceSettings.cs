@@ -91,8 +91,9 @@ namespace BradeZo.Model.MarineDevices
                 {
                     _FixedPosition = value;
 
-                    // The event name here is "PositionForFixedDevice", not "FixedPosition", so
-                    // listeners filtering on the property name must use this string.
+                    // The event is raised as "FixedPosition" and also as "PositionForFixedDevice",
+                    // so listeners filtering on either name are notified.
+                    OnPropertyChanged("FixedPosition");
                     OnPropertyChanged("PositionForFixedDevice");
                 }
             }
