@@ -576,17 +576,17 @@ namespace BradeZo.Model.UserObject
         int RealDestinationIndex = -1;
 
         /// <summary>
-        /// Rebuilds the working list after the route changes, following the same route point by its
-        /// stored index; it needs an active leg.
+        /// Rebuilds the working list after the route changes, following the same route point, or the
+        /// one now at its stored index when it was removed; it needs an active leg.
         /// </summary>
         private void OnRoutePointListChanged(RoutePointListChangedEventArgs e)
         {
             RoutePoint destination = ActiveLeg.Destination;
             if (RealDestinationIndex >= 0)
             {
-                if (Route != null)
+                if (Route != null && Route.IndexOf(destination) == -1 && RealDestinationIndex < Route.Points.Count)
                 {
-                    // The stored index is assumed to be still in range after the change.
+                    // The destination left the route, so the point now at its stored index takes over.
                     destination = Route.Points[RealDestinationIndex];
                 }
             }
