@@ -85,10 +85,10 @@ namespace BradeZo.Model.UserObject
                 if(routeToPlan != null)
                 {
                     // If no point carries an ETA constraint, the first point is set to the current
-                    // UTC time so the route always has a time anchor. Points[0] throws when the
-                    // route has no points.
+                    // UTC time so the route always has a time anchor. A route with no points is
+                    // left without an anchor.
                     var constrainedEtaPointsCount = routeToPlan.Points.Count(point => !point.EtaConstraint.IsEmpty);
-                    if(constrainedEtaPointsCount == 0)
+                    if(constrainedEtaPointsCount == 0 && routeToPlan.Points.Any())
                     {
                         routeToPlan.Points[0].EtaConstraint = BradeZo.AtomicTypes.Data.Date.UtcNow;
                     }
