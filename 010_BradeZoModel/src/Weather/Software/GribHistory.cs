@@ -30,7 +30,7 @@ namespace BradeZo.Model.Weather.Software
             // A missing file leaves the date null, so IsInvalid always returns true for it.
             if (File.Exists(chartPath))
             {
-                m_dateLastModified = File.GetLastWriteTime(chartPath);
+                m_dateLastModified = File.GetLastWriteTimeUtc(chartPath);
             }
             else
             {
