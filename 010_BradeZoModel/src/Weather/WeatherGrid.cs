@@ -487,9 +487,12 @@ namespace BradeZo.Model.Weather
                         }
 
                         // Init grid with no data value
-                        for (int i = 0; i < nbElement; i++)
+                        for (int row = 0; row < outHeight; row++)
                         {
-                            outGrid[i] = NO_DATA_MAGIC_NUMBER;
+                            for (int column = 0; column < outWidth; column++)
+                            {
+                                outGrid[row * stride + column] = NO_DATA_MAGIC_NUMBER;
+                            }
                         }
                         MatrixData outMatrix = new MatrixData(outGrid, NO_DATA_MAGIC_NUMBER, NO_DATA_MAGIC_NUMBER, gridRect, stride);
                         result.SetMatrix(outMatrix);
@@ -538,7 +541,7 @@ namespace BradeZo.Model.Weather
                 MxPointF pixel1 = new MxPointF((float)Math.Floor(positionPixel.X), (float)Math.Floor(positionPixel.Y));
                 // The far neighbour is clamped to the last row and column, so a point on the right
                 // or bottom edge reads its own cell twice instead of going out of range.
-                MxPointF pixel2 = new MxPointF(Math.Min(_MatrixData.Rectangle.Right - 1, pixel1.X + 1), Math.Min(_MatrixData.Rectangle.Bottom - 1, pixel1.Y + 1));
+                MxPointF pixel2 = new MxPointF(Math.Min(_MatrixData.Rectangle.Width - 1, pixel1.X + 1), Math.Min(_MatrixData.Rectangle.Height - 1, pixel1.Y + 1));
 
                 // Interpolation on float
                 float offsetXf = (float)(positionPixel.X - pixel1.X);
@@ -781,7 +784,7 @@ namespace BradeZo.Model.Weather
                 return;
             }
 
-            MxPointF sourceGridTopLeft = new MxPointF(weatherGrid.MatrixData.Rectangle.Left, weatherGrid.MatrixData.Rectangle.Top);
+            MxPointF sourceGridTopLeft = new MxPointF(0, 0);
             MxPointF sourceGridBottomRight = new MxPointF(weatherGrid.MatrixData.Rectangle.Width - 1, weatherGrid.MatrixData.Rectangle.Height - 1);
 
             if (tileTopLeftInWorld.Y < 0)
@@ -790,7 +793,7 @@ namespace BradeZo.Model.Weather
                 // tile's pixel at this grid's top edge.
                 MxPointF tileTopLeftInSource = weatherGrid.Projection.PositionToPixel(this.Projection.LatLonBoundingBox.TopLeft);
                 sourceGridTopLeft = new MxPointF(sourceGridTopLeft.X, tileTopLeftInSource.Y);
-                tileTopLeftInWorld = new MxPointF(tileTopLeftInWorld.X, this.MatrixData.Rectangle.Top);
+                tileTopLeftInWorld = new MxPointF(tileTopLeftInWorld.X, 0);
             }
 
             if (tileTopLeftInWorld.X < 0)
@@ -823,7 +826,7 @@ namespace BradeZo.Model.Weather
 
             float heightInDestinationGrid = tileBottomRightInWorld.Y - tileTopLeftInWorld.Y + 1;
             float heightInSourceGrid = sourceGridBottomRight.Y - sourceGridTopLeft.Y + 1;
-            int heigth = (int)Math.Min(heightInDestinationGrid, heightInSourceGrid);
+            int heigth = (int)Math.Min(Math.Round(heightInDestinationGrid), Math.Round(heightInSourceGrid));
 
             MatrixData matrixDataToAdd = weatherGrid.MatrixData;
             float[] sourceGrid = matrixDataToAdd.Matrix;
