@@ -208,7 +208,7 @@ namespace BradeZo.Model.Weather
             {
                 // The box lies wholly east of the grid. The integer cast truncates toward zero, so
                 // the turn count is computed the same way as in the west case.
-                var nb = 1 + (int)((_LatLonBoundingBox.BottomRight.Longitude - topLeft.Longitude) / value);
+                var nb = 1 + (int)((topLeft.Longitude - _LatLonBoundingBox.BottomRight.Longitude) / value);
                 translate = -value * nb;
             }
             else
