@@ -189,9 +189,9 @@ namespace BradeZo.Model.Weather
                 if (_ParticleColorAlternatives != value)
                 {
                     _ParticleColorAlternatives = value;
-                    // The raised name differs from the property name ParticleColor, so bindings
-                    // listening for "ParticleColor" get no notification.
-                    OnPropertyChanged("ParticleColorAlternative");
+                    // The raised name matches the property name ParticleColor, so bindings
+                    // listening for "ParticleColor" are notified.
+                    OnPropertyChanged(nameof(ParticleColor));
                 }
             }
         }
