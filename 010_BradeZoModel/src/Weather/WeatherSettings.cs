@@ -36,7 +36,7 @@ namespace BradeZo.Model.Weather
 
         #region Meteorogram
 
-        int _NbSliderMaxByOceanoArea = 6;
+        int _NbSliderMaxByOceanoArea = 150;
 
         /// <summary>
         /// Id of the Weather Parameter Select in the List of WeatherParameter in ListOceanoWeatherParameter
@@ -452,7 +452,7 @@ namespace BradeZo.Model.Weather
 
         public int NbSliderMaxByOceanoArea
         {
-            get => 150;
+            get => _NbSliderMaxByOceanoArea;
             set
             {
                 if (_NbSliderMaxByOceanoArea != value)
@@ -565,7 +565,7 @@ namespace BradeZo.Model.Weather
                 if (_OceanogramWeatherParameters != value)
                 {
                     _OceanogramWeatherParameters = value;
-                    OnPropertyChanged("OceanogramWeatherParameter");
+                    OnPropertyChanged("OceanogramWeatherParameters");
                 }
             }
         }
