@@ -89,7 +89,7 @@ namespace BradeZo.Model.Weather
         {
             bool found = false;
             int size = WeatherSliderConfigurationTab.Count();
-            for (int i = 1; i + 1 < size; i++)
+            for (int i = 1; i <= size; i++)
             {
                 found = weatherApi.IsDataExist(WeatherSliderConfigurationTab[i - 1].WeatherParameter);
                 if (found)
