@@ -24,7 +24,7 @@ namespace BradeZo.Tide.BusinessObjects
         }
 
         /// <summary>
-        /// Returns null when the id is absent or the cached entry belongs to another day of year.
+        /// Returns null when the id is absent or the cached entry belongs to another day.
         /// </summary>
         public T Get(int id, Date utcDate)
         {
@@ -32,9 +32,9 @@ namespace BradeZo.Tide.BusinessObjects
             {
                 T data;
 
-                // Only DayOfYear is compared, so an entry from the same day in another year counts
+                // Both Year and DayOfYear are compared, so only an entry from the same day counts
                 // as a hit.
-                if (this.Cache.TryGetValue(id, out data) && utcDate.DayOfYear == data.Date.DayOfYear)
+                if (this.Cache.TryGetValue(id, out data) && utcDate.Year == data.Date.Year && utcDate.DayOfYear == data.Date.DayOfYear)
                 {
                     return data;
                 }
