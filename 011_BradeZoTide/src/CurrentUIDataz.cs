@@ -28,7 +28,7 @@ namespace BradeZo.Tide
         /// </summary>
         public void GetMinMaxSpeed(ref Speed minSpeed, ref Speed maxSpeed)
         {
-            if (Dataz != null || Dataz.Count > 0)
+            if (Dataz != null && Dataz.Count > 0)
             {
                 // An empty bound is replaced by a sentinel that any real speed will beat, so the
                 // first sample always sets both bounds.
