@@ -195,7 +195,7 @@ namespace BradeZo.Tide
         }
 
         /// <summary>
-        /// Reverses DateToPoint using the whole-minute step from PixelSize. With 20 px per hour,
+        /// Reverses DateToPoint using the whole-second step from PixelSize. With 20 px per hour,
         /// each pixel is 3 minutes.
         /// </summary>
         public Date PointToDate(float x, TimeType type)
@@ -262,8 +262,8 @@ namespace BradeZo.Tide
         }
 
         /// <summary>
-        /// Time covered by one pixel, truncated to whole minutes. A day at 250 px is 5.76 minutes
-        /// and becomes 5. Any scale finer than one minute per pixel becomes zero.
+        /// Time covered by one pixel, rounded to whole seconds. A day at 250 px is 5.76 minutes,
+        /// which is 346 seconds.
         /// </summary>
         public Duration PixelSize(TimeType type)
         {
@@ -297,13 +297,12 @@ namespace BradeZo.Tide
                     totalMinute = 0;
                     break;
             }
-            Duration result = Duration.FromHourMinuteSecond(0, (int)totalMinute, 0);
+            Duration result = Duration.FromHourMinuteSecond(0, 0, (int)System.Math.Round(totalMinute * 60.0));
             return result;
         }
 
         /// <summary>
-        /// The top of each band is the bottom of the band above it. Year and Month both return
-        /// _YearY, so the year band's top is not 0.
+        /// The top of each band is the bottom of the band above it. The year band's top is 0.
         /// </summary>
         public int GetTop(TimeType type)
         {
@@ -322,7 +321,7 @@ namespace BradeZo.Tide
                     result = 0;
                     break;
                 case TimeType.Year:
-                    result = _YearY;
+                    result = 0;
                     break;
                 case TimeType.Month:
                     result = _YearY;
