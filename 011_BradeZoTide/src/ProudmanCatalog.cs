@@ -65,6 +65,7 @@ namespace BradeZo.Tide
             int length = default(int);
             try
             {
+                _Zones.Clear();
                 foreach (IMiniChartZoneFile item in _ChartManager.GetProudmanChartsAsIMini())
                 {
                     // The shared buffer is reused per chart; length receives the byte count
