@@ -21,10 +21,10 @@ namespace BradeZo.Tide
         public string Name { get; private set; }
 
         /// <summary>
-        /// This lock is per instance, while the loaded file and _LastLoadedZone are shared by all
-        /// zones, so two zones can still switch the native model concurrently.
+        /// This lock is shared by all zones, like the loaded file and _LastLoadedZone, so only one
+        /// zone at a time can switch or query the native model.
         /// </summary>
-        readonly object _Lock = new object();
+        static readonly object _Lock = new object();
 
         /// <summary>
         /// Id of the zone whose files the native library currently holds, so switching only reloads
@@ -93,9 +93,8 @@ namespace BradeZo.Tide
             if (_LastLoadedZone != id)
             {
                 ret = ProudmanWrapper.SetHarmonicsFile(modelFileName, licenseFileName);
-                // Recorded even when loading failed, so the next call for the same id skips the
-                // reload and reports success.
-                _LastLoadedZone = id;
+                // Recorded only when loading succeeded, so a failed load is retried on the next call.
+                _LastLoadedZone = ret == 0 ? id : string.Empty;
             }
 
             return ret;
