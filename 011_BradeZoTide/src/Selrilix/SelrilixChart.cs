@@ -169,15 +169,15 @@ namespace BradeZo.Tide.Selrilix
 	    }
 
 	    /// <summary>
-	    /// Linear scan keeping the indices of the last three successive improvements in distance,
-	    /// not necessarily the three closest points overall: a point seen before the current best
-	    /// is never promoted afterwards.
+	    /// Linear scan keeping the indices of the three closest points overall.
 	    /// </summary>
 	    private Triangle FindNearestCurrentsALaMain(Position position)
 	    {
 		    // Start distance larger than any expected planar distance, so the first point always
 		    // becomes the best.
 		    var lePlusPres = 10000000000.0;
+		    var lePlusPres2 = 10000000000.0;
+		    var lePlusPres3 = 10000000000.0;
 		    var No_Pres = -1;
 		    var No_Pres2 = -1;
 		    var No_Pres3 = -1;
@@ -189,10 +189,24 @@ namespace BradeZo.Tide.Selrilix
 				    No_Pres3 = No_Pres2;
 				    No_Pres2 = No_Pres;
 				    No_Pres = i;
+				    lePlusPres3 = lePlusPres2;
+				    lePlusPres2 = lePlusPres;
 				    lePlusPres = lDistPrec;
 			    }
+			    else if (lDistPrec < lePlusPres2)
+			    {
+				    No_Pres3 = No_Pres2;
+				    No_Pres2 = i;
+				    lePlusPres3 = lePlusPres2;
+				    lePlusPres2 = lDistPrec;
+			    }
+			    else if (lDistPrec < lePlusPres3)
+			    {
+				    No_Pres3 = i;
+				    lePlusPres3 = lDistPrec;
+			    }
 		    }
-		    // Fewer than three improvements (for example a list of one or two points) yields an
+		    // Fewer than three points (for example a list of one or two points) yields an
 		    // empty triangle.
 		    if (No_Pres != -1 && No_Pres2 != -1 && No_Pres3 != -1)
 		    {
