@@ -45,10 +45,14 @@ namespace BradeZo.Tide.Selrilix
             if (data == null)
             {
                 TideData dateTidesData = CartoItemServer.GetTideData(portDeReference, date);
-                // The coefficient is stored for one tide type only; a later call with the other PM
-                // flag on the same cached entry reads the other coefficient, which is still 0.
+                // Both tide-type coefficients are stored so a later call with the other PM flag
+                // on the same cached entry reads a computed value.
                 short coefficient = (short)CartoItemServer.Coefficient(date, PM);
                 data = new CachedTideData(dateTidesData, date, coefficient, PM);
+                if (PM)
+                    data.CoefBM = (short)CartoItemServer.Coefficient(date, false);
+                else
+                    data.CoefPM = (short)CartoItemServer.Coefficient(date, true);
                 TideDataCache.Add(portDeReference.Id, data);
             }
             date1 = data.Date1;
