@@ -697,7 +697,7 @@ namespace BradeZo.Tide
 
         /// <summary>
         /// Reads 15 successive daily values, one every 24 h, from the start date. The bounds start
-        /// at +/-1000 m so that the first day always replaces them.
+        /// at +/-1000 m so that the first day with data always replaces them.
         /// </summary>
         public void GetMinMaxWaterLevelsOver15Days(CartoTideItem cartoTideItem, Date checkMinMaxStartdate, out Distance minLevel, out Distance maxLevel)
         {
@@ -707,7 +707,11 @@ namespace BradeZo.Tide
             for (int i = 0; i < 15; i++)
             {
                 data = GetTideData(cartoTideItem, checkMinMaxStartdate.Add(Duration.FromHourMinuteSecond(i*24, 0, 0)));
-                // A null TideData for any day throws here.
+                // A day without TideData is skipped.
+                if (data == null)
+                {
+                    continue;
+                }
                 if (data.Min < minLevel)
                 {
                     minLevel = data.Min;
