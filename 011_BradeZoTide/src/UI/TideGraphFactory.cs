@@ -77,6 +77,10 @@ namespace BradeZo.Tide.UI
                 Date computeTennisDate = baseDate.Add(Duration.FromHourMinuteSecond(24 * count, 0, 0));
 
                 var tmpTideData = tideAndCurrentApi.GetTideData(tideItem, computeTennisDate);
+                if (tmpTideData == null)
+                {
+                    continue;
+                }
                 if (tmpTideData.Min < minHeight)
                 {
                     minHeight = tmpTideData.Min;
@@ -232,10 +236,10 @@ namespace BradeZo.Tide.UI
                 float xTidePtNext1 = projector.DateToPos(datas.firstNextTideTime, Distance.Zero).X;
                 float yTidePtNext1 = projector.DateToPos(datas.firstNextTideTime, datas.firstNextTideHeight).Y + heightText;
                 // The previous and second next tide markers use the first and last curve points
-                // for X, not the projected tide times.
-                float xTidePtPrevious = listeOfPts[0].X;
+                // for X when there are any, otherwise the projected tide times.
+                float xTidePtPrevious = listeOfPts.Count > 0 ? listeOfPts[0].X : projector.DateToPos(datas.firstPreviousTideTime, Distance.Zero).X;
                 float yTidePtPrevious = projector.DateToPos(datas.firstPreviousTideTime, datas.firstPreviousTideHeight).Y + heightText;
-                float xTidePTNext2 = listeOfPts[listeOfPts.Count - 1].X;
+                float xTidePTNext2 = listeOfPts.Count > 0 ? listeOfPts[listeOfPts.Count - 1].X : projector.DateToPos(datas.secondNextTideTime, Distance.Zero).X;
                 float yTidePtNext2 = projector.DateToPos(datas.secondNextTideTime, datas.secondNextTideHeight).Y + heightText;
 
 
