@@ -196,7 +196,7 @@ namespace BradeZo.TideCurrent
             var cyclicalVariables = new CyclicalVariables()
             {
                 // Calculate angle tau
-                tau = ((14.8 * civilHour) + rangeAnglePMMinusPS) * _PiOver180Degrees,
+                tau = ((15 * civilHour) + rangeAnglePMMinusPS) * _PiOver180Degrees,
 
                 // Calculate angle s
                 s = meanLongitudeMoon * _PiOver180Degrees,
