@@ -103,8 +103,8 @@ namespace BradeZo.TideCurrent
             }
             else
             {
-                // With no earlier peak, the day's first event becomes the lower bound; this picks
-                // by insertion order, not by time.
+                // With no earlier peak, the day's earliest event becomes the lower bound.
+                eventAtDatePrediction.Sort(CurrentEvent.SortAscending);
                 before = eventAtDatePrediction.FirstOrDefault();
             }
 
@@ -116,6 +116,7 @@ namespace BradeZo.TideCurrent
             }
             else
             {
+                eventAtDatePrediction.Sort(CurrentEvent.SortAscending);
                 after = eventAtDatePrediction.LastOrDefault();
             }
 
