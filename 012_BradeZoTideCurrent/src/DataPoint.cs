@@ -51,9 +51,9 @@ namespace BradeZo.TideCurrent
 		/// </summary>
 		public static bool operator ==(DataPoint left, DataPoint right)
 		{
-			if (null == left)
+			if (ReferenceEquals(left, null))
 			{
-				return right == null;
+				return ReferenceEquals(right, null);
 			}
 
 			return left.CompareTo(right) == 0;
@@ -103,7 +103,7 @@ namespace BradeZo.TideCurrent
 		{
 			if (null == one)
 			{
-				return 1;    //  considered greater than empty values
+				return null == another ? 0 : 1;    //  considered greater than empty values
 			}
 
 			if (null == another)
