@@ -141,6 +141,8 @@ namespace BradeZo.TideCurrent
                 int indexAmplitudesAfter = (int)(_Amplitudes.Count() * (wantedTimeMinute / totalDuration.TotalMinutes));
                 if (indexAmplitudesBefore < 0)
                     indexAmplitudesBefore = 0;
+                if (indexAmplitudesAfter < 0)
+                    indexAmplitudesAfter = 0;
                 // Past the end of the data, both indices are clamped to the last sample, so the
                 // value is held flat rather than extrapolated.
                 if (indexAmplitudesBefore >= _Amplitudes.Count || indexAmplitudesAfter >= _Amplitudes.Count)
@@ -155,9 +157,11 @@ namespace BradeZo.TideCurrent
             }
             else
             {
-                // A date before the first prediction gives a negative index here, and only the
-                // upper bound is clamped.
+                // A date before the first prediction gives a negative index here, which is
+                // clamped to the first sample.
                 int indexAmplitudes = (int)(_Amplitudes.Count() * (wantedDateSpan.TotalMinutes / totalDuration.TotalMinutes));            
+                if (indexAmplitudes < 0)
+                    indexAmplitudes = 0;
                 if (indexAmplitudes >= _Amplitudes.Count)
                     indexAmplitudes = _Amplitudes.Count - 1;
                 result = _Amplitudes[indexAmplitudes];
