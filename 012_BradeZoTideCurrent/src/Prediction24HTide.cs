@@ -137,6 +137,8 @@ namespace BradeZo.TideCurrent
                 int indexAmplitudesAfter = (int)(_Amplitudes.Count() * (wantedTimeMinute / totalDuration.TotalMinutes));
                 if (indexAmplitudesBefore < 0)
                     indexAmplitudesBefore = 0;
+                if (indexAmplitudesAfter < 0)
+                    indexAmplitudesAfter = 0;
                 if (indexAmplitudesBefore >= _Amplitudes.Count || indexAmplitudesAfter >= _Amplitudes.Count)
                 {
                     indexAmplitudesBefore = _Amplitudes.Count - 1;
@@ -149,9 +151,10 @@ namespace BradeZo.TideCurrent
             }
             else
             {
-                // Only the upper bound is clamped here, so a date before the first prediction
-                // gives a negative index.
+                // The index is clamped to the range of available samples.
                 int indexAmplitudes = (int)(_Amplitudes.Count() * (wantedDateSpan.TotalMinutes / totalDuration.TotalMinutes));            
+                if (indexAmplitudes < 0)
+                    indexAmplitudes = 0;
                 if (indexAmplitudes >= _Amplitudes.Count)
                     indexAmplitudes = _Amplitudes.Count - 1;
                 result =  _Amplitudes[indexAmplitudes];
