@@ -60,11 +60,12 @@ namespace BradeZo.TideCurrent
             {
                 _OrderedListHarmonics = new List<Harmonic>(listHarmonics);
                 _OrderedListHarmonics.Sort();
+                _MeanLevelMeters = primaryStationData.DataMeanLevel;
                 // Must run after the list is assigned, because GetTidalType and the amplitude sums
                 // read _OrderedListHarmonics.
                 MeanOfLowAndHighWaterSprings();
-                // Must also run before _MeanLevelMeters is set further down, so this path
-                // currently adds the amplitudes to 0 rather than to the station mean level.
+                // Also runs after _MeanLevelMeters is set, so the amplitudes are added to the
+                // station mean level.
                 MeanOfLowAndHighWaterNeaps();
             }
             else
@@ -72,9 +73,10 @@ namespace BradeZo.TideCurrent
                 // On this path the list also holds extra harmonics derived from the main ones and
                 // the shallow water corrections.
                 _OrderedListHarmonics = new List<Harmonic>(AddAdditionalHarmonicsFromMainHarmonicsForUkhoCalculation(listHarmonics, primaryStationData.ShallowWaterCorrections, primaryStationData.SeasonalChangesInOneYear));
+                _MeanLevelMeters = primaryStationData.DataMeanLevel;
                 // Runs before the sort; only the amplitude lookups by constituent are used, so the
-                // order does not change the result. As on the other path, computed values use a
-                // mean level that is still 0 here.
+                // order does not change the result. Computed values here use the station mean
+                // level.
                 ComputeMeanExtremeHeightsIfNull(primaryStationData);
                 _OrderedListHarmonics.Sort();
             }
