@@ -471,7 +471,7 @@ namespace BradeZo.TideCurrent
                 TimeSpan differenceBetweenExtremes = firstEventIntervalExtremum.MaxLimit.UtcEventTime - firstEventIntervalExtremum.MinLimit.UtcEventTime;
 
                 DateTime newHourToAddBefore24HoursPattern = firstEventIntervalExtremum.MinLimit.UtcEventTime.AddHours(-differenceBetweenExtremes.TotalHours);
-                if (newHourToAddBefore24HoursPattern < predictionDate)
+                if (newHourToAddBefore24HoursPattern > predictionDate)
                 {
                     // Before the first interval, the same extrapolation runs backwards. The kind
                     // comes from the first interval's MaxLimit, so high and low still alternate.
