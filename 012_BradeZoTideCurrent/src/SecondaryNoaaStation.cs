@@ -221,7 +221,7 @@ namespace BradeZo.TideCurrent
                 //This is somehow a hack to fix a problem with tidal station that have high tide and low tide of uneven value, this hack is made to
                 // extrapolate date of the start of the previous tide interval.
                 DateTime startDateTideEndOfIntervalExtrapolated = boundMin.MinLimit.UtcEventTime.AddHours(-max2MinTimeInterval.TotalHours);
-                if (startDateTideEndOfIntervalExtrapolated < predictionDate)
+                if (startDateTideEndOfIntervalExtrapolated > predictionDate)
                 {
                     startDateTideEndOfIntervalExtrapolated = predictionDate.AddDays(-2);
                 }
@@ -295,11 +295,11 @@ namespace BradeZo.TideCurrent
                 // each end's height offsets. The secondary range divided by this range scales
                 // every primary height onto the secondary curve.
                 double absSrcHeight = Math.Abs((
-                eventIntervalOfExtremaSecondary.MinLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetLow - _OffsetsNoaa.HeightAddOffsetLow)
-                - (eventIntervalOfExtremaSecondary.MaxLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetHigh - _OffsetsNoaa.HeightAddOffsetHigh));
+                eventIntervalOfExtremaSecondary.MinLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetLow) / _OffsetsNoaa.HeightMultiplyOffsetLow
+                - (eventIntervalOfExtremaSecondary.MaxLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetHigh) / _OffsetsNoaa.HeightMultiplyOffsetHigh);
 
                 // Get relative height.
-                double primaryHeight = valuePrimaryStation - (eventIntervalOfExtremaSecondary.MinLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetLow - _OffsetsNoaa.HeightAddOffsetLow);
+                double primaryHeight = valuePrimaryStation - (eventIntervalOfExtremaSecondary.MinLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetLow) / _OffsetsNoaa.HeightMultiplyOffsetLow;
 
                 // A zero-height primary range would divide by zero, so the curve stays flat at the
                 // starting extreme.
@@ -323,11 +323,11 @@ namespace BradeZo.TideCurrent
                 // offsets swapped. Height is measured downward from that high, which is why the
                 // result subtracts.
                 double absSrcHeight = Math.Abs((
-                 eventIntervalOfExtremaSecondary.MinLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetHigh - _OffsetsNoaa.HeightAddOffsetHigh)
-                 - (eventIntervalOfExtremaSecondary.MaxLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetLow - _OffsetsNoaa.HeightAddOffsetLow));
+                 eventIntervalOfExtremaSecondary.MinLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetHigh) / _OffsetsNoaa.HeightMultiplyOffsetHigh
+                 - (eventIntervalOfExtremaSecondary.MaxLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetLow) / _OffsetsNoaa.HeightMultiplyOffsetLow);
 
                 // Get relative height.
-                double primaryHeight = eventIntervalOfExtremaSecondary.MinLimit.Amplitude / _OffsetsNoaa.HeightMultiplyOffsetHigh - _OffsetsNoaa.HeightAddOffsetHigh
+                double primaryHeight = (eventIntervalOfExtremaSecondary.MinLimit.Amplitude - _OffsetsNoaa.HeightAddOffsetHigh) / _OffsetsNoaa.HeightMultiplyOffsetHigh
                     - valuePrimaryStation;
                 // Same division guard as in the rising case.
                 if (Math.Abs(absSrcHeight) < 1e-08)
