@@ -20,7 +20,7 @@ namespace BradeZo.TideCurrent
             // Nulls always sort to the end.
             if (first == null)
             {
-                return 1;
+                return second == null ? 0 : 1;
             }
             if (second == null)
             {
@@ -46,7 +46,7 @@ namespace BradeZo.TideCurrent
             // order reversed.
             if (first == null)
             {
-                return 1;
+                return second == null ? 0 : 1;
             }
             if (second == null)
             {
