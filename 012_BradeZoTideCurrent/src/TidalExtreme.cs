@@ -199,6 +199,10 @@ namespace BradeZo.TideCurrent
 							returnedTideEvents.Add(initialTideEvents.ElementAt(i + 1));
 						}
 						i++;
+						if (i == initialTideEvents.Count - 2)
+						{
+							returnedTideEvents.Add(initialTideEvents.ElementAt(i + 1));
+						}
 					}
 					else
 					{
@@ -213,6 +217,10 @@ namespace BradeZo.TideCurrent
 							returnedTideEvents.Add(initialTideEvents.ElementAt(i + 1));
 						}
 						i++;
+						if (i == initialTideEvents.Count - 2)
+						{
+							returnedTideEvents.Add(initialTideEvents.ElementAt(i + 1));
+						}
 					}
 				}
 			}
