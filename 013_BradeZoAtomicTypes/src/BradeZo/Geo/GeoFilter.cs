@@ -167,7 +167,24 @@ namespace BradeZo.Geo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			if (_RclRects == null)
+			{
+				return 0;
+			}
+
+			unchecked
+			{
+				int hash = _RclRects.Length;
+				foreach (var rclRect in _RclRects)
+				{
+					hash = hash * 31 + rclRect.Level.GetHashCode();
+					hash = hash * 31 + rclRect.RowTop.GetHashCode();
+					hash = hash * 31 + rclRect.RowBottom.GetHashCode();
+					hash = hash * 31 + rclRect.ColumnLeft.GetHashCode();
+					hash = hash * 31 + rclRect.ColumnRight.GetHashCode();
+				}
+				return hash;
+			}
 		}
 
 		#endregion
