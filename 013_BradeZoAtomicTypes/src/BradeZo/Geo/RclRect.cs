@@ -40,8 +40,7 @@ namespace BradeZo.Geo
         private int _ColumnRight;
         private int _Level;
         /// <summary>
-        /// The bounding box must be recomputed whenever the index fields change; Clone leaves it
-        /// unset.
+        /// The bounding box must be recomputed whenever the index fields change; Clone copies it.
         /// </summary>
         private BoundingBox _BoundingBox;
 
@@ -393,7 +392,7 @@ namespace BradeZo.Geo
         /// <returns></returns>
         public RclRect Clone()
         {
-            // The bounding box is not copied; callers must call ComputeBoundingBox after changing
+            // The bounding box is copied; callers must call ComputeBoundingBox after changing
             // the clone.
             var clone = new RclRect
             {
@@ -401,7 +400,8 @@ namespace BradeZo.Geo
                 _ColumnLeft = this._ColumnLeft,
                 _ColumnRight = this._ColumnRight,
                 _RowTop = this._RowTop,
-                _RowBottom = this._RowBottom
+                _RowBottom = this._RowBottom,
+                _BoundingBox = this._BoundingBox
             };
             return clone;
         }
