@@ -112,11 +112,12 @@ namespace BradeZo.Geo
             //    - Ln[a * x] = Ln[a] + Ln[x] : used for the value A
             //    - Ln[x^n] = n * Ln[x] : used to determine 'n'
             int maxLevel = (int)(Math.Log10(pixelScaleRadian.Value / pixelScaleRadianLevel20.Value) / Math.Log10(2));
-            // Scales finer than level 20 give a negative maxLevel, which produces levels above 20
-            // because only the lower bound is clamped.
+            // Scales finer than level 20 give a negative maxLevel; the level is kept within 0..20.
             int level = 20 - maxLevel;
             if (level < 0)
                 level = 0;
+            else if (level > 20)
+                level = 20;
 
             return level;
         }   
@@ -147,6 +148,8 @@ namespace BradeZo.Geo
             int level = 20 - maxLevel;
             if (level < 0)
                 level = 0;
+            else if (level > 20)
+                level = 20;
 
             return level;
         }
