@@ -153,17 +153,17 @@ namespace BradeZo.Geo
                 throw new BradeZoException();
             }
 
-            // A zero cell size would divide by zero below, so it throws here.
+            // A zero cell size gives no defined scale, so it throws here.
             if (originInMercator == 0)
             {
                 throw new BradeZoException();
             }
 
             double v = pixelScaleMercator.Value;
-            // Pixels times the scale give Mercator units, and dividing by the cell size yields
+            // Pixels times the scale give Mercator units, and multiplying by the cell size yields
             // metres. For example, with 10 pixels, a scale of 5 and a cell size of 2, the result
-            // is 25 m.
-            return Distance.FromMeter(v * pixelSize / originInMercator);
+            // is 100 m.
+            return Distance.FromMeter(v * pixelSize * originInMercator);
         }
 
         /// <summary>Calculates pixel measure from distance.</summary>
@@ -251,16 +251,18 @@ namespace BradeZo.Geo
         {
             // This is a Manhattan-style sum of the X and Y differences, not a true distance, and
             // it is only fit for rough comparisons.
-            double result = Math.Abs(start.X - end.X) + Math.Abs(start.Y - end.Y);
+            double result = Math.Abs(start.X - end.X);
 
             double antiMeridian = RclWorld.WorldSizeX;
 
-            // When the sum exceeds half the world width, the shorter way round across the
+            // When the X difference exceeds half the world width, the shorter way round across the
             // anti-meridian is used instead.
             if (result > antiMeridian / 2)
             {
                 result = antiMeridian - result;
             }
+
+            result += Math.Abs(start.Y - end.Y);
 
             return result;
         }
