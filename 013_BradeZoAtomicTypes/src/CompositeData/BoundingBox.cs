@@ -259,7 +259,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 			// An empty box is written as four NaNs so reading gives Empty again, not a box at the
 			// origin.
 			double x = double.NaN, y = double.NaN, x2 = double.NaN, y2 = double.NaN;
-			if (!IsEmpty)
+			if (this != Empty)
 			{
 				x = _TopLeft.X;
 				y = _TopLeft.Y;
@@ -273,7 +273,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 		string IAtomicSerializable.GetSerializationData()
 		{
 			double x = double.NaN, y = double.NaN, x2 = double.NaN, y2 = double.NaN;
-			if (!IsEmpty)
+			if (this != Empty)
 			{
 				x = _TopLeft.X;
 				y = _TopLeft.Y;
