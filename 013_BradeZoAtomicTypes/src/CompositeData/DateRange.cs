@@ -367,19 +367,19 @@ namespace BradeZo.AtomicTypes.CompositeData
         /// </summary>
         private static void GetIntersectionAndUnion(DateRange first, DateRange second, out DateRange intersection, out DateRange union)
         {
-            // An empty first operand returns the second unchanged, even when the second is also
-            // empty, so the empty case never reaches the ordering code below.
+            // An empty first operand gives an Empty intersection and the second as the union, even
+            // when the second is also empty, so the empty case never reaches the ordering code below.
             if ((first.IsEmpty) ||
                 (first.Equals(second)))
             {
-                intersection = second;
+                intersection = first.IsEmpty ? Empty : second;
                 union = second;
                 return;
             }
 
             if (second.IsEmpty)
             {
-                intersection = first;
+                intersection = Empty;
                 union = first;
                 return;
             }
