@@ -295,7 +295,7 @@ namespace BradeZo.AtomicTypes.CompositeData
             // carry no meaning.
             double course = distance == 0 ? this._Course._Value : Math.Atan2(y, x);
 
-            return FromDistanceAndCourse(Distance.FromRadian(distance), Angle.FromRadian(course));
+            return FromDistanceAndCourse(Distance.FromRadian(distance), Angle.FromRadian(course).SetInRangeZeroToTwoPi());
         }
 
         /// <summary>
