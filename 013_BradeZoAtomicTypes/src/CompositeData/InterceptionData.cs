@@ -206,9 +206,9 @@ namespace BradeZo.AtomicTypes.CompositeData
             double requestedCourseXml = _RequestedCourse.GetValueInUnit(AngleUnit.Radian);
 
             //elements
-            TimeSpan? timeToGoXml = this.IsEmpty ? default(TimeSpan?) : (TimeSpan)_TimeToGo;
-            double meetingPointXXml = this.IsEmpty ? double.NaN : _MeetingPoint.X;
-            double meetingPointYXml = this.IsEmpty ? double.NaN : _MeetingPoint.Y;
+            TimeSpan? timeToGoXml = _TimeToGo == Duration.Empty ? default(TimeSpan?) : (TimeSpan)_TimeToGo;
+            double meetingPointXXml = _MeetingPoint == Position.Empty ? double.NaN : _MeetingPoint.X;
+            double meetingPointYXml = _MeetingPoint == Position.Empty ? double.NaN : _MeetingPoint.Y;
 
             //filling
             XmlToolBox.WriteElements(writer, requestedSpeedXml, requestedCourseXml, timeToGoXml, meetingPointXXml, meetingPointYXml);
@@ -224,9 +224,9 @@ namespace BradeZo.AtomicTypes.CompositeData
             double requestedSpeedXml = _RequestedSpeed.GetValueInUnit(SpeedUnit.Knot);
             double requestedCourseXml = _RequestedCourse.GetValueInUnit(AngleUnit.Radian);
 
-            TimeSpan? timeToGoXml = this.IsEmpty ? default(TimeSpan?) : (TimeSpan)_TimeToGo;
-            double meetingPointXXml = this.IsEmpty ? double.NaN : _MeetingPoint.X;
-            double meetingPointYXml = this.IsEmpty ? double.NaN : _MeetingPoint.Y;
+            TimeSpan? timeToGoXml = _TimeToGo == Duration.Empty ? default(TimeSpan?) : (TimeSpan)_TimeToGo;
+            double meetingPointXXml = _MeetingPoint == Position.Empty ? double.NaN : _MeetingPoint.X;
+            double meetingPointYXml = _MeetingPoint == Position.Empty ? double.NaN : _MeetingPoint.Y;
 
             return XmlToolBox.ElementsToSerializableString(requestedSpeedXml, requestedCourseXml, timeToGoXml, meetingPointXXml, meetingPointYXml);
         }
