@@ -38,7 +38,7 @@ namespace BradeZo.AtomicTypes.CompositeData
             // example 05:42:30 becomes 05:43:00.
             this._RiseUtc = RiseSetAndNoon.Round(riseUtc);
             this._SetUtc = RiseSetAndNoon.Round(setUtc);
-            this._NoonUtc = RiseSetAndNoon.Round(noonUtc);
+            this._NoonUtc = noonUtc.IsEmpty ? noonUtc : RiseSetAndNoon.Round(noonUtc);
             // A rise before midnight together with a set after the next midnight means the sun
             // stays up the whole day.
             if (this._RiseUtc < Duration.Zero && _SetUtc > RiseSetAndNoon._TwentyFour)
@@ -186,7 +186,7 @@ namespace BradeZo.AtomicTypes.CompositeData
         /// </returns>
         public override int GetHashCode()
         {
-            // Hashes on the date alone, matching == which compares only the date.
+            // Hashes on the date alone, which stays consistent with == since equal values share a date.
             return _DateOfDay.GetHashCode();
         }
 
@@ -212,8 +212,11 @@ namespace BradeZo.AtomicTypes.CompositeData
                 return false;
             }
 
-            // Two values on the same date are equal even when their times differ.
-            return first.IsEmpty || first.DateOfDay.CompareTo(second.DateOfDay) == 0;
+            // Two values are equal when their date and their rise, set and noon times all match.
+            return first.IsEmpty || (first.DateOfDay.CompareTo(second.DateOfDay) == 0
+                && first._RiseUtc.Equals(second._RiseUtc)
+                && first._SetUtc.Equals(second._SetUtc)
+                && first._NoonUtc.Equals(second._NoonUtc));
         }
 
         /// <summary>
