@@ -471,7 +471,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 				}
 
 				// Parallel segments which are overlapping:
-				if (first.IsParallel(second) && AlmostEqual(first._OrdinateAtOrigin, second._OrdinateAtOrigin))
+				if (first.IsParallel(second) && (first.IsVertical ? AlmostEqual(first.Start.X, second.Start.X) : AlmostEqual(first._OrdinateAtOrigin, second._OrdinateAtOrigin)))
 				{
 					if (toCompute == IntersectionToCompute.Lines)
 					{
@@ -479,13 +479,19 @@ namespace BradeZo.AtomicTypes.CompositeData
 					}
 					else if (toCompute == IntersectionToCompute.Segments)
 					{
-						// The segments touch only at the end of first with the highest Y, so that
-						// end is the single point.
-						if (first.MaxY == second.MinY)
+						// The segments touch only at the end of first with the highest Y (highest X
+						// when horizontal), so that end is the single point.
+						bool horizontal = first._Coefficient == 0.0;
+						double firstMin = horizontal ? first.MinX : first.MinY;
+						double firstMax = horizontal ? first.MaxX : first.MaxY;
+						double secondMin = horizontal ? second.MinX : second.MinY;
+						double secondMax = horizontal ? second.MaxX : second.MaxY;
+						double firstStartValue = horizontal ? first.Start.X : first.Start.Y;
+						if (firstMax == secondMin)
 						{
 							// Does only intersect with only one bound
 							intersectionsCount = IntersectionsCount.One;
-							if (first.MaxY == first.Start.Y)
+							if (firstMax == firstStartValue)
 							{
 								// Firsts max = Start.
 								uniqueIntersectionPosition = Position.FromMercator(first.Start.X + dX, first.Start.Y + dY);
@@ -496,11 +502,11 @@ namespace BradeZo.AtomicTypes.CompositeData
 								uniqueIntersectionPosition = Position.FromMercator(first.End.X + dX, first.End.Y + dY);
 							}
 						}
-						else if (first.MinY == second.MaxY)
+						else if (firstMin == secondMax)
 						{
 							// Does only intersect with only one bound
 							intersectionsCount = IntersectionsCount.One;
-							if (first.MinY == first.Start.Y)
+							if (firstMin == firstStartValue)
 							{
 								// Firsts min = Start.
 								uniqueIntersectionPosition = Position.FromMercator(first.Start.X + dX, first.Start.Y + dY);
@@ -511,7 +517,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 								uniqueIntersectionPosition = Position.FromMercator(first.End.X + dX, first.End.Y + dY);
 							}
 						}
-						else if (first.IsYOverlap(second))
+						else if (horizontal ? first.IsXOverlap(second) : first.IsYOverlap(second))
 						{
 							// Intersect along a segment of a line
 							// Note that IsXOverlap has already been tested before
@@ -545,7 +551,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 
 		private static bool AlmostEqual(double first, double second)
 		{
-			// Absolute tolerance of 1e-8 on the ordinates at origin.
+			// Absolute tolerance of 1e-8 on the compared values.
 			const double delta = 0.00000001;
 			bool @true = Math.Abs(first - second) <= delta;
 			return @true;
