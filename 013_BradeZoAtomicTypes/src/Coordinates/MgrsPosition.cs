@@ -159,7 +159,8 @@ namespace BradeZo.AtomicTypes.Coordinates
 			{
 				int hashCode = _UtmZone << 16 | (ushort)_UtmZone;
 				hashCode ^= _LatitudeBand << 16 | _LatitudeBand;
-				hashCode ^= _GridSquare[0] ^ _GridSquare[1];
+				if( _GridSquare != null )
+					hashCode ^= _GridSquare[0] ^ _GridSquare[1];
 
 				return hashCode;
 			}
