@@ -294,8 +294,7 @@ namespace BradeZo.AtomicTypes.Hyperboles
 		}
 
 		/// <summary>
-		/// Brings a longitude just outside [-pi, pi] partway back by a quarter turn, not a full
-		/// turn, so the result can still be outside that range.
+		/// Brings a longitude just outside [-pi, pi] back into that range by a full turn.
 		/// </summary>
 		private static double norpai(double data)
 		{
@@ -303,11 +302,11 @@ namespace BradeZo.AtomicTypes.Hyperboles
 
 			if (data > Math.PI)
 			{
-				set_data = data - Math.PI / 2.0;
+				set_data = data - 2.0 * Math.PI;
 			}
 			else if (data < -Math.PI)
 			{
-				set_data = data + Math.PI / 2.0;
+				set_data = data + 2.0 * Math.PI;
 			}
 			else
 			{
@@ -554,8 +553,7 @@ namespace BradeZo.AtomicTypes.Hyperboles
 
 		/// <summary>
 		/// Runs at most 10 Newton steps, each seeding the next from its own result. It returns the
-		/// remaining count, 0 when it never converged; the caller ignores it and uses the last
-		/// estimate anyway.
+		/// remaining count, 0 when it never converged, in which case the caller throws.
 		/// </summary>
 		private static short GpGetLoptoll(ref LOP2LL p)
 		{
@@ -692,7 +690,10 @@ namespace BradeZo.AtomicTypes.Hyperboles
 
 			// Result quality depends on the seed; a seed far from the answer may not converge in
 			// 10 steps.
-			GpGetLoptoll(ref p);
+			if (GpGetLoptoll(ref p) == 0)
+			{
+				throw new BradeZoException(ExceptionResource.ThisInstanceCouldNotPerformTask);
+			}
 
 			return new LatLonPosition(p.lat, p.lon, Unit.AngleUnit.Radian);
 		}
