@@ -67,12 +67,12 @@ namespace BradeZo.AtomicTypes.Hyperboles
                 // The letter is the slave colour: 'R' red, 'G' green, 'P' purple. The last two
                 // numbers are lane data; the red ones sit near 336 to 344, green near 252 to 258
                 // and purple near 420 to 430, and they rise with the chain number.
-                baltic.SetStation(new DeccaStation(DeccaStationId.Sandhammaren, 'R', 0.993764559, 0.318395585, 336.399999916512, 192.058028994321));
+                baltic.SetStation(new DeccaStation(DeccaStationId.Burgsvik, 'R', 0.993764559, 0.318395585, 336.399999916512, 192.058028994321));
 
                 // A chain may hold only some colours. This one has no purple slave, and the French
                 // chain below has no green one, so code reading a chain must allow for a missing
                 // colour.
-                baltic.SetStation(new DeccaStation(DeccaStationId.Burgsvik, 'G', 0.965247118, 0.247517299, 252.299999937384, 125.272458696467));
+                baltic.SetStation(new DeccaStation(DeccaStationId.Sandhammaren, 'G', 0.965247118, 0.247517299, 252.299999937384, 125.272458696467));
 
                 // The dictionary key is the chain's own Id, so each DeccaChainId may appear only
                 // once. Adding a second chain with the same Id throws ArgumentException, the
