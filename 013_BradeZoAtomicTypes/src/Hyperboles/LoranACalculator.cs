@@ -530,7 +530,8 @@ namespace BradeZo.AtomicTypes.Hyperboles
       data2.t = data;
 
       // Convert from the Loran-A system coordinates to Gps geodesic coordinates
-      GpGetLoptoll(ref data2);
+      if (GpGetLoptoll(ref data2) == 0)
+        throw new BradeZoException(ExceptionResource.ArgumentIsInvalid, null);
 
       return new LatLonPosition(data2.lat, data2.lon, AngleUnit.Radian);
     }
