@@ -469,7 +469,7 @@ namespace BradeZo.AtomicTypes.Internal {
         }
         if (value < 0)
         {
-          return VolumeConverter.Convert(value, from.GetRelatedVolumeUnit(), to.GetRelatedVolumeUnit());
+          return -PerformConversion(-value, from, to);
         }
       }
       if (fromKind == EfficiencyUnitKind.VolumePerHundredDistance && toKind == EfficiencyUnitKind.DistancePerVolume)
@@ -507,7 +507,7 @@ namespace BradeZo.AtomicTypes.Internal {
         }
         if (value < 0)
         {
-          return DistanceConverter.Convert(value, from.GetRelatedDistanceUnit(), to.GetRelatedDistanceUnit());
+          return -PerformConversion(-value, from, to);
         }
       }
       if (fromKind == EfficiencyUnitKind.DistancePerVolume && toKind == EfficiencyUnitKind.VolumePerHundredDistance)
