@@ -93,10 +93,10 @@ namespace BradeZo.AtomicTypes.Internal
             new DatumShift(6, -125, -108, -295,"ARF","B"), // 18
             new DatumShift(6, -161, -73, -317,"ARF","C"), // 19
             new DatumShift(6, -134, -105, -295,"ARF","D"), // 20
-            new DatumShift(-169, -19, -278, 63,"ARF","E"), // 21
-            new DatumShift(-147, -74, -283, 64,"ARF","F"), // 22
-            new DatumShift(-142, -96, -293, 65,"ARF","G"), // 23
-            new DatumShift(-160, -6, -302, 66,"ARS","M"), // 24
+            new DatumShift(6, -169, -19, -278,"ARF","E"), // 21
+            new DatumShift(6, -147, -74, -283,"ARF","F"), // 22
+            new DatumShift(6, -142, -96, -293,"ARF","G"), // 23
+            new DatumShift(6, -160, -6, -302,"ARS","M"), // 24
             new DatumShift(15, -205, 107, 53,"ASC"), // 25
             new DatumShift(15, 145, 75, -272,"ATF"), // 26
             new DatumShift(15, -320, 550, -494,"SHB"), // 27
@@ -503,12 +503,8 @@ namespace BradeZo.AtomicTypes.Internal
         {
             // Datum zero and two are no action as WGS84.
             var datumIndex = (int)datum;
-            // Rejects zero, negatives, anything past the last table row (191) and the indices 21
-            // to 24, whose table rows hold negative ellipsoid values that would throw when used as
-            // an index into _EllipsoidDefinitions. The comparison with _Wgs84EllipsoidCode is a
-            // comparison with 21, not with a datum code.
-            if (datumIndex <= 0 || datumIndex == _Wgs84EllipsoidCode
-                || datumIndex == 22 || datumIndex == 23 || datumIndex == 24 || datumIndex > 191)
+            // Rejects zero, negatives and anything past the last table row (191).
+            if (datumIndex <= 0 || datumIndex > 191)
             {
                 throw new BradeZoException(ExceptionResource.ArgumentIsOutOfRange);
             }
@@ -574,8 +570,7 @@ namespace BradeZo.AtomicTypes.Internal
         {
             // Datum zero and two are no action as WGS84.
             var datumIndex = (int)datum;
-            if (datumIndex <= 0 || datumIndex == _Wgs84EllipsoidCode
-                || datumIndex == 22 || datumIndex == 23 || datumIndex == 24 || datumIndex > 191)
+            if (datumIndex <= 0 || datumIndex > 191)
             {
                 throw new BradeZoException(ExceptionResource.ArgumentIsOutOfRange);
             }
