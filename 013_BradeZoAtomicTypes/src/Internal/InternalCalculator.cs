@@ -928,7 +928,7 @@ namespace BradeZo.AtomicTypes.Internal
 
           // Equal velocities give a zero denominator. The separation then never changes, so the
           // current distance is reported with the largest duration.
-          if (Double.IsInfinity(deltaT_min))
+          if (Double.IsInfinity(deltaT_min) || Double.IsNaN(deltaT_min))
           {
             Distance currentDistance = InternalCalculator.EstimateDistanceAndCourseOrtho(mobile1Position, mobile2Position).Distance;
 
@@ -2019,9 +2019,9 @@ namespace BradeZo.AtomicTypes.Internal
 
       Double temp2 = latitude_d3 * latitude_d2 - latitude_d1 * latitude_d4 * longitude_d4;
 
-      // A zero denominator would make the division infinite, so the direction is taken as 0 in
-      // that case.
-      Double deltaLongitude = (temp2 != 0.0d) ? System.Math.Atan(temp1 / temp2) : 0.0d;
+      // A zero denominator would make the division infinite, so the direction is taken as ±π/2,
+      // following the sign of the numerator, in that case.
+      Double deltaLongitude = (temp2 != 0.0d) ? System.Math.Atan(temp1 / temp2) : System.Math.Sign(temp1) * System.Math.PI / 2.0d;
 
       // Atan only gives the half plane, so a negative denominator moves the result into the
       // opposite quadrant. The result is then brought into [0, 2π).
