@@ -522,7 +522,7 @@ namespace BradeZo.AtomicTypes.Internal
         /// <summary>
         /// Steps back one day at a time until a rise or set exists, and returns it as an offset
         /// from the start of the requested day, which is negative when found on an earlier day. The
-        /// loop only ends once some day has the event.
+        /// search covers at most one year and returns Duration.Empty when no day has the event.
         /// </summary>
         private static Duration FindPreviousRiseOrSet(
             Double julianDate,
@@ -532,7 +532,7 @@ namespace BradeZo.AtomicTypes.Internal
         {
             Duration riseOrSetDate = Duration.Empty;
             int dayBefore = 0;
-            while (riseOrSetDate.IsEmpty)
+            while (riseOrSetDate.IsEmpty && dayBefore < 366)
             {
                 riseOrSetDate = EstimateRiseOrSet(julianDate - dayBefore, longitudeDegree, latitudeRadian, sunriseOrSunset);
                 if (riseOrSetDate.IsEmpty)
@@ -541,14 +541,20 @@ namespace BradeZo.AtomicTypes.Internal
                 }
             }
 
+            if (riseOrSetDate.IsEmpty)
+            {
+                return Duration.Empty;
+            }
+
             return Date.FromJulianDate(julianDate - dayBefore).DateOfDay
                    + riseOrSetDate
                    - Date.FromJulianDate(julianDate).DateOfDay;
         }
 
         /// <summary>
-        /// Steps forward one day at a time until the event exists; the day count goes into the day
-        /// part of the returned Duration.
+        /// Steps forward one day at a time until the event exists, for at most one year; the day
+        /// count goes into the day part of the returned Duration. Returns Duration.Empty when no
+        /// day has the event.
         /// </summary>
         private static Duration FindNextRiseOrSet(
             Double julianDate,
@@ -558,7 +564,7 @@ namespace BradeZo.AtomicTypes.Internal
         {
             Duration riseOrSetDate = Duration.Empty;
             int dayAfter = 0;
-            while (riseOrSetDate.IsEmpty)
+            while (riseOrSetDate.IsEmpty && dayAfter < 366)
             {
                 riseOrSetDate = EstimateRiseOrSet(julianDate + dayAfter, longitudeDegree, latitudeRadian, sunriseOrSunset);
                 if (riseOrSetDate.IsEmpty)
@@ -567,9 +573,14 @@ namespace BradeZo.AtomicTypes.Internal
                 }
             }
 
+            if (riseOrSetDate.IsEmpty)
+            {
+                return Duration.Empty;
+            }
+
             // Only whole seconds are carried over; any fraction of a second of the estimate is
             // dropped.
-            return Duration.FromDayHourMinuteSecond(dayAfter, riseOrSetDate.Hours, riseOrSetDate.Minutes, riseOrSetDate.Seconds);
+            return Duration.FromDayHourMinuteSecond(dayAfter + riseOrSetDate.Days, riseOrSetDate.Hours, riseOrSetDate.Minutes, riseOrSetDate.Seconds);
         }
 
         #endregion
