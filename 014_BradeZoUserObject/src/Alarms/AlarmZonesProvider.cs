@@ -180,9 +180,9 @@ namespace BradeZo.UserObject.Alarms
             {
                 if (_DirtyUserObjectBoundaries)
                 {
+                    _DirtyUserObjectBoundaries = false;
                     UpdateBoundaryUserObjectGeometries();
                     AlarmZonesGeometryChanged?.Invoke(this, EventArgs.Empty);
-                    _DirtyUserObjectBoundaries = false;
                     // New geometries invalidate every stored status, so the information pass must
                     // follow in the same idle run.
                     _DirtyUpdateAlarmInformation = true;
