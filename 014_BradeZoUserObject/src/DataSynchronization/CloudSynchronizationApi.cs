@@ -453,6 +453,7 @@ namespace BradeZo.UserObject.DataSynchronization
                 if (!response.IsSuccessStatusCode)
                 {
                     Logger.Debug($"DeleteAllCloudDataAsync fail : {response.StatusCode}");
+                    response.EnsureSuccessStatusCode();
                 }
             }
         }
