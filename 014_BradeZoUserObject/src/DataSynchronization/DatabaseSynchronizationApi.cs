@@ -112,6 +112,55 @@ namespace BradeZo.UserObject.DataSynchronization
                                             : f));
            return clause;
         }
+        private static bool IsSqlLiteralList(string values)
+        {
+            if (values == null)
+                return false;
+            int i = 0;
+            while (true)
+            {
+                if (string.CompareOrdinal(values, i, "NULL", 0, 4) == 0)
+                {
+                    i += 4;
+                }
+                else if (i < values.Length && (values[i] == '\'' || ((values[i] == 'X' || values[i] == 'x') && i + 1 < values.Length && values[i + 1] == '\'')))
+                {
+                    bool blob = values[i] != '\'';
+                    i += blob ? 2 : 1;
+                    while (true)
+                    {
+                        if (i >= values.Length)
+                            return false;
+                        if (values[i] == '\'')
+                        {
+                            if (!blob && i + 1 < values.Length && values[i + 1] == '\'') { i += 2; continue; }
+                            i++;
+                            break;
+                        }
+                        if (blob && !Uri.IsHexDigit(values[i]))
+                            return false;
+                        i++;
+                    }
+                }
+                else
+                {
+                    int start = i;
+                    while (i < values.Length && "0123456789+-.eE".IndexOf(values[i]) >= 0)
+                        i++;
+                    if (i == start)
+                        return false;
+                }
+                if (i == values.Length)
+                    return true;
+                if (values[i] != ',')
+                    return false;
+                i++;
+            }
+        }
+        private static bool IsSqlWord(string text, string extraChars)
+        {
+            return text != null && text.All(c => char.IsLetterOrDigit(c) || c == '_' || extraChars.IndexOf(c) >= 0);
+        }
         public int GetUserObjectsCount(long minTick, bool canUseLayers)
         {
             int count = 0;
@@ -262,6 +311,9 @@ namespace BradeZo.UserObject.DataSynchronization
                     {
                         string guid = layer.Guid.GuidToString();
 
+                        if (!IsSqlLiteralList(layer.Values))
+                            throw new InvalidOperationException("Invalid user layer values");
+
                         string query = string.Format(CultureInfo.InvariantCulture,
                                 "INSERT OR REPLACE INTO UserLayer (Guid,ChangeTick,{0}) VALUES({1},{2},{3})", 
                                 BuildSelectClause(userLayerFields),
@@ -277,6 +329,9 @@ namespace BradeZo.UserObject.DataSynchronization
                 foreach (var obj in userObjects)
                 {
                     string guid = obj.Guid.GuidToString();
+
+                    if (!IsSqlLiteralList(obj.Values))
+                        throw new InvalidOperationException("Invalid user object values");
 
                     string query = string.Format(CultureInfo.InvariantCulture,
                             "INSERT OR REPLACE INTO UserObject (Guid,ChangeTick,{0}) VALUES({1},{2},{3})", 
@@ -295,6 +350,8 @@ namespace BradeZo.UserObject.DataSynchronization
                         // Add points
                         foreach (var val in obj.PointsValues)
                         {
+                            if (!IsSqlLiteralList(val))
+                                throw new InvalidOperationException("Invalid route point values");
                             query = string.Format(CultureInfo.InvariantCulture, 
                                 "INSERT INTO PlanningRoutePoint (RouteGuid,{0}) VALUES({1},{2})", 
                                 BuildSelectClause(pointFields), 
@@ -368,6 +425,8 @@ namespace BradeZo.UserObject.DataSynchronization
                 {
                     string guid = largeData.Guid.GuidToString();
 
+                    if (!IsSqlLiteralList(largeData.Values))
+                        throw new InvalidOperationException("Invalid large data values");
                     FormattableString formattableRequest = $"INSERT OR REPLACE INTO LargeData (rowid, Guid,{largeDataFieldsClause}) VALUES({newRowId},{guid},{largeData.Values})";
                     string request = formattableRequest.ToString(CultureInfo.InvariantCulture);
                     Database.Execute(request);
@@ -521,6 +580,8 @@ namespace BradeZo.UserObject.DataSynchronization
                         var fieldsToAdd = schema.Fields.Skip(schemaInfo.Count());
                         foreach (var field in fieldsToAdd)
                         {
+                            if (!IsSqlWord(schema.Table, "") || !IsSqlWord(field.Name, ""))
+                                throw new InvalidOperationException("UpdateSchemas: invalid field definition");
                             string query = string.Format(CultureInfo.InvariantCulture, "ALTER TABLE {0} ADD COLUMN {1} {2}", schema.Table, field.Name, field.Type);
                             Database.Execute(query);
                         }
@@ -574,6 +635,11 @@ namespace BradeZo.UserObject.DataSynchronization
             try
             {
                 Database.BeginTransaction();
+
+                if (!IsSqlLiteralList(serializedActiveRoute.OriginPosition)
+                    || !IsSqlLiteralList(serializedActiveRoute.TemporaryDestinationPosition)
+                    || !IsSqlLiteralList(serializedActiveRoute.RouteGuid))
+                    throw new InvalidOperationException("Invalid active route values");
 
                 // Record last modifications
                 string request = string.Format(CultureInfo.InvariantCulture, "UPDATE ActiveRoute SET(OriginPoint, TemporaryDestinationPoint, NextDestinationPointIndex, DestinationPointIndex, IsManOverBoard, RouteGuid, LastModificationDate, CurrentTick) = ({0},{1},{2},{3},{4},{5},{6},{7})",
@@ -650,6 +716,8 @@ namespace BradeZo.UserObject.DataSynchronization
                 var fields = GetFishItSynchronizableFields();
 
                 // Record last modifications
+                if (!IsSqlLiteralList(serializedFishIt.Values))
+                    throw new InvalidOperationException("Invalid fish it values");
                 string request = $"UPDATE FishIt SET(ChangeTick, {BuildSelectClause(fields, quote: false)}) = ({serializedFishIt.ChangeTick},{serializedFishIt.Values})";
                 Database.Execute(request);
 
@@ -716,6 +784,8 @@ namespace BradeZo.UserObject.DataSynchronization
                 var fields = GetAnchorWatchSynchronizableFields();
 
                 // Record last modifications
+                if (!IsSqlLiteralList(serializedAnchorWatch.Values))
+                    throw new InvalidOperationException("Invalid anchor watch values");
                 string request = $"UPDATE AnchorWatch SET(ChangeTick, {BuildSelectClause(fields, quote: false)}) = ({serializedAnchorWatch.ChangeTick},{serializedAnchorWatch.Values})";
                 Database.Execute(request);
 
