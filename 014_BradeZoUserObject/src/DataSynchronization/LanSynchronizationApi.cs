@@ -539,7 +539,7 @@ namespace BradeZo.UserObject.DataSynchronization
                {
                   if (host.IsLocalHost == true)
                   {
-                     localHost+= $"<tr><td>{host.NetworkName}</td><td>{host.DeviceTypeName}</td><td>{host.Addresses.First()}</td><td>{host.CanSynchronize}</td><td>{host.IsConnectedToCloud}</td>";
+                     localHost+= $"<tr><td>{HtmlText(host.NetworkName)}</td><td>{HtmlText(host.DeviceTypeName)}</td><td>{HtmlText(host.Addresses.First())}</td><td>{host.CanSynchronize}</td><td>{host.IsConnectedToCloud}</td>";
 
                      if( master!=null)
                      {
@@ -561,7 +561,7 @@ namespace BradeZo.UserObject.DataSynchronization
                      }
 
 
-                     localHost += $"<td>{host.UserID}</td><td>{host.SchemaVersion}</td><td>{host.NumberOfVisibleHosts}</td><td>{host.AgeAtStartup}</td><td>{host.CurrentTick}</td><td>{host.ActiveRouteTick}</td><td>{host.FishItTick}</td><td>{host.AnchorWatchTick}</td><td>{host.LargeDataHash}</td></tr>";
+                     localHost += $"<td>{HtmlText(host.UserID)}</td><td>{HtmlText(host.SchemaVersion)}</td><td>{HtmlText(host.NumberOfVisibleHosts)}</td><td>{HtmlText(host.AgeAtStartup)}</td><td>{HtmlText(host.CurrentTick)}</td><td>{HtmlText(host.ActiveRouteTick)}</td><td>{HtmlText(host.FishItTick)}</td><td>{HtmlText(host.AnchorWatchTick)}</td><td>{HtmlText(host.LargeDataHash)}</td></tr>";
                   }
                   else
                   {
@@ -574,7 +574,7 @@ namespace BradeZo.UserObject.DataSynchronization
                      {
                         remoteHosts += $"<tr>";
                      }
-                     remoteHosts += $"<td>{host.NetworkName}</td><td>{host.DeviceTypeName}</td><td><a href=\"{ipContact}\">{host.Addresses.First()}</a></td><td>{host.CanSynchronize}</td><td>{host.IsConnectedToCloud}</td>";
+                     remoteHosts += $"<td>{HtmlText(host.NetworkName)}</td><td>{HtmlText(host.DeviceTypeName)}</td><td><a href=\"{HtmlText(ipContact)}\">{HtmlText(host.Addresses.First())}</a></td><td>{host.CanSynchronize}</td><td>{host.IsConnectedToCloud}</td>";
 
                      if (master != null)
                      {
@@ -596,7 +596,7 @@ namespace BradeZo.UserObject.DataSynchronization
                      }
 
 
-                     remoteHosts += $"<td>{host.UserID}</td><td>{host.SchemaVersion}</td><td>{host.NumberOfVisibleHosts}</td><td>{host.AgeAtStartup}</td><td>{host.CurrentTick}</td><td>{host.ActiveRouteTick}</td><td>{host.FishItTick}</td><td>{host.AnchorWatchTick}</td><td>{host.LargeDataHash}</td></tr>";
+                     remoteHosts += $"<td>{HtmlText(host.UserID)}</td><td>{HtmlText(host.SchemaVersion)}</td><td>{HtmlText(host.NumberOfVisibleHosts)}</td><td>{HtmlText(host.AgeAtStartup)}</td><td>{HtmlText(host.CurrentTick)}</td><td>{HtmlText(host.ActiveRouteTick)}</td><td>{HtmlText(host.FishItTick)}</td><td>{HtmlText(host.AnchorWatchTick)}</td><td>{HtmlText(host.LargeDataHash)}</td></tr>";
                   }
                }
             }
@@ -637,6 +637,11 @@ namespace BradeZo.UserObject.DataSynchronization
          return html;
       }
 
+
+      private static string HtmlText(object value)
+      {
+         return WebUtility.HtmlEncode(value?.ToString() ?? "");
+      }
 
       private string FormatUrl(IPAddress address, string command, params UrlParameter[] urlParameters)
       {
