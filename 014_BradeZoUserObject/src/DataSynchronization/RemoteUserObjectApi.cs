@@ -76,6 +76,10 @@ namespace BradeZo.UserObject.DataSynchronization
             foreach (UserObjectDto dto in dtoList)
             {
                 IUserObject userObject = dto.TryBuildUserObject(lookupTable);
+                if (userObject == null)
+                {
+                    continue;
+                }
 
                 MigrateUserObject(userObject);
 
@@ -84,7 +88,7 @@ namespace BradeZo.UserObject.DataSynchronization
                 if (_UserObjectNoUndoApi.TryGetUserObject(userObject.Guid, out existingUserObject))
                 {
                     existingUserObject.CopyFrom(userObject, true);
-                    updateUserObjectList.Add(userObject);
+                    updateUserObjectList.Add(existingUserObject);
                 }
                 else
                 {
