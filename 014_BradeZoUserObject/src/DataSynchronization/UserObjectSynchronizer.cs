@@ -772,7 +772,7 @@ namespace BradeZo.UserObject.DataSynchronization
 
                     needToNotifyOthers = (maxTick != cloudTick);
 
-                    TickVector tickVector = _UserObjectRepository.Info.LastSyncTicks;
+                    TickVector tickVector = TickVector.Deserialize(_UserObjectRepository.Info.LastSyncTicks.Serialize());
                     tickVector[CloudId] = maxTick;
 
                     var toUpload = ResolveConflictsRemoteWins(localChanges.Objects, cloudChanges);
