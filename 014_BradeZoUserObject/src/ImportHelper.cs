@@ -18,14 +18,14 @@ namespace BradeZo.UserObject
         public (List<IUserObject> objectsToImport, int duplicates) FilterDuplicateObjectsByPosition(IEnumerable<IUserObject> objectsToCheck)
         {
             var duplicates = 0;
-            Dictionary<long, IUserObject> filteredObject = new Dictionary<long, IUserObject>();
+            Dictionary<(long, Type), IUserObject> filteredObject = new Dictionary<(long, Type), IUserObject>();
             Dictionary<long, IUserObject> existingObjects = GetUserObjectHashCodes();
 
             foreach (var @object in objectsToCheck)
             {
                 long objectGeometryHashCode = @object.GetGeometryHashCode();
                 bool existsExistingObject = existingObjects.TryGetValue(objectGeometryHashCode, out IUserObject existingObject);
-                bool existsFilteredObject = filteredObject.TryGetValue(objectGeometryHashCode, out IUserObject filteredExistingObject);
+                bool existsFilteredObject = filteredObject.TryGetValue((objectGeometryHashCode, @object.GetType()), out IUserObject filteredExistingObject);
 
                 // An object counts as a duplicate of an existing one only when the geometry hash
                 // matches and the runtime type is the same. With the same hash but another type,
@@ -40,13 +40,13 @@ namespace BradeZo.UserObject
                     // extra object counts as one duplicate.
                     if (@object.LastModificationDate > filteredExistingObject.LastModificationDate)
                     {
-                        filteredObject[objectGeometryHashCode] = @object;
+                        filteredObject[(objectGeometryHashCode, @object.GetType())] = @object;
                     }
                     duplicates++;
                 }
                 else
                 {
-                    filteredObject.Add(objectGeometryHashCode, @object);
+                    filteredObject.Add((objectGeometryHashCode, @object.GetType()), @object);
                 }
             }
             return (filteredObject.Values.ToList(), duplicates);
