@@ -554,6 +554,7 @@ namespace BradeZo.UserObject.Repository
                 catchEndDate,
                 guid,
                 userLayer);
+            netCatch.SharingStatus = (SharingStatus)this.Shared;
 
             return netCatch;
         }
@@ -788,7 +789,7 @@ namespace BradeZo.UserObject.Repository
             // The net catch is always written as a polyline with no altitudes, even when it has a
             // single position. The reader tries the polyline layout first.
             this.Geometry = DtoTools.Polyline3DToGeometry(netCatch.Positions, null);
-            // Shared is written for net catches, but BuildNetCatch never reads it back.
+            // Shared is written for net catches and read back by BuildNetCatch.
             this.Shared = (int)netCatch.SharingStatus;
             this.Value1 = UserObjectDto.FormatInt(netCatch.CatchRating);
             this.Value2 = UserObjectDto.FormatInt(netCatch.FishSpeciesId);
@@ -892,13 +893,12 @@ namespace BradeZo.UserObject.Repository
                 List<string> dateStrings = new List<string>(tripItem.TripDates.Count * 2);
                 foreach (var (startDate, endDate) in tripItem.TripDates)
                 {
-                    dateStrings.Add(FormatInt(DtoTools.DateToInt(startDate)));
-                    dateStrings.Add(FormatInt(DtoTools.DateToInt(endDate)));
+                    dateStrings.Add(DtoTools.DateToInt(startDate).ToString(CultureInfo.InvariantCulture));
+                    dateStrings.Add(DtoTools.DateToInt(endDate).ToString(CultureInfo.InvariantCulture));
                 }
 
-                // Zero dates are formatted as null, and String.Join turns those into empty
-                // entries. For example, (0,5) gives ";5", and the reader drops the empty entry,
-                // leaving an odd count and no pairs.
+                // Zero dates are written as "0" so that every entry is non-empty. For example,
+                // (0,5) gives "0;5", and the reader keeps both entries as one pair.
                 this.Value1 = String.Join(";", dateStrings);
             }
         }
