@@ -1771,6 +1771,10 @@ namespace BradeZo.UserObject.Repository
 
         public void UpdateAnchorWatch(AnchorWatch anchorWatch)
         {
+            AnchorWatchInformation.AnchorWatch.Position = anchorWatch.Position;
+            AnchorWatchInformation.AnchorWatch.Range = anchorWatch.Range;
+            AnchorWatchInformation.AnchorWatch.WarningDelay = anchorWatch.WarningDelay;
+            AnchorWatchInformation.AnchorWatch.ActivationDate = anchorWatch.ActivationDate;
             AnchorWatchInformation.LastModificationDate = Date.UtcNow;
             AnchorWatchInformation.ChangeTick++;
             // The queued batch holds a snapshot, taken after the tick and date were bumped.
@@ -1910,6 +1914,7 @@ namespace BradeZo.UserObject.Repository
             catch (Exception ex)
             {
                 Logger.Error("UserObjectRepository.OpenOrCreateDatabase", ex);
+                newDatabase?.Dispose();
                 return null;
             }
             
