@@ -67,7 +67,14 @@ namespace BradeZo.UserObject.Tzd.XmlObjects
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = Id;
+                hash = hash * 31 + (Name == null ? 0 : Name.GetHashCode());
+                hash = hash * 31 + (Comment == null ? 0 : Comment.GetHashCode());
+                hash = hash * 31 + Locked.GetHashCode();
+                return hash;
+            }
         }
         #endregion
     }
