@@ -365,8 +365,7 @@ namespace BradeZo.UserObject
 
 			userLayer.Name = name;
 
-			// This calls GetDefaultLayer, which can create and add the default layer before this
-			// new layer is stored.
+			// The name is made unique against the layers already stored.
 			MakeLayerNameUnique(userLayer);
 
 			return userLayer;
@@ -590,7 +589,7 @@ namespace BradeZo.UserObject
 		public void MakeLayerNameUnique(UserLayer userLayer)
 		{
 			// The default layer keeps its fixed name even if another layer already uses it.
-			if (userLayer.Id != GetDefaultLayer().Id)
+			if (userLayer.Id != Guid.Empty)
 			{
 				userLayer.Name = GenerateUniqueName(userLayer.Name, 0, this.UserLayers);
 			}
