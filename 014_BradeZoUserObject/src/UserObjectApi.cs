@@ -184,10 +184,15 @@ namespace BradeZo.UserObject
                 _ActiveNetCatchUpdating = true;
                 await Task.Run(() =>
                 {
-                    UpdateActiveNetCatch(active);
-                    // This reset is only reached if UpdateActiveNetCatch returns normally. If it
-                    // throws, the flag stays set and later ticks never update again.
-                    _ActiveNetCatchUpdating = false;
+                    try
+                    {
+                        UpdateActiveNetCatch(active);
+                    }
+                    finally
+                    {
+                        // The flag is reset whether UpdateActiveNetCatch returns or throws.
+                        _ActiveNetCatchUpdating = false;
+                    }
                 });
             }
         }
@@ -312,8 +317,8 @@ namespace BradeZo.UserObject
 
         /// <summary>
         /// Copies the whole stream into memory from its current position, sized by Length. The
-        /// stream must be seekable and no larger than int.MaxValue bytes. The return value of Read
-        /// is not checked, so a short read leaves the rest of the buffer zeroed.
+        /// stream must be seekable and no larger than int.MaxValue bytes. Reads until the end of
+        /// the stream, and only the bytes actually read are stored.
         /// </summary>
         public LargeDataId AddLargeData(string source, Stream data)
         {
@@ -324,7 +329,16 @@ namespace BradeZo.UserObject
 
             // Read Data
             byte[] buffer = new byte[data.Length];
-            data.Read(buffer, 0, (int)data.Length);
+            int total = 0;
+            int read;
+            while (total < buffer.Length && (read = data.Read(buffer, total, buffer.Length - total)) > 0)
+            {
+                total += read;
+            }
+            if (total < buffer.Length)
+            {
+                Array.Resize(ref buffer, total);
+            }
 
             return AddLargeData(source, buffer);
         }
