@@ -85,18 +85,18 @@ namespace BradeZo.UserObject
 
             int nbRouteUserObjectInDefaultLayer = api.Routes.Where(o => o.UserLayer == defaultLayer).Count();
             int nbRouteUserObjectToAdd = userObjects.Where(o => o is Route && o.UserLayer == defaultLayer).Count();
-            // Like the polyline count, this counts routes within the point limit, but is used only
-            // to size the Take below.
+            // Like the polyline count, this counts routes within the point limit; long routes are
+            // truncated rather than rejected, so it does not size the Take below.
             int nbRouteUserObjectWithMoreThan300PointToAdd =
                 userObjects.Where(o => o is Route && o.UserLayer == defaultLayer && ((Route)o).Points.Count <= UserObjectApplicationData.Instance.MaximumPointsPerRouteUserObjectInDefaultLayer).Count();
 
             int remainingSpaceInDefaultLayerRoute = GetLimit(typeof(Route)) - nbRouteUserObjectInDefaultLayer;
-            int nbRouteUserObjectToAddInDefaultLayer = Math.Min(remainingSpaceInDefaultLayerRoute, nbRouteUserObjectWithMoreThan300PointToAdd);
+            int nbRouteUserObjectToAddInDefaultLayer = Math.Min(remainingSpaceInDefaultLayerRoute, nbRouteUserObjectToAdd);
 
             List<IUserObject> userObjectsAcceptedRouteInDefaultLayer = new List<IUserObject>();
 
-            // Unlike polylines, long routes are not filtered out here, so a long route can take a
-            // slot that the count above did not reserve for it.
+            // Unlike polylines, long routes are not filtered out here; they take a slot and are
+            // truncated below.
             userObjectsAcceptedRouteInDefaultLayer.AddRange(userObjects.Where(
                 o => o is Route && o.UserLayer == defaultLayer).Take(nbRouteUserObjectToAddInDefaultLayer));
 
