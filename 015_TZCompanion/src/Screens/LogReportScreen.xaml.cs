@@ -212,9 +212,8 @@ namespace TZCompanion.Screens
 							}
 
 							// After 30000 ms the loop throws, and the catch below shows
-							// ErrorSendingReport. The check runs after a successful pass too, so a
-							// report queued right at the limit still throws once.
-							if (sw.ElapsedMilliseconds >= 30000)
+							// ErrorSendingReport. The check is skipped once the report was queued.
+							if (!reportGenerated && sw.ElapsedMilliseconds >= 30000)
 							{
 								throw new Exception("Log Generation timed out.");
 							}
@@ -254,7 +253,10 @@ namespace TZCompanion.Screens
 				using (var request = new HttpRequestMessage(HttpMethod.Get, diagnosticInfoRequestUri))
 				using (var response = await _HttpClient.SendAsync(request))
 				{
-					_DiagnosticInfo = await response.Content.ReadAsStringAsync();
+					if (response.IsSuccessStatusCode)
+					{
+						_DiagnosticInfo = await response.Content.ReadAsStringAsync();
+					}
 				}
 
 				// Changes the Accept header on the shared client from WebService, so every later
@@ -265,16 +267,23 @@ namespace TZCompanion.Screens
 
 				using (var request = new HttpRequestMessage(HttpMethod.Get, zippedReportRequestUri))
 				using (var response = await _HttpClient.SendAsync(request))
-				using (var fileStream = File.OpenWrite(_ZipFilePath))
 				{
-					await response.Content.CopyToAsync(fileStream);
+					response.EnsureSuccessStatusCode();
+					using (var fileStream = File.OpenWrite(_ZipFilePath))
+					{
+						await response.Content.CopyToAsync(fileStream);
+					}
 				}
 			}
 			catch (Exception ex)
 			{
-				// Failures are only logged. The submit handler then sees no file, or a partial
-				// one, and reports the timeout.
+				// Failures are logged and any partial file is removed. The submit handler then
+				// sees no file and reports the timeout.
 				Logger.Error(ex);
+				if (File.Exists(_ZipFilePath))
+				{
+					File.Delete(_ZipFilePath);
+				}
 			}
 			finally
 			{
