@@ -208,11 +208,18 @@ namespace TZCompanion.Screens
                         var images = new List<Image>();
 
                         // The query runs off the UI thread while the grid is filled on it
-                        // afterwards; a cancelled token surfaces as an exception, logged below.
-                        await Task.Run(async () =>
+                        // afterwards; a cancelled token surfaces as an exception, logged here.
+                        try
                         {
-                            images = await _PhotoAccessService.GetPhotosAsync(_MaxNumberOfPhotos, _TaskCancel.Token);
-                        }, _TaskCancel.Token);
+                            await Task.Run(async () =>
+                            {
+                                images = await _PhotoAccessService.GetPhotosAsync(_MaxNumberOfPhotos, _TaskCancel.Token);
+                            }, _TaskCancel.Token);
+                        }
+                        catch (Exception queryEx)
+                        {
+                            Logger.Error(queryEx);
+                        }
 
                         var done = false;
 
@@ -367,7 +374,16 @@ namespace TZCompanion.Screens
             try
             {
                 var buffer = new byte[stream.Length];
-                stream.Read(buffer, 0, (int)stream.Length);
+                var totalRead = 0;
+                while (totalRead < buffer.Length)
+                {
+                    var bytesRead = stream.Read(buffer, totalRead, buffer.Length - totalRead);
+                    if (bytesRead == 0)
+                    {
+                        break;
+                    }
+                    totalRead += bytesRead;
+                }
 
                 // _Navigating stops a second pick or a Skip from pushing another page while a
                 // navigation is in progress.
