@@ -41,8 +41,7 @@ namespace TZCompanion.Services
                 foreach (var handler in TimeStampedIdle.GetInvocationList())
                 {
                     TimeStampedEventEventArgs timeStampedEventEventArgs;
-                    // Handlers added via AddBackGroundIdleClient have no entry here and so are
-                    // never invoked.
+                    // Handlers without an entry here are skipped.
                     if (_TimeStamps.TryGetValue(handler, out timeStampedEventEventArgs))
                     {
                         timeStampedEventEventArgs.ElapsedTimeInMs += memoryTicTac;
@@ -76,7 +75,7 @@ namespace TZCompanion.Services
 
         public void AddBackGroundIdleClient(EventHandler<TimeStampedEventEventArgs> handler, string id)
         {
-            TimeStampedIdle += handler;
+            AddTimeStampedClient(handler, id);
         }
 
         public void AddSuperIdleClient(EventHandler<EventArgs> handler, string id)
