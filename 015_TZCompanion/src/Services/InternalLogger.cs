@@ -420,14 +420,14 @@ namespace TZCompanion.Services
 
 		public static string ZipLast5LogFiles()
 		{
-			var logFiles = Directory.EnumerateFiles(Path.Combine(BradeZo.Core.CoreApi.PathManagerCurrentPath, LogDirectory));
+			var logFiles = Directory.EnumerateFiles(Path.Combine(BradeZo.Core.CoreApi.PathManagerCurrentPath, LogDirectory)).OrderBy(f => f, StringComparer.Ordinal).ToList();
 
 			var zipFilePath = Path.Combine(BradeZo.Core.CoreApi.PathManagerTempPath, ZippedLogsFileName);
-			using (var zipFileStream = File.OpenWrite(zipFilePath))
+			using (var zipFileStream = File.Create(zipFilePath))
 			{
 				using (var archive = new ZipArchive(zipFileStream, ZipArchiveMode.Create))
 				{
-					// Takes up to the last five entries in enumeration order, walking backwards,
+					// Takes up to the last five entries in name order, walking backwards,
 					// e.g. 8 files yield indices 7 down to 3.
 					for (var i = logFiles.Count()-1; i >= 0 && (logFiles.Count() - i) < 6; --i)
 					{
