@@ -47,6 +47,8 @@ namespace TZCompanion.Services
 
         public static async Task<System.IO.Stream> PickPhoto()
         {
+            await Plugin.Media.CrossMedia.Current.Initialize();
+
             if (!Plugin.Media.CrossMedia.Current.IsPickPhotoSupported)
             {
                 throw new System.Exception(ResourceStrings.PhotoPickError);
