@@ -194,7 +194,11 @@ namespace TZCompanion.Services
 
         private static void AddSuperTaskToList(string name, SuperTask superTask)
         {
-            _SuperTasks[name] = superTask;
+            _SuperTasks.AddOrUpdate(name, superTask, (key, existing) =>
+            {
+                existing.CancellationTokenSource.Cancel();
+                return superTask;
+            });
 
             lock (_LivingSuperTasks)
             {
