@@ -121,6 +121,13 @@ namespace TZCompanion.Droid
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }
 
+        protected override void OnDestroy()
+        {
+            AndroidEnvironment.UnhandledExceptionRaiser -= OnUIThreadUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException -= OnBackgroundThreadUnhandledException;
+            base.OnDestroy();
+        }
+
         private void OnUIThreadUnhandledException(object sender, RaiseThrowableEventArgs e)
         {
             try
