@@ -138,7 +138,7 @@ namespace TZCompanion.Droid.Services
 		static async Task<Bitmap> LoadScaledBitmapAsync(string path, BitmapFactory.Options options, int height, int width)
 		{
 			// Calculate inSampleSize
-			options.InSampleSize = CalculateInSampleSize(options, height, width);
+			options.InSampleSize = CalculateInSampleSize(options, width, height);
 
 			// Decode bitmap with inSampleSize set
 			options.InJustDecodeBounds = false;
