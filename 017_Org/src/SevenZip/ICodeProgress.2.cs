@@ -8,7 +8,7 @@ namespace SevenZip
 	/// Progress callback with two Java long counters.
 	/// </summary>
 	[Register("SevenZip/ICodeProgress", "", "SevenZip.ICodeProgressInvoker")]
-	public interface ICodeProgress : IJavaObject, IDisposable
+	public partial interface ICodeProgress : IJavaObject, IDisposable
 	{
 
 		/// <summary>
