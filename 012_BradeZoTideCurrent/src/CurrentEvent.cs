@@ -95,7 +95,7 @@ namespace BradeZo.TideCurrent
         {
             if (ReferenceEquals(first, null))
             {
-                return 1;    //  null is higher
+                return ReferenceEquals(second, null) ? 0 : 1;    //  null is higher
             }
 
             if (ReferenceEquals(second, null))
@@ -113,7 +113,7 @@ namespace BradeZo.TideCurrent
         {
             if (ReferenceEquals(first, null))
             {
-                return 1;    //  null is higher
+                return ReferenceEquals(second, null) ? 0 : 1;    //  null is higher
             }
 
             if (ReferenceEquals(second, null))

@@ -125,7 +125,7 @@ namespace BradeZo.TideCurrent
             // Nulls sort after every event, so in an ascending sort they end up last.
             if (ReferenceEquals(one, null))
             {
-                return 1;
+                return another == null ? 0 : 1;
             }
             if (another == null)
             {
