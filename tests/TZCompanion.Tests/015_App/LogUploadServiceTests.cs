@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using BradeZo.Core;
@@ -45,6 +47,23 @@ namespace TZCompanion.Tests
             var entry = Assert.Single(restarted.Entries, e => e.UserDescription == "Kept across a restart");
             Assert.Equal(LogStatus.PendingUpload, entry.Status);
             Assert.True(File.Exists(entry.Location));
+        }
+
+        [Fact]
+        public void FeedbackZipHoldsTheFiveNewestLogs()
+        {
+            CoreApi.Initialize(new NativeCoreApi(Directory.CreateTempSubdirectory("tzapp").FullName));
+            var logs = Directory.CreateDirectory(Path.Combine(CoreApi.PathManagerCurrentPath, InternalLogger.LogDirectory)).FullName;
+            for (var day = 1; day <= 12; day++)
+            {
+                File.WriteAllText(Path.Combine(logs, $"2026-01-{day:00} 000000.log"), "log");
+            }
+
+            using (var zip = ZipFile.OpenRead(InternalLogger.ZipLast5LogFiles()))
+            {
+                Assert.Equal(new[] { "2026-01-08 000000.log", "2026-01-09 000000.log", "2026-01-10 000000.log", "2026-01-11 000000.log", "2026-01-12 000000.log" },
+                    zip.Entries.Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
+            }
         }
     }
 }
