@@ -57,6 +57,37 @@ namespace TZCompanion.Tests
             Assert.Equal(100, filled.Area, 6);
         }
 
+        [Fact]
+        public void ClippingThroughTheTree_WithoutUnMameloner_KeepsTheCoordinates()
+        {
+            MxMultiPolygon intersection = Square(0, 0, 10, 10).IntersectionAccurateButSlow(Square(5, 5, 15, 15), false);
+            MxEnvelope box = intersection.Polygons.Single().Envelope;
+            Assert.Equal(new[] { 5d, 5d, 10d, 10d }, new[] { box.MinX, box.MinY, box.MaxX, box.MaxY });
+        }
+
+        [Fact]
+        public void Polylines_AreEquivalent_AsRingsInEitherDirection_AsOpenLinesOnlyEndToEnd()
+        {
+            MxPolyline ring = new MxPolyline(new double[] { 0, 0, 10, 0, 10, 10, 0, 10, 0, 0 });
+            Assert.True(ring.IsEquivalent(new MxPolyline(new double[] { 0, 0, 0, 10, 10, 10, 10, 0, 0, 0 })));
+
+            MxPolyline line = new MxPolyline(new double[] { 0, 0, 10, 0, 10, 10 });
+            Assert.False(line.IsEquivalent(new MxPolyline(new double[] { 10, 0, 10, 10, 0, 0 })));
+
+            // An open track that passes its start again still equals its copy.
+            MxPolyline track = new MxPolyline(new double[] { 0, 0, 10, 0, 0, 0, 0, 10 });
+            Assert.True(track.IsEquivalent(new MxPolyline(new double[] { 0, 0, 10, 0, 0, 0, 0, 10 })));
+        }
+
+        [Fact]
+        public void PolygonToWkb_WritesItsRingClosed()
+        {
+            byte[] wkb = WkbWriter.ExportToWkb(Square(0, 0, 10, 10));
+            // Byte order, type and ring count, then the ring's point count and its five points.
+            Assert.Equal(5, System.BitConverter.ToInt32(wkb, 9));
+            Assert.Equal(9 + 4 + 5 * 16, wkb.Length);
+        }
+
         [Theory]
         [InlineData("POINT (1.5 -2)")]
         [InlineData("LINESTRING (0 0, 10 0, 10 5.25)")]
