@@ -81,6 +81,10 @@ namespace TZCompanion.Tests
             [ServiceDependency] public IHarbour Harbour { get; set; }
             [CommandHandler("Anchor")] public void OnAnchor(object sender, EventArgs e) { }
         }
+        class Windlass
+        {
+            [CommandHandler("Hoist"), CommandHandler("Lower")] public void OnChain(object sender, EventArgs e) { }
+        }
 
         static TestApplication Boot(bool licensed = true)
         {
@@ -167,6 +171,17 @@ namespace TZCompanion.Tests
             Assert.Same(workItem.Services.Get<IHarbour>(), deck.Harbour);
             Assert.Same(workItem, deck.WorkItem);
             Assert.True(workItem.Commands["Anchor"].IsHandlerRegistered(deck, typeof(Deck).GetMethod(nameof(Deck.OnAnchor))));
+        }
+
+        [Fact]
+        public void Inject_RegistersAMethodUnderEachOfItsCommands()
+        {
+            var workItem = Boot().RootWorkItem;
+            var windlass = new Windlass();
+            workItem.Services.Get<Injector>().Inject(windlass);
+            var onChain = typeof(Windlass).GetMethod(nameof(Windlass.OnChain));
+            Assert.True(workItem.Commands["Hoist"].IsHandlerRegistered(windlass, onChain));
+            Assert.True(workItem.Commands["Lower"].IsHandlerRegistered(windlass, onChain));
         }
     }
 }
