@@ -166,6 +166,19 @@ namespace TZCompanion.Tests
             Assert.Equal(new byte[] { 0, 0, 9, 1, 2, 0, 0, 0 }, buffer);
         }
 
+        [Fact]
+        public void ExecuteInTransaction_FailedRollback_ReleasesTheLock()
+        {
+            // A duplicate under ON CONFLICT ROLLBACK ends the transaction itself, so the ROLLBACK
+            // that follows fails.
+            _Database.Execute("CREATE TABLE [Tag] ([Name] TEXT UNIQUE ON CONFLICT ROLLBACK); INSERT INTO Tag VALUES ('a');");
+            Record.Exception(() => _Database.ExecuteInTransaction(() => _Database.Execute("INSERT INTO Tag VALUES ('a')")));
+
+            long count = 0;
+            Assert.True(System.Threading.Tasks.Task.Run(() => _Database.ExecuteScalar("SELECT COUNT(*) FROM Tag", out count)).Wait(5000));
+            Assert.Equal(1, count);
+        }
+
         public void Dispose()
         {
             _Database.Dispose();

@@ -19,6 +19,7 @@ namespace TZCompanion.Tests
     {
         private readonly HttpListener _Listener = new HttpListener();
         private readonly string _BaseUrl;
+        private int _BusyOnce = 1;
 
         public WebFluentApiTests()
         {
@@ -48,6 +49,8 @@ namespace TZCompanion.Tests
                 if (encoding == "deflate") body = new DeflateStream(body, CompressionMode.Decompress);
                 string text = new StreamReader(body, request.ContentEncoding).ReadToEnd();
 
+                if (request.Url.AbsolutePath == "/busy" && System.Threading.Interlocked.Exchange(ref _BusyOnce, 0) == 1)
+                    context.Response.StatusCode = 503;
                 byte[] reply = Encoding.UTF8.GetBytes($"{request.HttpMethod} {request.Url.PathAndQuery}|{request.ContentType}|{encoding}|{text}");
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();
@@ -89,6 +92,16 @@ namespace TZCompanion.Tests
 
             Assert.Equal("PUT /a|application/octet-stream||A", put);
             Assert.Equal("GET /b?q=1|||", get);
+        }
+
+        [Fact]
+        public async Task Post_RetrySendsTheContentAgain()
+        {
+            // The first answer is 503, so the same content goes out on the second try.
+            string reply = await new Uri(_BaseUrl).HttpPost().EnsureSuccessStatusCode().WithRetry(2, 0).AppendPath("busy")
+                .WithContent(new StringContent("hello", Encoding.UTF8, "text/plain")).ReadData<string>();
+
+            Assert.Equal("POST /busy|text/plain; charset=utf-8||hello", reply);
         }
 
         public void Dispose()
