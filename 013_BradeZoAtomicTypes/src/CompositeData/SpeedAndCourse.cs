@@ -223,7 +223,7 @@ namespace BradeZo.AtomicTypes.CompositeData
 			// A zero result has no direction, so it keeps this vector's course.
 			double course = (hypothenus == 0) ? this.Course._Value : Math.Atan2(ySpeed, xSpeed);
 
-			return FromSpeedAndCourse(Speed.FromKnot(hypothenus), Angle.FromRadian(course));
+			return FromSpeedAndCourse(Speed.FromKnot(hypothenus), Angle.FromRadian(course).SetInRangeZeroToTwoPi());
 		}
 
 		public SpeedAndCourse Subtract(SpeedAndCourse other)
