@@ -22,5 +22,28 @@ namespace TZCompanion.Tests
             Assert.InRange(southWest.Course.ConvertToSpecifiedUnit(AngleUnit.Degree), 224.3, 225.0);
             Assert.InRange(southWest.Distance.ConvertToSpecifiedUnit(DistanceUnit.NauticalMile), 83.5, 84.5);
         }
+
+        [Fact]
+        public void ClosestPointOfApproachOfTwoBoatsOnTheSameVelocity()
+        {
+            // Two boats side by side, both due north at 6 knots: the distance never changes.
+            Position boat = Position.FromWgs84LatLonDegree(45, -3);
+            Position other = Position.FromWgs84LatLonDegree(45, -2.99);
+            ClosestPointOfApproach cpa;
+            Assert.True(Calculator.TryEstimateClosestPointOfApproach(boat, Speed.FromKnot(6), Angle.FromDegree(0), other, Speed.FromKnot(6), Angle.FromDegree(0), out cpa));
+            Assert.InRange(cpa.DistanceOf.ConvertToSpecifiedUnit(DistanceUnit.Meter), 780, 800);
+            Assert.Equal(Duration.MaxValue, cpa.TimeTo);
+        }
+
+        [Fact]
+        public void SunsetEndingThePolarDayAtFarWesternLongitude()
+        {
+            // At Utqiagvik (71.3 N, 156.8 W) the midnight sun ends with the sunset of the 1st of
+            // August, which falls on the 2nd in UTC; a mid-July day reports that same sunset.
+            Position utqiagvik = Position.FromWgs84LatLonDegree(71.3, -156.8);
+            RiseSetAndNoon firstNight = Calculator.EstimateSunriseSunsetAndNoon(utqiagvik, Date.FromUtcValues(2024, 8, 1));
+            RiseSetAndNoon midnightSun = Calculator.EstimateSunriseSunsetAndNoon(utqiagvik, Date.FromUtcValues(2024, 7, 15));
+            Assert.Equal(firstNight.SetUtc, midnightSun.SetUtc);
+        }
     }
 }
