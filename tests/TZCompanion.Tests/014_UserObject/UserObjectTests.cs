@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -256,6 +257,52 @@ namespace TZCompanion.Tests
             Assert.Equal(0, stats[UserObjectDatabaseStatsType.LargeData].LiveCount);
         }
 
+        [Fact]
+        public void NetCatchSharingAndTripDatesAreReadBackAfterReopening()
+        {
+            var app = Boot();
+            app.StartServices();
+            var api = app.Get<IUserObjectApi>();
+            var netCatch = new NetCatch(new[] { Position.FromWgs84LatLonDegree(43.29, 5.37), Position.FromWgs84LatLonDegree(43.30, 5.38) }, 4, 3,
+                Mass.Empty, Distance.Empty, Date.FromUtcValues(2024, 6, 1, 6, 0, 0), Date.FromUtcValues(2024, 6, 1, 9, 0, 0), api.GetDefaultLayer()) { SharingStatus = SharingStatus.Friends };
+            // The trip's first day is still open: it has no end date yet.
+            var tripDates = new List<(Date Start, Date End)> { (Date.FromUtcValues(2024, 6, 1, 6, 0, 0), Date.Empty), (Date.FromUtcValues(2024, 6, 2, 6, 0, 0), Date.FromUtcValues(2024, 6, 2, 18, 0, 0)) };
+            var trip = new TripItem(Guid.NewGuid(), api.GetDefaultLayer()) { TripDates = tripDates };
+            app.Get<IUserObjectNoUndoApi>().AddUserObjectsNoUndo(new List<IUserObject> { netCatch, trip }, true);
+
+            app.Reopen();
+
+            Assert.Equal(SharingStatus.Friends, api.NetCatches.Single().SharingStatus);
+            Assert.Equal(tripDates, api.TripItems.Single().TripDates);
+        }
+
+        /// <summary>
+        /// Another device sends two catches, the first in a layer this phone does not have.
+        /// </summary>
+        [Fact]
+        public async Task CatchReceivedAfterOneInAnUnknownLayerIsAdded()
+        {
+            int commandPort = FreePort(SocketType.Stream);
+            var app = Boot(commandPort: commandPort);
+            app.StartServices();
+            var api = app.Get<IUserObjectApi>();
+            var dtos = new[] { "Lost", "Kept" }.Select(name =>
+            {
+                var dto = new UserObjectDto();
+                dto.UpdateFrom(new CatchMark(Position.FromWgs84LatLonDegree(43.29, 5.37), null, api.GetDefaultLayer()) { Name = name });
+                return dto;
+            }).ToList();
+            dtos[0].UserLayerGuid = Guid.NewGuid().ToByteArray();
+
+            using (var http = new HttpClient())
+            using (var content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(dtos), Encoding.UTF8, "application/json"))
+            {
+                await http.PostAsync($"http://127.0.0.1:{commandPort}/RemoteUserObjectWebService/UserObjectListAdd", content);
+            }
+
+            Assert.Equal("Kept", api.CatchMarks.Single().Name);
+        }
+
         /// <summary>
         /// Two phones of one skipper on one boat. They share this machine, so the relay plays the
         /// LAN: it hands the master's heartbeat to the other phone, as its broadcast would.
@@ -301,10 +348,18 @@ namespace TZCompanion.Tests
                 var masterApi = master.Get<IUserObjectApi>();
                 var clientApi = client.Get<IUserObjectApi>();
                 bool synced = SpinWait.SpinUntil(() =>
-                    clientApi.CatchMarks.Any(c => c.Guid == masterCatch.Guid && c.Name == "Tuna")
-                    && masterApi.CatchMarks.FirstOrDefault(c => c.Guid == clientCatch.Guid) is CatchMark received
-                    && masterApi.GetLargeData(received.LargeDataId)?.Data.SequenceEqual(new byte[] { 9, 8, 7 }) == true,
-                    TimeSpan.FromSeconds(60));
+                {
+                    try
+                    {
+                        return clientApi.CatchMarks.Any(c => c.Guid == masterCatch.Guid && c.Name == "Tuna")
+                            && masterApi.CatchMarks.FirstOrDefault(c => c.Guid == clientCatch.Guid) is CatchMark received
+                            && masterApi.GetLargeData(received.LargeDataId)?.Data.SequenceEqual(new byte[] { 9, 8, 7 }) == true;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        return false; // the sync was adding to a list while it was read; look again
+                    }
+                }, TimeSpan.FromSeconds(60));
                 stop.Cancel();
                 await relaying;
 
