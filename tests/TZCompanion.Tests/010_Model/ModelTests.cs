@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.Framework;
 using BradeZo.Model;
+using BradeZo.Model.FishFinder;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.UserObject;
 using Xunit;
@@ -51,6 +52,31 @@ namespace TZCompanion.Tests
             Assert.Equal(2, runs.Count);
             Assert.Equal(new[] { 0.0, 10.0 }, runs[0].Select(p => p.Position.X).ToArray());
             Assert.Equal(new[] { 5000.0, 5010.0 }, runs[1].Select(p => p.Position.X).ToArray());
+        }
+
+        [Fact]
+        public void BufferWithOneSweepReturnsThatSweepOnce()
+        {
+            var buffer = new CircularBuffer<string>(4);
+            buffer.Add(1, "first");
+            var destination = new string[4];
+
+            Assert.Equal(1, buffer.GetAllElements(destination));
+            Assert.Equal(new[] { "first", null, null, null }, destination);
+        }
+
+        [Fact]
+        public void DeletingAPointBeforeTheDestinationKeepsFollowingIt()
+        {
+            var layer = new UserLayer(Guid.NewGuid(), "Layer");
+            var points = new[] { new RoutePoint(Position.FromMercator(0, 0)), new RoutePoint(Position.FromMercator(1000, 0)), new RoutePoint(Position.FromMercator(2000, 0)) };
+            var route = new Route(points, layer);
+            var active = new ActiveRoute();
+            active.Activate(route, Position.FromMercator(500, 100), points[1]);
+
+            route.RemovePoint(points[0]);
+
+            Assert.Same(points[1], active.ActiveLeg.Destination);
         }
 
         [Fact]

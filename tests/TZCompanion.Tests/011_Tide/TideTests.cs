@@ -5,6 +5,7 @@ using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.AtomicTypes.Unit;
 using BradeZo.Core;
+using BradeZo.Core.Drawing;
 using BradeZo.Tide;
 using BradeZo.Tide.BusinessObjects;
 using BradeZo.Tide.Example;
@@ -123,6 +124,19 @@ namespace TZCompanion.Tests
                 double[] strengths = events.Where((e, i) => !slacks[i]).Select(e => e.Amplitude).ToArray();
                 Assert.All(strengths.Zip(strengths.Skip(1)), pair => Assert.True(pair.First * pair.Second < 0));
             }
+        }
+
+        [Fact]
+        public void DateUnderAPixelOfTheDayBandProjectsBackToThatPixel()
+        {
+            // 250 px a day: the pixel 250 px right of the centre is about one day later.
+            MultiDateProjector projector = MultiDateProjector.CreateCMSMultiDateProjector();
+            projector.ClientSize = new MxSize(500, 400);
+            projector.CurrentDate = Date.FromDateTime(Day);
+
+            Date date = projector.PointToDate(500, TimeType.Day);
+
+            Assert.InRange(projector.DateToPoint(date, TimeType.Day).X, 499, 501);
         }
 
         [Fact]
