@@ -21,15 +21,15 @@ namespace BradeZo.AtomicTypes.Internal
       int countUnits = Enum.GetValues(typeof(AccelerationUnit)).Length;
       double[,] constants = new double[countUnits, countUnits];
 
-      int knotVersusMeterPerSecond = (int)AccelerationUnit.MeterPerSecondSquared;
-      int meterPerSecondVersusKnot = (int)AccelerationUnit.KnotPerSecond;
+      int meterPerSecondSquared = (int)AccelerationUnit.MeterPerSecondSquared;
+      int knotPerSecond = (int)AccelerationUnit.KnotPerSecond;
 
-      constants[knotVersusMeterPerSecond, knotVersusMeterPerSecond] = 1;
+      constants[meterPerSecondSquared, meterPerSecondSquared] = 1;
       // The factor is 1 / 0.5144444…, the reciprocal of the factor in the reverse entry. Together
       // the two entries round-trip a value.
-      constants[knotVersusMeterPerSecond, meterPerSecondVersusKnot] = 1.9438444924406046D;
-      constants[meterPerSecondVersusKnot, knotVersusMeterPerSecond] = 0.5144444444444445D;
-      constants[meterPerSecondVersusKnot, meterPerSecondVersusKnot] = 1;
+      constants[meterPerSecondSquared, knotPerSecond] = 1.9438444924406046D;
+      constants[knotPerSecond, meterPerSecondSquared] = 0.5144444444444445D;
+      constants[knotPerSecond, knotPerSecond] = 1;
 
       return constants;
     }

@@ -21,32 +21,32 @@ namespace BradeZo.AtomicTypes.Internal
             // The table is sized from the enum count, so enum values must be 0 through count-1.
             int nbOfcase = Enum.GetValues(typeof(AngularSpeedUnit)).Length;
             double[,] result = new double[nbOfcase, nbOfcase];
-            int idRadianPerSecond = (int)AngularSpeedUnit.DegreePerMinute;
-            int idRadianPerMinute = (int)AngularSpeedUnit.DegreePerSecond;
-            int idDegreePerSecond = (int)AngularSpeedUnit.RadianPerSecond;
-            int idDegreePerMinute = (int)AngularSpeedUnit.RevolutionPerMinute;
+            int idDegreePerMinute = (int)AngularSpeedUnit.DegreePerMinute;
+            int idDegreePerSecond = (int)AngularSpeedUnit.DegreePerSecond;
+            int idRadianPerSecond = (int)AngularSpeedUnit.RadianPerSecond;
+            int idRevolutionPerMinute = (int)AngularSpeedUnit.RevolutionPerMinute;
             // firstunit - secondUnit
-            result[idRadianPerSecond, idRadianPerSecond] = 1;
-            result[idRadianPerSecond, idRadianPerMinute] = 1 / 60.0;
+            result[idDegreePerMinute, idDegreePerMinute] = 1;
+            result[idDegreePerMinute, idDegreePerSecond] = 1 / 60.0;
             // Each cell multiplies a value in the row unit to give the column unit, following the
             // convention in BaseConverter.
-            result[idRadianPerSecond, idDegreePerSecond] = Math.PI / 10800.0;
-            result[idRadianPerSecond, idDegreePerMinute] = 1 / 360.0;
+            result[idDegreePerMinute, idRadianPerSecond] = Math.PI / 10800.0;
+            result[idDegreePerMinute, idRevolutionPerMinute] = 1 / 360.0;
             // firstunit - secondUnit
-            result[idRadianPerMinute, idRadianPerSecond] = 60;
-            result[idRadianPerMinute, idRadianPerMinute] = 1;
-            result[idRadianPerMinute, idDegreePerSecond] = Math.PI / 180.0;
-            result[idRadianPerMinute, idDegreePerMinute] = 1 / 6.0;
-            // firstunit - secondUnit
-            result[idDegreePerSecond, idRadianPerSecond] = 10800 / Math.PI;
-            result[idDegreePerSecond, idRadianPerMinute] = 180 / Math.PI;
+            result[idDegreePerSecond, idDegreePerMinute] = 60;
             result[idDegreePerSecond, idDegreePerSecond] = 1;
-            result[idDegreePerSecond, idDegreePerMinute] = 30 / Math.PI;
+            result[idDegreePerSecond, idRadianPerSecond] = Math.PI / 180.0;
+            result[idDegreePerSecond, idRevolutionPerMinute] = 1 / 6.0;
             // firstunit - secondUnit
-            result[idDegreePerMinute, idRadianPerSecond] = 360;
-            result[idDegreePerMinute, idRadianPerMinute] = 6;
-            result[idDegreePerMinute, idDegreePerSecond] = Math.PI / 30;
-            result[idDegreePerMinute, idDegreePerMinute] = 1;
+            result[idRadianPerSecond, idDegreePerMinute] = 10800 / Math.PI;
+            result[idRadianPerSecond, idDegreePerSecond] = 180 / Math.PI;
+            result[idRadianPerSecond, idRadianPerSecond] = 1;
+            result[idRadianPerSecond, idRevolutionPerMinute] = 30 / Math.PI;
+            // firstunit - secondUnit
+            result[idRevolutionPerMinute, idDegreePerMinute] = 360;
+            result[idRevolutionPerMinute, idDegreePerSecond] = 6;
+            result[idRevolutionPerMinute, idRadianPerSecond] = Math.PI / 30;
+            result[idRevolutionPerMinute, idRevolutionPerMinute] = 1;
             return result;
         }
 

@@ -24,8 +24,8 @@ namespace BradeZo.AtomicTypes.Internal
         /// <summary>
         /// Builds the square lookup table of distance factors. The row is the original unit and the
         /// column is the desired unit. Each diagonal entry is 1, and each pair [a, b] and [b, a]
-        /// holds reciprocal values. For example, [Bohr, AkmaRichter] = 100000 and [AkmaRichter,
-        /// Bohr] = 1.0E-5.
+        /// holds reciprocal values. For example, [Kilometer, Centimeter] = 100000 and [Centimeter,
+        /// Kilometer] = 1.0E-5.
         /// </summary>
         private static double[,] InitializeConversionConstants()
         {
@@ -35,221 +35,218 @@ namespace BradeZo.AtomicTypes.Internal
             var unitCount = System.Enum.GetValues(typeof(Unit.DistanceUnit)).Length;
             var conversionConstants = new double[unitCount, unitCount];
 
-            // These indexes must match the integer values of the DistanceUnit members, because the
-            // Convert overloads cast the enum straight to int. Renumbering the enum without
-            // changing these silently pairs values with the wrong units.
-            var indexAkmaRichter = 0;
-            var indexAngstrom = 1;
-            var indexArpentCanada = 2;
-            var indexAstronomicalUnit = 3;
-            var indexBarleycorn = 4;
-            var indexBohr = 5;
-            var indexCentimeter = 6;
-            var indexChain = 7;
-            var indexClassicalElectronRadius = 8;
-            var indexCompoundFathom = 9;
-            var indexCunitInternational = 10;
-            var indexCubit = 11;
-            var indexDecimetre = 12;
+            var indexCentimeter = (int)Unit.DistanceUnit.Centimeter;
+            var indexFathom = (int)Unit.DistanceUnit.Fathom;
+            var indexFoot = (int)Unit.DistanceUnit.Foot;
+            var indexHiro = (int)Unit.DistanceUnit.Hiro;
+            var indexInch = (int)Unit.DistanceUnit.Inch;
+            var indexKilometer = (int)Unit.DistanceUnit.Kilometer;
+            var indexMeter = (int)Unit.DistanceUnit.Meter;
+            var indexNauticalMile = (int)Unit.DistanceUnit.NauticalMile;
+            var indexPassiBraza = (int)Unit.DistanceUnit.PassiBraza;
+            var indexRadian = (int)Unit.DistanceUnit.Radian;
+            var indexUSMile = (int)Unit.DistanceUnit.USMile;
+            var indexYard = (int)Unit.DistanceUnit.Yard;
+            var indexKiloYard = (int)Unit.DistanceUnit.KiloYard;
 
-            // Row for AkmaRichter as the original unit. Keep each value here the reciprocal of the
-            // matching AkmaRichter column entry in the other rows. For example, [AkmaRichter,
-            // Centimeter] = 0.01 pairs with [Centimeter, AkmaRichter] = 100.
-            conversionConstants[indexAkmaRichter, indexAkmaRichter] = 1;
-            conversionConstants[indexAkmaRichter, indexAngstrom] = 0.00546806649168854;
-            conversionConstants[indexAkmaRichter, indexArpentCanada] = 0.0328083989501312;
-            conversionConstants[indexAkmaRichter, indexAstronomicalUnit] = 0.0065997888;
-            conversionConstants[indexAkmaRichter, indexBarleycorn] = 0.39370078740157477;
-            conversionConstants[indexAkmaRichter, indexBohr] = 1.0E-5;
-            conversionConstants[indexAkmaRichter, indexCentimeter] = 0.01;
-            conversionConstants[indexAkmaRichter, indexChain] = 5.39956803455724E-6;
-            conversionConstants[indexAkmaRichter, indexClassicalElectronRadius] = 0.006172839447362514;
-            conversionConstants[indexAkmaRichter, indexCompoundFathom] = 1.5706706731410453E-9;
-            conversionConstants[indexAkmaRichter, indexCunitInternational] = 6.2137119223733E-6;
-            conversionConstants[indexAkmaRichter, indexCubit] = 0.0109361329833771;
-            conversionConstants[indexAkmaRichter, indexDecimetre] = 1.09361329833771E-5;
+            // Row for Centimeter as the original unit. Keep each value here the reciprocal of the
+            // matching Centimeter column entry in the other rows. For example, [Centimeter,
+            // Meter] = 0.01 pairs with [Meter, Centimeter] = 100.
+            conversionConstants[indexCentimeter, indexCentimeter] = 1;
+            conversionConstants[indexCentimeter, indexFathom] = 0.00546806649168854;
+            conversionConstants[indexCentimeter, indexFoot] = 0.0328083989501312;
+            conversionConstants[indexCentimeter, indexHiro] = 0.0065997888;
+            conversionConstants[indexCentimeter, indexInch] = 0.39370078740157477;
+            conversionConstants[indexCentimeter, indexKilometer] = 1.0E-5;
+            conversionConstants[indexCentimeter, indexMeter] = 0.01;
+            conversionConstants[indexCentimeter, indexNauticalMile] = 5.39956803455724E-6;
+            conversionConstants[indexCentimeter, indexPassiBraza] = 0.006172839447362514;
+            conversionConstants[indexCentimeter, indexRadian] = 1.5706706731410453E-9;
+            conversionConstants[indexCentimeter, indexUSMile] = 6.2137119223733E-6;
+            conversionConstants[indexCentimeter, indexYard] = 0.0109361329833771;
+            conversionConstants[indexCentimeter, indexKiloYard] = 1.09361329833771E-5;
 
             // The rows from here on follow the same column order. When editing a factor, also
-            // update its mirror entry in the other row, or a round trip such as Angstrom to Cubit
+            // update its mirror entry in the other row, or a round trip such as Fathom to Yard
             // and back will no longer return the starting value. For example, 2.0 here pairs with
-            // 0.5 in the Cubit row.
-            conversionConstants[indexAngstrom, indexAkmaRichter] = 182.88;
-            conversionConstants[indexAngstrom, indexAngstrom] = 1.0;
-            conversionConstants[indexAngstrom, indexArpentCanada] = 6.0;
-            conversionConstants[indexAngstrom, indexAstronomicalUnit] = 1.206969376;
-            conversionConstants[indexAngstrom, indexBarleycorn] = 72.0;
-            conversionConstants[indexAngstrom, indexBohr] = 0.0018288;
-            conversionConstants[indexAngstrom, indexCentimeter] = 1.8288;
-            conversionConstants[indexAngstrom, indexChain] = 0.000987473002159827;
-            conversionConstants[indexAngstrom, indexClassicalElectronRadius] = 1.1288240746077;
-            conversionConstants[indexAngstrom, indexCompoundFathom] = 2.872442527040336E-7;
-            conversionConstants[indexAngstrom, indexCunitInternational] = 0.00113636363636364;
-            conversionConstants[indexAngstrom, indexCubit] = 2.0;
-            conversionConstants[indexAngstrom, indexDecimetre] = 0.002;
+            // 0.5 in the Yard row.
+            conversionConstants[indexFathom, indexCentimeter] = 182.88;
+            conversionConstants[indexFathom, indexFathom] = 1.0;
+            conversionConstants[indexFathom, indexFoot] = 6.0;
+            conversionConstants[indexFathom, indexHiro] = 1.206969376;
+            conversionConstants[indexFathom, indexInch] = 72.0;
+            conversionConstants[indexFathom, indexKilometer] = 0.0018288;
+            conversionConstants[indexFathom, indexMeter] = 1.8288;
+            conversionConstants[indexFathom, indexNauticalMile] = 0.000987473002159827;
+            conversionConstants[indexFathom, indexPassiBraza] = 1.1288240746077;
+            conversionConstants[indexFathom, indexRadian] = 2.872442527040336E-7;
+            conversionConstants[indexFathom, indexUSMile] = 0.00113636363636364;
+            conversionConstants[indexFathom, indexYard] = 2.0;
+            conversionConstants[indexFathom, indexKiloYard] = 0.002;
 
-            conversionConstants[indexArpentCanada, indexAkmaRichter] = 30.48;
-            conversionConstants[indexArpentCanada, indexAngstrom] = 0.16666666666666666;
-            conversionConstants[indexArpentCanada, indexArpentCanada] = 1.0;
-            conversionConstants[indexArpentCanada, indexAstronomicalUnit] = 0.2011615628299892;
-            conversionConstants[indexArpentCanada, indexBarleycorn] = 12.0;
-            conversionConstants[indexArpentCanada, indexBohr] = 0.0003048;
-            conversionConstants[indexArpentCanada, indexCentimeter] = 0.3048;
-            conversionConstants[indexArpentCanada, indexChain] = 0.000164578833693305;
-            conversionConstants[indexArpentCanada, indexClassicalElectronRadius] = 0.18814814814814815;
-            conversionConstants[indexArpentCanada, indexCompoundFathom] = 4.787404211733909E-8;
-            conversionConstants[indexArpentCanada, indexCunitInternational] = 0.0001893939393939394;
-            conversionConstants[indexArpentCanada, indexCubit] = 0.3333333333333333;
-            conversionConstants[indexArpentCanada, indexDecimetre] = 0.0003333333333333333;
+            conversionConstants[indexFoot, indexCentimeter] = 30.48;
+            conversionConstants[indexFoot, indexFathom] = 0.16666666666666666;
+            conversionConstants[indexFoot, indexFoot] = 1.0;
+            conversionConstants[indexFoot, indexHiro] = 0.2011615628299892;
+            conversionConstants[indexFoot, indexInch] = 12.0;
+            conversionConstants[indexFoot, indexKilometer] = 0.0003048;
+            conversionConstants[indexFoot, indexMeter] = 0.3048;
+            conversionConstants[indexFoot, indexNauticalMile] = 0.000164578833693305;
+            conversionConstants[indexFoot, indexPassiBraza] = 0.18814814814814815;
+            conversionConstants[indexFoot, indexRadian] = 4.787404211733909E-8;
+            conversionConstants[indexFoot, indexUSMile] = 0.0001893939393939394;
+            conversionConstants[indexFoot, indexYard] = 0.3333333333333333;
+            conversionConstants[indexFoot, indexKiloYard] = 0.0003333333333333333;
 
-            conversionConstants[indexAstronomicalUnit, indexAkmaRichter] = 151.52;
-            conversionConstants[indexAstronomicalUnit, indexAngstrom] = 0.828521434820647;
-            conversionConstants[indexAstronomicalUnit, indexArpentCanada] = 4.97112860892389;
-            conversionConstants[indexAstronomicalUnit, indexAstronomicalUnit] = 1.0;
-            conversionConstants[indexAstronomicalUnit, indexBarleycorn] = 59.6535433070866;
-            conversionConstants[indexAstronomicalUnit, indexBohr] = 0.0015152;
-            conversionConstants[indexAstronomicalUnit, indexCentimeter] = 1.5152;
-            conversionConstants[indexAstronomicalUnit, indexChain] = 0.000818142548596113;
-            conversionConstants[indexAstronomicalUnit, indexClassicalElectronRadius] = 0.9353086421088126;
-            conversionConstants[indexAstronomicalUnit, indexCompoundFathom] = 2.3798802039433136E-7;
-            conversionConstants[indexAstronomicalUnit, indexCunitInternational] = 0.0009415016304780085;
-            conversionConstants[indexAstronomicalUnit, indexCubit] = 1.6570428696412944;
-            conversionConstants[indexAstronomicalUnit, indexDecimetre] = 0.0016570428696412944;
+            conversionConstants[indexHiro, indexCentimeter] = 151.52;
+            conversionConstants[indexHiro, indexFathom] = 0.828521434820647;
+            conversionConstants[indexHiro, indexFoot] = 4.97112860892389;
+            conversionConstants[indexHiro, indexHiro] = 1.0;
+            conversionConstants[indexHiro, indexInch] = 59.6535433070866;
+            conversionConstants[indexHiro, indexKilometer] = 0.0015152;
+            conversionConstants[indexHiro, indexMeter] = 1.5152;
+            conversionConstants[indexHiro, indexNauticalMile] = 0.000818142548596113;
+            conversionConstants[indexHiro, indexPassiBraza] = 0.9353086421088126;
+            conversionConstants[indexHiro, indexRadian] = 2.3798802039433136E-7;
+            conversionConstants[indexHiro, indexUSMile] = 0.0009415016304780085;
+            conversionConstants[indexHiro, indexYard] = 1.6570428696412944;
+            conversionConstants[indexHiro, indexKiloYard] = 0.0016570428696412944;
 
-            conversionConstants[indexBarleycorn, indexAkmaRichter] = 2.54;
-            conversionConstants[indexBarleycorn, indexAngstrom] = 0.0138888888888889;
-            conversionConstants[indexBarleycorn, indexArpentCanada] = 0.083333333333333;
-            conversionConstants[indexBarleycorn, indexAstronomicalUnit] = 0.01676346356916579;
-            conversionConstants[indexBarleycorn, indexBarleycorn] = 1.0;
-            conversionConstants[indexBarleycorn, indexBohr] = 2.54E-5;
-            conversionConstants[indexBarleycorn, indexCentimeter] = 0.0254;
-            conversionConstants[indexBarleycorn, indexChain] = 1.371490280777E-5;
-            conversionConstants[indexBarleycorn, indexClassicalElectronRadius] = 0.01567901235309091;
-            conversionConstants[indexBarleycorn, indexCompoundFathom] = 3.989503509778253E-9;
-            conversionConstants[indexBarleycorn, indexCunitInternational] = 1.57828282828E-5;
-            conversionConstants[indexBarleycorn, indexCubit] = 0.0277777777777778;
-            conversionConstants[indexBarleycorn, indexDecimetre] = 2.77777777777778E-5;
+            conversionConstants[indexInch, indexCentimeter] = 2.54;
+            conversionConstants[indexInch, indexFathom] = 0.0138888888888889;
+            conversionConstants[indexInch, indexFoot] = 0.083333333333333;
+            conversionConstants[indexInch, indexHiro] = 0.01676346356916579;
+            conversionConstants[indexInch, indexInch] = 1.0;
+            conversionConstants[indexInch, indexKilometer] = 2.54E-5;
+            conversionConstants[indexInch, indexMeter] = 0.0254;
+            conversionConstants[indexInch, indexNauticalMile] = 1.371490280777E-5;
+            conversionConstants[indexInch, indexPassiBraza] = 0.01567901235309091;
+            conversionConstants[indexInch, indexRadian] = 3.989503509778253E-9;
+            conversionConstants[indexInch, indexUSMile] = 1.57828282828E-5;
+            conversionConstants[indexInch, indexYard] = 0.0277777777777778;
+            conversionConstants[indexInch, indexKiloYard] = 2.77777777777778E-5;
 
-            // The Bohr row uses factors 1000 times larger than the Centimeter row in every column.
-            // For example, [Bohr, Cubit] = 1093.61329833771 against [Centimeter, Cubit] =
+            // The Kilometer row uses factors 1000 times larger than the Meter row in every column.
+            // For example, [Kilometer, Yard] = 1093.61329833771 against [Meter, Yard] =
             // 1.09361329833771. Keep that ratio if either row changes.
-            conversionConstants[indexBohr, indexAkmaRichter] = 100000.0;
-            conversionConstants[indexBohr, indexAngstrom] = 546.806649168854;
-            conversionConstants[indexBohr, indexArpentCanada] = 3280.83989501312;
-            conversionConstants[indexBohr, indexAstronomicalUnit] = 659.9788806758183;
-            conversionConstants[indexBohr, indexBarleycorn] = 39370.0787401575;
-            conversionConstants[indexBohr, indexBohr] = 1.0;
-            conversionConstants[indexBohr, indexCentimeter] = 1000.0;
-            conversionConstants[indexBohr, indexChain] = 0.539956803455724;
-            conversionConstants[indexBohr, indexClassicalElectronRadius] = 617.2839509090909;
-            conversionConstants[indexBohr, indexCompoundFathom] = 0.00015706706731410453;
-            conversionConstants[indexBohr, indexCunitInternational] = 0.621371192237334;
-            conversionConstants[indexBohr, indexCubit] = 1093.61329833771;
-            conversionConstants[indexBohr, indexDecimetre] = 1.09361329833771;
+            conversionConstants[indexKilometer, indexCentimeter] = 100000.0;
+            conversionConstants[indexKilometer, indexFathom] = 546.806649168854;
+            conversionConstants[indexKilometer, indexFoot] = 3280.83989501312;
+            conversionConstants[indexKilometer, indexHiro] = 659.9788806758183;
+            conversionConstants[indexKilometer, indexInch] = 39370.0787401575;
+            conversionConstants[indexKilometer, indexKilometer] = 1.0;
+            conversionConstants[indexKilometer, indexMeter] = 1000.0;
+            conversionConstants[indexKilometer, indexNauticalMile] = 0.539956803455724;
+            conversionConstants[indexKilometer, indexPassiBraza] = 617.2839509090909;
+            conversionConstants[indexKilometer, indexRadian] = 0.00015706706731410453;
+            conversionConstants[indexKilometer, indexUSMile] = 0.621371192237334;
+            conversionConstants[indexKilometer, indexYard] = 1093.61329833771;
+            conversionConstants[indexKilometer, indexKiloYard] = 1.09361329833771;
 
-            conversionConstants[indexCentimeter, indexAkmaRichter] = 100;
-            conversionConstants[indexCentimeter, indexAngstrom] = 0.546806649168854;
-            conversionConstants[indexCentimeter, indexArpentCanada] = 3.28083989501312;
-            conversionConstants[indexCentimeter, indexAstronomicalUnit] = 0.65997888;
-            conversionConstants[indexCentimeter, indexBarleycorn] = 39.3700787401575;
-            conversionConstants[indexCentimeter, indexBohr] = 1.0E-3;
-            conversionConstants[indexCentimeter, indexCentimeter] = 1.0;
-            conversionConstants[indexCentimeter, indexChain] = 0.0005399568034557236;
-            conversionConstants[indexCentimeter, indexClassicalElectronRadius] = 0.6172839509090908;
-            conversionConstants[indexCentimeter, indexCompoundFathom] = 1.5706706731410453E-7;
-            conversionConstants[indexCentimeter, indexCunitInternational] = 0.0006213711922373339;
-            conversionConstants[indexCentimeter, indexCubit] = 1.09361329833771;
-            conversionConstants[indexCentimeter, indexDecimetre] = 0.00109361329833771;
+            conversionConstants[indexMeter, indexCentimeter] = 100;
+            conversionConstants[indexMeter, indexFathom] = 0.546806649168854;
+            conversionConstants[indexMeter, indexFoot] = 3.28083989501312;
+            conversionConstants[indexMeter, indexHiro] = 0.65997888;
+            conversionConstants[indexMeter, indexInch] = 39.3700787401575;
+            conversionConstants[indexMeter, indexKilometer] = 1.0E-3;
+            conversionConstants[indexMeter, indexMeter] = 1.0;
+            conversionConstants[indexMeter, indexNauticalMile] = 0.0005399568034557236;
+            conversionConstants[indexMeter, indexPassiBraza] = 0.6172839509090908;
+            conversionConstants[indexMeter, indexRadian] = 1.5706706731410453E-7;
+            conversionConstants[indexMeter, indexUSMile] = 0.0006213711922373339;
+            conversionConstants[indexMeter, indexYard] = 1.09361329833771;
+            conversionConstants[indexMeter, indexKiloYard] = 0.00109361329833771;
 
-            // Chain row entries mirror the Chain column. For example, 185200.0 here pairs with
-            // 5.39956803455724E-6 in the AkmaRichter row, and their product is about 1.
-            conversionConstants[indexChain, indexAkmaRichter] = 185200.0;
-            conversionConstants[indexChain, indexAngstrom] = 1012.68591426072;
-            conversionConstants[indexChain, indexArpentCanada] = 6076.1154855643;
-            conversionConstants[indexChain, indexAstronomicalUnit] = 1222.2808870116155;
-            conversionConstants[indexChain, indexBarleycorn] = 72913.3858267717;
-            conversionConstants[indexChain, indexBohr] = 1.8519999999999983;
-            conversionConstants[indexChain, indexCentimeter] = 1852.0;
-            conversionConstants[indexChain, indexChain] = 1.0;
-            conversionConstants[indexChain, indexClassicalElectronRadius] = 1143.2098770836365;
-            conversionConstants[indexChain, indexCompoundFathom] = 0.0002908882086657216;
-            conversionConstants[indexChain, indexCunitInternational] = 1.15077944802354;
-            conversionConstants[indexChain, indexCubit] = 2025.37182852144;
-            conversionConstants[indexChain, indexDecimetre] = 2.02537182852144;
+            // NauticalMile row entries mirror the NauticalMile column. For example, 185200.0 here
+            // pairs with 5.39956803455724E-6 in the Centimeter row, and their product is about 1.
+            conversionConstants[indexNauticalMile, indexCentimeter] = 185200.0;
+            conversionConstants[indexNauticalMile, indexFathom] = 1012.68591426072;
+            conversionConstants[indexNauticalMile, indexFoot] = 6076.1154855643;
+            conversionConstants[indexNauticalMile, indexHiro] = 1222.2808870116155;
+            conversionConstants[indexNauticalMile, indexInch] = 72913.3858267717;
+            conversionConstants[indexNauticalMile, indexKilometer] = 1.8519999999999983;
+            conversionConstants[indexNauticalMile, indexMeter] = 1852.0;
+            conversionConstants[indexNauticalMile, indexNauticalMile] = 1.0;
+            conversionConstants[indexNauticalMile, indexPassiBraza] = 1143.2098770836365;
+            conversionConstants[indexNauticalMile, indexRadian] = 0.0002908882086657216;
+            conversionConstants[indexNauticalMile, indexUSMile] = 1.15077944802354;
+            conversionConstants[indexNauticalMile, indexYard] = 2025.37182852144;
+            conversionConstants[indexNauticalMile, indexKiloYard] = 2.02537182852144;
 
-            conversionConstants[indexClassicalElectronRadius, indexAkmaRichter] = 162.0;
-            conversionConstants[indexClassicalElectronRadius, indexAngstrom] = 0.885826771653543;
-            conversionConstants[indexClassicalElectronRadius, indexArpentCanada] = 5.31496062992126;
-            conversionConstants[indexClassicalElectronRadius, indexAstronomicalUnit] = 1.0691657856;
-            conversionConstants[indexClassicalElectronRadius, indexBarleycorn] = 63.7795275590551;
-            conversionConstants[indexClassicalElectronRadius, indexBohr] = 0.00162;
-            conversionConstants[indexClassicalElectronRadius, indexCentimeter] = 1.62;
-            conversionConstants[indexClassicalElectronRadius, indexChain] = 0.000874730021598272;
-            conversionConstants[indexClassicalElectronRadius, indexClassicalElectronRadius] = 1.0;
-            conversionConstants[indexClassicalElectronRadius, indexCompoundFathom] = 2.5444864904884937E-7;
-            conversionConstants[indexClassicalElectronRadius, indexCunitInternational] = 0.00100662133142448;
-            conversionConstants[indexClassicalElectronRadius, indexCubit] = 1.77165354330708;
-            conversionConstants[indexClassicalElectronRadius, indexDecimetre] = 0.00177165354330708;
+            conversionConstants[indexPassiBraza, indexCentimeter] = 162.0;
+            conversionConstants[indexPassiBraza, indexFathom] = 0.885826771653543;
+            conversionConstants[indexPassiBraza, indexFoot] = 5.31496062992126;
+            conversionConstants[indexPassiBraza, indexHiro] = 1.0691657856;
+            conversionConstants[indexPassiBraza, indexInch] = 63.7795275590551;
+            conversionConstants[indexPassiBraza, indexKilometer] = 0.00162;
+            conversionConstants[indexPassiBraza, indexMeter] = 1.62;
+            conversionConstants[indexPassiBraza, indexNauticalMile] = 0.000874730021598272;
+            conversionConstants[indexPassiBraza, indexPassiBraza] = 1.0;
+            conversionConstants[indexPassiBraza, indexRadian] = 2.5444864904884937E-7;
+            conversionConstants[indexPassiBraza, indexUSMile] = 0.00100662133142448;
+            conversionConstants[indexPassiBraza, indexYard] = 1.77165354330708;
+            conversionConstants[indexPassiBraza, indexKiloYard] = 0.00177165354330708;
 
             // Two entries in this row are written with shifted exponents. 6366.707019493707E+5
             // equals 6.366707019493707E+8, and 6962715.463138369E-3 equals 6962.715463138369. The
             // compiled constant is the same whichever notation is used.
-            conversionConstants[indexCompoundFathom, indexAkmaRichter] = 6366.707019493707E+5;
-            conversionConstants[indexCompoundFathom, indexAngstrom] = 3.4813577315691845E+6;
-            conversionConstants[indexCompoundFathom, indexArpentCanada] = 20888146.389415037;
-            conversionConstants[indexCompoundFathom, indexAstronomicalUnit] = 4.201892172316332E+6;
-            conversionConstants[indexCompoundFathom, indexBarleycorn] = 2.506577566729808E+8;
-            conversionConstants[indexCompoundFathom, indexBohr] = 6366.707019493707;
-            conversionConstants[indexCompoundFathom, indexCentimeter] = 6.366707019493707E+6;
-            conversionConstants[indexCompoundFathom, indexChain] = 3437.7467707849396;
-            conversionConstants[indexCompoundFathom, indexClassicalElectronRadius] = 3.9300660614158683E+6;
-            conversionConstants[indexCompoundFathom, indexCompoundFathom] = 1.0;
-            conversionConstants[indexCompoundFathom, indexCunitInternational] = 3956.0883313285995;
-            conversionConstants[indexCompoundFathom, indexCubit] = 6.962715463138369E+6;
-            conversionConstants[indexCompoundFathom, indexDecimetre] = 6962715.463138369E-3;
+            conversionConstants[indexRadian, indexCentimeter] = 6366.707019493707E+5;
+            conversionConstants[indexRadian, indexFathom] = 3.4813577315691845E+6;
+            conversionConstants[indexRadian, indexFoot] = 20888146.389415037;
+            conversionConstants[indexRadian, indexHiro] = 4.201892172316332E+6;
+            conversionConstants[indexRadian, indexInch] = 2.506577566729808E+8;
+            conversionConstants[indexRadian, indexKilometer] = 6366.707019493707;
+            conversionConstants[indexRadian, indexMeter] = 6.366707019493707E+6;
+            conversionConstants[indexRadian, indexNauticalMile] = 3437.7467707849396;
+            conversionConstants[indexRadian, indexPassiBraza] = 3.9300660614158683E+6;
+            conversionConstants[indexRadian, indexRadian] = 1.0;
+            conversionConstants[indexRadian, indexUSMile] = 3956.0883313285995;
+            conversionConstants[indexRadian, indexYard] = 6.962715463138369E+6;
+            conversionConstants[indexRadian, indexKiloYard] = 6962715.463138369E-3;
 
-            conversionConstants[indexCunitInternational, indexAkmaRichter] = 160934.4;
-            conversionConstants[indexCunitInternational, indexAngstrom] = 880.0;
-            conversionConstants[indexCunitInternational, indexArpentCanada] = 5280.0;
-            conversionConstants[indexCunitInternational, indexAstronomicalUnit] = 1062.1330517423442;
-            conversionConstants[indexCunitInternational, indexBarleycorn] = 63360.0;
-            conversionConstants[indexCunitInternational, indexBohr] = 1.609344;
-            conversionConstants[indexCunitInternational, indexCentimeter] = 1609.344;
-            conversionConstants[indexCunitInternational, indexChain] = 0.868976241900648;
-            conversionConstants[indexCunitInternational, indexClassicalElectronRadius] = 993.42222269184;
-            conversionConstants[indexCunitInternational, indexCompoundFathom] = 0.0002527749423795508;
-            conversionConstants[indexCunitInternational, indexCunitInternational] = 1.0;
-            conversionConstants[indexCunitInternational, indexCubit] = 1760.0;
-            conversionConstants[indexCunitInternational, indexDecimetre] = 1.76;
+            conversionConstants[indexUSMile, indexCentimeter] = 160934.4;
+            conversionConstants[indexUSMile, indexFathom] = 880.0;
+            conversionConstants[indexUSMile, indexFoot] = 5280.0;
+            conversionConstants[indexUSMile, indexHiro] = 1062.1330517423442;
+            conversionConstants[indexUSMile, indexInch] = 63360.0;
+            conversionConstants[indexUSMile, indexKilometer] = 1.609344;
+            conversionConstants[indexUSMile, indexMeter] = 1609.344;
+            conversionConstants[indexUSMile, indexNauticalMile] = 0.868976241900648;
+            conversionConstants[indexUSMile, indexPassiBraza] = 993.42222269184;
+            conversionConstants[indexUSMile, indexRadian] = 0.0002527749423795508;
+            conversionConstants[indexUSMile, indexUSMile] = 1.0;
+            conversionConstants[indexUSMile, indexYard] = 1760.0;
+            conversionConstants[indexUSMile, indexKiloYard] = 1.76;
 
-            conversionConstants[indexCubit, indexAkmaRichter] = 91.44;
-            conversionConstants[indexCubit, indexAngstrom] = 0.5;
-            conversionConstants[indexCubit, indexArpentCanada] = 3.0;
-            conversionConstants[indexCubit, indexAstronomicalUnit] = 0.6034846884899683;
-            conversionConstants[indexCubit, indexBarleycorn] = 36.0;
-            conversionConstants[indexCubit, indexBohr] = 0.0009144;
-            conversionConstants[indexCubit, indexCentimeter] = 0.9144;
-            conversionConstants[indexCubit, indexChain] = 0.000493736501079914;
-            conversionConstants[indexCubit, indexClassicalElectronRadius] = 0.5644444444444444;
-            conversionConstants[indexCubit, indexCompoundFathom] = 1.436221263520168E-7;
-            conversionConstants[indexCubit, indexCunitInternational] = 0.0005681818181818182;
-            conversionConstants[indexCubit, indexCubit] = 1.0;
-            conversionConstants[indexCubit, indexDecimetre] = 0.001;
+            conversionConstants[indexYard, indexCentimeter] = 91.44;
+            conversionConstants[indexYard, indexFathom] = 0.5;
+            conversionConstants[indexYard, indexFoot] = 3.0;
+            conversionConstants[indexYard, indexHiro] = 0.6034846884899683;
+            conversionConstants[indexYard, indexInch] = 36.0;
+            conversionConstants[indexYard, indexKilometer] = 0.0009144;
+            conversionConstants[indexYard, indexMeter] = 0.9144;
+            conversionConstants[indexYard, indexNauticalMile] = 0.000493736501079914;
+            conversionConstants[indexYard, indexPassiBraza] = 0.5644444444444444;
+            conversionConstants[indexYard, indexRadian] = 1.436221263520168E-7;
+            conversionConstants[indexYard, indexUSMile] = 0.0005681818181818182;
+            conversionConstants[indexYard, indexYard] = 1.0;
+            conversionConstants[indexYard, indexKiloYard] = 0.001;
 
-            // The Decimetre row is the Cubit row scaled by 1000 in every column. For example,
-            // [Decimetre, Bohr] = 0.9144 against [Cubit, Bohr] = 0.0009144.
-            conversionConstants[indexDecimetre, indexAkmaRichter] = 91440.0;
-            conversionConstants[indexDecimetre, indexAngstrom] = 500.0;
-            conversionConstants[indexDecimetre, indexArpentCanada] = 3000.0;
-            conversionConstants[indexDecimetre, indexAstronomicalUnit] = 603.4846884899682;
-            conversionConstants[indexDecimetre, indexBarleycorn] = 36000.0;
-            conversionConstants[indexDecimetre, indexBohr] = 0.9144;
-            conversionConstants[indexDecimetre, indexCentimeter] = 914.4;
-            conversionConstants[indexDecimetre, indexChain] = 0.493736501079914;
-            conversionConstants[indexDecimetre, indexClassicalElectronRadius] = 564.4444444444443;
-            conversionConstants[indexDecimetre, indexCompoundFathom] = 0.0001436221263520168;
-            conversionConstants[indexDecimetre, indexCunitInternational] = 0.5681818181818182;
-            conversionConstants[indexDecimetre, indexCubit] = 1000.0;
-            conversionConstants[indexDecimetre, indexDecimetre] = 1.0;
+            // The KiloYard row is the Yard row scaled by 1000 in every column. For example,
+            // [KiloYard, Kilometer] = 0.9144 against [Yard, Kilometer] = 0.0009144.
+            conversionConstants[indexKiloYard, indexCentimeter] = 91440.0;
+            conversionConstants[indexKiloYard, indexFathom] = 500.0;
+            conversionConstants[indexKiloYard, indexFoot] = 3000.0;
+            conversionConstants[indexKiloYard, indexHiro] = 603.4846884899682;
+            conversionConstants[indexKiloYard, indexInch] = 36000.0;
+            conversionConstants[indexKiloYard, indexKilometer] = 0.9144;
+            conversionConstants[indexKiloYard, indexMeter] = 914.4;
+            conversionConstants[indexKiloYard, indexNauticalMile] = 0.493736501079914;
+            conversionConstants[indexKiloYard, indexPassiBraza] = 564.4444444444443;
+            conversionConstants[indexKiloYard, indexRadian] = 0.0001436221263520168;
+            conversionConstants[indexKiloYard, indexUSMile] = 0.5681818181818182;
+            conversionConstants[indexKiloYard, indexYard] = 1000.0;
+            conversionConstants[indexKiloYard, indexKiloYard] = 1.0;
 
             return conversionConstants;
         }

@@ -22,11 +22,11 @@ namespace BradeZo.AtomicTypes.Internal
             // stay 0 until they are filled in below.
             var result = new double[unitsCount, unitsCount];
             var Ω = (int)ElectricalResistanceUnit.Ohm;
-            var kΩ = (int)ElectricalResistanceUnit.Milliohm;
-            result[Ω, kΩ] = 1E3;
+            var mΩ = (int)ElectricalResistanceUnit.Milliohm;
+            result[Ω, mΩ] = 1E3;
             result[Ω, Ω] = 1;
-            result[kΩ, kΩ] = 1;
-            result[kΩ, Ω] = 0.001;
+            result[mΩ, mΩ] = 1;
+            result[mΩ, Ω] = 0.001;
             return result;
         }
         /// <summary>

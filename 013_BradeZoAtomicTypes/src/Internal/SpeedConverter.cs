@@ -25,31 +25,31 @@ namespace BradeZo.AtomicTypes.Internal
             int speedUnitCount = Enum.GetValues(typeof(SpeedUnit)).Length;
             Double[,] constants = new Double[speedUnitCount, speedUnitCount];
 
-            int indexDefault = (int)SpeedUnit.KilometerPerHour;
+            int indexKilometerPerHour = (int)SpeedUnit.KilometerPerHour;
             int indexKnot = (int)SpeedUnit.Knot;
-            int indexKilometerPerHour = (int)SpeedUnit.MeterPerSecond;
+            int indexMeterPerSecond = (int)SpeedUnit.MeterPerSecond;
             int indexMilePerHour = (int)SpeedUnit.USMilePerHour;
 
-            constants[indexDefault, indexDefault] = 1.0;
+            constants[indexKilometerPerHour, indexKilometerPerHour] = 1.0;
             // Each row and column is read by BaseConverter; the pairs are reciprocal, e.g. 1.852
             // and 0.5399... for knots.
-            constants[indexDefault, indexKnot] = 0.53995680345572354;
-            constants[indexDefault, indexKilometerPerHour] = 0.27777777777777779;
-            constants[indexDefault, indexMilePerHour] = 0.62137119223733396;
+            constants[indexKilometerPerHour, indexKnot] = 0.53995680345572354;
+            constants[indexKilometerPerHour, indexMeterPerSecond] = 0.27777777777777779;
+            constants[indexKilometerPerHour, indexMilePerHour] = 0.62137119223733396;
 
-            constants[indexKnot, indexDefault] = 1.8520000000000001;
+            constants[indexKnot, indexKilometerPerHour] = 1.8520000000000001;
             constants[indexKnot, indexKnot] = 1.0;
-            constants[indexKnot, indexKilometerPerHour] = 0.51444444444444448;
+            constants[indexKnot, indexMeterPerSecond] = 0.51444444444444448;
             constants[indexKnot, indexMilePerHour] = 1.1507794480235425;
 
-            constants[indexKilometerPerHour, indexDefault] = 3.6000000000000001;
-            constants[indexKilometerPerHour, indexKnot] = 1.9438444924406046;
-            constants[indexKilometerPerHour, indexKilometerPerHour] = 1.0;
-            constants[indexKilometerPerHour, indexMilePerHour] = 2.2369362920544025;
+            constants[indexMeterPerSecond, indexKilometerPerHour] = 3.6000000000000001;
+            constants[indexMeterPerSecond, indexKnot] = 1.9438444924406046;
+            constants[indexMeterPerSecond, indexMeterPerSecond] = 1.0;
+            constants[indexMeterPerSecond, indexMilePerHour] = 2.2369362920544025;
 
-            constants[indexMilePerHour, indexDefault] = 1.6093440000000001;
+            constants[indexMilePerHour, indexKilometerPerHour] = 1.6093440000000001;
             constants[indexMilePerHour, indexKnot] = 0.86897624190064794;
-            constants[indexMilePerHour, indexKilometerPerHour] = 0.44704000000000003;
+            constants[indexMilePerHour, indexMeterPerSecond] = 0.44704000000000003;
             constants[indexMilePerHour, indexMilePerHour] = 1.0;
 
             return constants;

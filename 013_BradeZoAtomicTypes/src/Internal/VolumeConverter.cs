@@ -14,39 +14,39 @@ namespace BradeZo.AtomicTypes.Internal {
         }
 
         /// <summary>
-        /// The indices assume enum values 0–3 in the order imperialGallon, imperialPint, usGallon,
-        /// usPint. Cells for any further member stay 0.
+        /// The indices assume enum values 0–3 in the order canadianGallon, cubicMeter, gallon,
+        /// liter. Cells for any further member stay 0.
         /// </summary>
         private static double[,] InitializeConversionConstants() {
             int numberOfPossibleValues = Enum.GetValues(typeof(Unit.VolumeUnit)).Length;
             double[,] conversionConstant = new double[numberOfPossibleValues, numberOfPossibleValues];
 
-            int imperialGallon = 0;
-            int imperialPint = imperialGallon + 1;
-            int usGallon = imperialPint + 1;
-            int usPint = usGallon + 1;
+            int canadianGallon = (int)Unit.VolumeUnit.CanadianGallon;
+            int cubicMeter = (int)Unit.VolumeUnit.CubicMeter;
+            int gallon = (int)Unit.VolumeUnit.Gallon;
+            int liter = (int)Unit.VolumeUnit.Liter;
 
             // Each diagonal is 1, and each pair with its reverse should multiply to 1. Example:
             // 1.20094992550486 × 0.832674184628989 ≈ 1.
-            conversionConstant[imperialGallon, imperialGallon] = 1;
-            conversionConstant[imperialGallon, imperialPint] = 0.00454609;
-            conversionConstant[imperialGallon, usGallon] = 1.20094992550486;
-            conversionConstant[imperialGallon, usPint] = 4.54609;
+            conversionConstant[canadianGallon, canadianGallon] = 1;
+            conversionConstant[canadianGallon, cubicMeter] = 0.00454609;
+            conversionConstant[canadianGallon, gallon] = 1.20094992550486;
+            conversionConstant[canadianGallon, liter] = 4.54609;
 
-            conversionConstant[imperialPint, imperialGallon] = 219.969248299088;
-            conversionConstant[imperialPint, imperialPint] = 1;
-            conversionConstant[imperialPint, usGallon] = 264.172052358148;
-            conversionConstant[imperialPint, usPint] = 1000;
+            conversionConstant[cubicMeter, canadianGallon] = 219.969248299088;
+            conversionConstant[cubicMeter, cubicMeter] = 1;
+            conversionConstant[cubicMeter, gallon] = 264.172052358148;
+            conversionConstant[cubicMeter, liter] = 1000;
 
-            conversionConstant[usGallon, imperialGallon] = 0.832674184628989;
-            conversionConstant[usGallon, imperialPint] = 0.003785411784;
-            conversionConstant[usGallon, usGallon] = 1;
-            conversionConstant[usGallon, usPint] = 3.785411784;
+            conversionConstant[gallon, canadianGallon] = 0.832674184628989;
+            conversionConstant[gallon, cubicMeter] = 0.003785411784;
+            conversionConstant[gallon, gallon] = 1;
+            conversionConstant[gallon, liter] = 3.785411784;
 
-            conversionConstant[usPint, imperialGallon] = 0.219969248299088;
-            conversionConstant[usPint, imperialPint] = 0.001;
-            conversionConstant[usPint, usGallon] = 0.264172052358148;
-            conversionConstant[usPint, usPint] = 1;
+            conversionConstant[liter, canadianGallon] = 0.219969248299088;
+            conversionConstant[liter, cubicMeter] = 0.001;
+            conversionConstant[liter, gallon] = 0.264172052358148;
+            conversionConstant[liter, liter] = 1;
 
             return conversionConstant;
         }
