@@ -36,91 +36,91 @@ namespace BradeZo.AtomicTypes.Internal
 
             #region Attribution des valeurs initiales
 
-            Int32 u0 = (int)PressureUnit.Bar;
-            Int32 u1 = (int)PressureUnit.Hectopascal;
-            Int32 u2 = (int)PressureUnit.InchOfMercury;
-            Int32 u3 = (int)PressureUnit.Kilopascal;
-            Int32 u4 = (int)PressureUnit.MilliBar;
-            Int32 u5 = (int)PressureUnit.MillimeterOfMercury;
-            Int32 u6 = (int)PressureUnit.Pascal;
-            Int32 u7 = (int)PressureUnit.PoundPerSquareInch;
+            Int32 bar = (int)PressureUnit.Bar;
+            Int32 hectopascal = (int)PressureUnit.Hectopascal;
+            Int32 inchOfMercury = (int)PressureUnit.InchOfMercury;
+            Int32 kilopascal = (int)PressureUnit.Kilopascal;
+            Int32 millibar = (int)PressureUnit.MilliBar;
+            Int32 millimeterOfMercury = (int)PressureUnit.MillimeterOfMercury;
+            Int32 pascal = (int)PressureUnit.Pascal;
+            Int32 poundPerSquareInch = (int)PressureUnit.PoundPerSquareInch;
 
-            // Each row is the inverse of the matching column: for example [u0,u1] is 1000 and
-            // [u1,u0] is 0.001, and the diagonal is always 1. Keep both cells in step when editing
-            // one.
-            tableConstantes[u0, u0] = 1d;
-            tableConstantes[u0, u1] = 1000d;
-            tableConstantes[u0, u2] = 29.5299875080498d;
-            tableConstantes[u0, u3] = 100d;
-            tableConstantes[u0, u4] = 1000d;
-            tableConstantes[u0, u5] = 750.061682704466d;
-            tableConstantes[u0, u6] = 100000d;
-            tableConstantes[u0, u7] = 14.5037737730209;
+            // Each row is the inverse of the matching column: for example [bar,hectopascal] is 1000
+            // and [hectopascal,bar] is 0.001, and the diagonal is always 1. Keep both cells in step
+            // when editing one.
+            tableConstantes[bar, bar] = 1d;
+            tableConstantes[bar, hectopascal] = 1000d;
+            tableConstantes[bar, inchOfMercury] = 29.5299875080498d;
+            tableConstantes[bar, kilopascal] = 100d;
+            tableConstantes[bar, millibar] = 1000d;
+            tableConstantes[bar, millimeterOfMercury] = 750.061682704466d;
+            tableConstantes[bar, pascal] = 100000d;
+            tableConstantes[bar, poundPerSquareInch] = 14.5037737730209;
 
-            tableConstantes[u1, u0] = 0.001;
-            tableConstantes[u1, u1] = 1d;
-            tableConstantes[u1, u2] = 0.0295299875080499;
-            tableConstantes[u1, u3] = 0.1;
-            // Rows u1 and u4 hold the same values, so both units are given the same factors in
-            // this table.
-            tableConstantes[u1, u4] = 1d;
-            tableConstantes[u1, u5] = 0.750061682704466;
-            tableConstantes[u1, u6] = 100;
-            tableConstantes[u1, u7] = 0.0145037737730209;
+            tableConstantes[hectopascal, bar] = 0.001;
+            tableConstantes[hectopascal, hectopascal] = 1d;
+            tableConstantes[hectopascal, inchOfMercury] = 0.0295299875080499;
+            tableConstantes[hectopascal, kilopascal] = 0.1;
+            // Rows hectopascal and millibar hold the same values, so both units are given the same
+            // factors in this table.
+            tableConstantes[hectopascal, millibar] = 1d;
+            tableConstantes[hectopascal, millimeterOfMercury] = 0.750061682704466;
+            tableConstantes[hectopascal, pascal] = 100;
+            tableConstantes[hectopascal, poundPerSquareInch] = 0.0145037737730209;
 
-            tableConstantes[u2, u0] = 0.033863881578934;
-            tableConstantes[u2, u1] = 33.863881578934;
-            tableConstantes[u2, u2] = 1;
-            tableConstantes[u2, u3] = 3.3863881578934;
-            tableConstantes[u2, u4] = 33.863881578934;
-            tableConstantes[u2, u5] = 25.4;
-            tableConstantes[u2, u6] = 3386.3881578934;
-            tableConstantes[u2, u7] = 0.491154077497229;
+            tableConstantes[inchOfMercury, bar] = 0.033863881578934;
+            tableConstantes[inchOfMercury, hectopascal] = 33.863881578934;
+            tableConstantes[inchOfMercury, inchOfMercury] = 1;
+            tableConstantes[inchOfMercury, kilopascal] = 3.3863881578934;
+            tableConstantes[inchOfMercury, millibar] = 33.863881578934;
+            tableConstantes[inchOfMercury, millimeterOfMercury] = 25.4;
+            tableConstantes[inchOfMercury, pascal] = 3386.3881578934;
+            tableConstantes[inchOfMercury, poundPerSquareInch] = 0.491154077497229;
 
-            tableConstantes[u3, u0] = 0.01;
-            tableConstantes[u3, u1] = 10;
-            tableConstantes[u3, u2] = 0.295299875119869;
-            tableConstantes[u3, u3] = 1;
-            tableConstantes[u3, u4] = 10;
-            tableConstantes[u3, u5] = 7.50061682804466;
-            tableConstantes[u3, u6] = 1000;
-            tableConstantes[u3, u7] = 0.145037737730209;
+            tableConstantes[kilopascal, bar] = 0.01;
+            tableConstantes[kilopascal, hectopascal] = 10;
+            tableConstantes[kilopascal, inchOfMercury] = 0.295299875119869;
+            tableConstantes[kilopascal, kilopascal] = 1;
+            tableConstantes[kilopascal, millibar] = 10;
+            tableConstantes[kilopascal, millimeterOfMercury] = 7.50061682804466;
+            tableConstantes[kilopascal, pascal] = 1000;
+            tableConstantes[kilopascal, poundPerSquareInch] = 0.145037737730209;
 
-            tableConstantes[u4, u0] = 0.001;
-            tableConstantes[u4, u1] = 1;
-            tableConstantes[u4, u2] = 0.0295299875080499;
-            tableConstantes[u4, u3] = 0.1;
-            tableConstantes[u4, u4] = 1;
-            tableConstantes[u4, u5] = 0.750061682704466;
-            tableConstantes[u4, u6] = 100;
-            tableConstantes[u4, u7] = 0.0145037737730209;
+            tableConstantes[millibar, bar] = 0.001;
+            tableConstantes[millibar, hectopascal] = 1;
+            tableConstantes[millibar, inchOfMercury] = 0.0295299875080499;
+            tableConstantes[millibar, kilopascal] = 0.1;
+            tableConstantes[millibar, millibar] = 1;
+            tableConstantes[millibar, millimeterOfMercury] = 0.750061682704466;
+            tableConstantes[millibar, pascal] = 100;
+            tableConstantes[millibar, poundPerSquareInch] = 0.0145037737730209;
 
-            tableConstantes[u5, u0] = 0.00133322368421;
-            tableConstantes[u5, u1] = 1.33322368421;
-            tableConstantes[u5, u2] = 0.03937007874015748;
-            tableConstantes[u5, u3] = 0.133322368421;
-            tableConstantes[u5, u4] = 1.33322368421;
-            tableConstantes[u5, u5] = 1;
-            tableConstantes[u5, u6] = 133.322368421;
-            tableConstantes[u5, u7] = 0.0193367747046153;
+            tableConstantes[millimeterOfMercury, bar] = 0.00133322368421;
+            tableConstantes[millimeterOfMercury, hectopascal] = 1.33322368421;
+            tableConstantes[millimeterOfMercury, inchOfMercury] = 0.03937007874015748;
+            tableConstantes[millimeterOfMercury, kilopascal] = 0.133322368421;
+            tableConstantes[millimeterOfMercury, millibar] = 1.33322368421;
+            tableConstantes[millimeterOfMercury, millimeterOfMercury] = 1;
+            tableConstantes[millimeterOfMercury, pascal] = 133.322368421;
+            tableConstantes[millimeterOfMercury, poundPerSquareInch] = 0.0193367747046153;
 
-            tableConstantes[u6, u0] = 0.00001;
-            tableConstantes[u6, u1] = 0.01;
-            tableConstantes[u6, u2] = 0.00029529987508;
-            tableConstantes[u6, u3] = 0.001;
-            tableConstantes[u6, u4] = 0.01;
-            tableConstantes[u6, u5] = 0.0075006168270446;
-            tableConstantes[u6, u6] = 1;
-            tableConstantes[u6, u7] = 0.000145037737730209;
+            tableConstantes[pascal, bar] = 0.00001;
+            tableConstantes[pascal, hectopascal] = 0.01;
+            tableConstantes[pascal, inchOfMercury] = 0.00029529987508;
+            tableConstantes[pascal, kilopascal] = 0.001;
+            tableConstantes[pascal, millibar] = 0.01;
+            tableConstantes[pascal, millimeterOfMercury] = 0.0075006168270446;
+            tableConstantes[pascal, pascal] = 1;
+            tableConstantes[pascal, poundPerSquareInch] = 0.000145037737730209;
 
-            tableConstantes[u7, u0] = 0.0689475729316836;
-            tableConstantes[u7, u1] = 68.9475729316836;
-            tableConstantes[u7, u2] = 2.03602096738297;
-            tableConstantes[u7, u3] = 6.89475729316836;
-            tableConstantes[u7, u4] = 68.9475729316836;
-            tableConstantes[u7, u5] = 51.7149325715275;
-            tableConstantes[u7, u6] = 6894.75729316836;
-            tableConstantes[u7, u7] = 1;
+            tableConstantes[poundPerSquareInch, bar] = 0.0689475729316836;
+            tableConstantes[poundPerSquareInch, hectopascal] = 68.9475729316836;
+            tableConstantes[poundPerSquareInch, inchOfMercury] = 2.03602096738297;
+            tableConstantes[poundPerSquareInch, kilopascal] = 6.89475729316836;
+            tableConstantes[poundPerSquareInch, millibar] = 68.9475729316836;
+            tableConstantes[poundPerSquareInch, millimeterOfMercury] = 51.7149325715275;
+            tableConstantes[poundPerSquareInch, pascal] = 6894.75729316836;
+            tableConstantes[poundPerSquareInch, poundPerSquareInch] = 1;
             #endregion
 
             #endregion
