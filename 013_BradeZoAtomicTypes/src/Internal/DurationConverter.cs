@@ -90,11 +90,11 @@ namespace BradeZo.AtomicTypes.Internal
             var conversionConstants = new double[unitCount, unitCount];
             // These indexes must equal the integer values of the DurationUnit members, because the
             // Convert overloads cast the enum directly to int.
-            var indexDay = 0;
-            var indexHour = 1;
-            var indexMinute = 2;
-            var indexSecond = 3;
-            var indexMilliSecond = 4;
+            var indexDay = (int)Unit.DurationUnit.Day;
+            var indexHour = (int)Unit.DurationUnit.Hour;
+            var indexMinute = (int)Unit.DurationUnit.Minute;
+            var indexSecond = (int)Unit.DurationUnit.Second;
+            var indexMilliSecond = (int)Unit.DurationUnit.Millisecond;
 
             conversionConstants[indexDay, indexDay] = 1d;
             conversionConstants[indexDay, indexHour] = 24d;

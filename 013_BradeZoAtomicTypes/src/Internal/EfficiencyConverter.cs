@@ -30,27 +30,24 @@ namespace BradeZo.AtomicTypes.Internal {
       // grows with it, but its cells stay null until an assignment is added below.
       int kinds = Enum.GetValues(typeof(EfficiencyUnit)).Length;
       BaseConverter.ConversionFunction[,] conversionFunctions = new BaseConverter.ConversionFunction[kinds, kinds];
-      // These local indices must equal the integer values of the EfficiencyUnit members of the
-      // same name. If the enum is reordered or renumbered, every row and column below lands in the
-      // wrong cell, even though each delegate still passes the correct enum values.
-      int NauticalMilePerGallon = 0;
-      int NauticalMilePerCanadianGallon = 1;
-      int NauticalMilePerLiter = 2;
-      int KilometerPerGallon = 3;
-      int KilometerPerCanadianGallon = 4;
-      int KilometerPerLiter = 5;
-      int USMilePerGallon = 6;
-      int USMilePerCanadianGallon = 7;
-      int USMilePerLiter = 8;
-      int LiterPerHundredKilometer = 9;
-      int LiterPerHundredNauticalMile = 10;
-      int LiterPerHundredUSMile = 11;
-      int GallonPerHundredKilometer = 12;
-      int GallonPerHundredNauticalMile = 13;
-      int GallonPerHundredUSMile = 14;
-      int CanadianGallonPerHundredKilometer = 15;
-      int CanadianGallonPerHundredNauticalMile = 16;
-      int CanadianGallonPerHundredUSMile = 17;
+      int NauticalMilePerGallon = (int)EfficiencyUnit.NauticalMilePerGallon;
+      int NauticalMilePerCanadianGallon = (int)EfficiencyUnit.NauticalMilePerCanadianGallon;
+      int NauticalMilePerLiter = (int)EfficiencyUnit.NauticalMilePerLiter;
+      int KilometerPerGallon = (int)EfficiencyUnit.KilometerPerGallon;
+      int KilometerPerCanadianGallon = (int)EfficiencyUnit.KilometerPerCanadianGallon;
+      int KilometerPerLiter = (int)EfficiencyUnit.KilometerPerLiter;
+      int USMilePerGallon = (int)EfficiencyUnit.USMilePerGallon;
+      int USMilePerCanadianGallon = (int)EfficiencyUnit.USMilePerCanadianGallon;
+      int USMilePerLiter = (int)EfficiencyUnit.USMilePerLiter;
+      int LiterPerHundredKilometer = (int)EfficiencyUnit.LiterPerHundredKilometer;
+      int LiterPerHundredNauticalMile = (int)EfficiencyUnit.LiterPerHundredNauticalMile;
+      int LiterPerHundredUSMile = (int)EfficiencyUnit.LiterPerHundredUSMile;
+      int GallonPerHundredKilometer = (int)EfficiencyUnit.GallonPerHundredKilometer;
+      int GallonPerHundredNauticalMile = (int)EfficiencyUnit.GallonPerHundredNauticalMile;
+      int GallonPerHundredUSMile = (int)EfficiencyUnit.GallonPerHundredUSMile;
+      int CanadianGallonPerHundredKilometer = (int)EfficiencyUnit.CanadianGallonPerHundredKilometer;
+      int CanadianGallonPerHundredNauticalMile = (int)EfficiencyUnit.CanadianGallonPerHundredNauticalMile;
+      int CanadianGallonPerHundredUSMile = (int)EfficiencyUnit.CanadianGallonPerHundredUSMile;
       // Cells on the diagonal (same unit to same unit) hold null, so no delegate exists for an
       // identity conversion. Every other cell in the 18 by 18 table holds a delegate.
       conversionFunctions[NauticalMilePerGallon, NauticalMilePerGallon] = null;

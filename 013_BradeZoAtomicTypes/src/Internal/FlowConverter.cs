@@ -28,12 +28,10 @@ namespace BradeZo.AtomicTypes.Internal
 
             var unitsCount = Enum.GetValues(typeof(FlowUnit)).Length;
             var result = new double[unitsCount, unitsCount];
-            // These indexes are fixed literals, not read from FlowUnit, so they must equal that
-            // enum's integer values and change with it.
-            int ImperialGallonPerHour = 0;
-            int CubicMetersPerSecond = 1;
-            int USGallonPerHour = 2;
-            int LitersPerHour = 3;
+            int ImperialGallonPerHour = (int)FlowUnit.CanadianGallonPerHour;
+            int CubicMetersPerSecond = (int)FlowUnit.CubicMeterPerSecond;
+            int USGallonPerHour = (int)FlowUnit.GallonPerHour;
+            int LitersPerHour = (int)FlowUnit.LiterPerHour;
             result[ImperialGallonPerHour, ImperialGallonPerHour] = 1;
             // 1 imperial gal/h = 4.54609 L / 3.6E6, which is about 1.263E-6 m³/s.
             result[ImperialGallonPerHour, CubicMetersPerSecond] = LitersPerImperialGallon / LitersPerHour_in_CubicMetersPerSecond;

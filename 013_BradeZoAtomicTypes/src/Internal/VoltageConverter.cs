@@ -21,8 +21,8 @@ namespace BradeZo.AtomicTypes.Internal {
             int possibleValues = Enum.GetValues(typeof(Unit.VoltageUnit)).Length;
             double[,] conversionConstant = new double[possibleValues, possibleValues];
 
-            int volt = 0;
-            int millivolt = volt + 1;
+            int volt = (int)Unit.VoltageUnit.Volt;
+            int millivolt = (int)Unit.VoltageUnit.Millivolt;
 
             conversionConstant[volt, volt] = 1;
             conversionConstant[volt, millivolt] = 1000;
