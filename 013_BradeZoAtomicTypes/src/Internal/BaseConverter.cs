@@ -45,7 +45,7 @@ namespace BradeZo.AtomicTypes.Internal
             {
                 // An unknown index raises IndexOutOfRangeException, which is rewrapped with the
                 // enum type and both indexes.
-                return (double)(originalValue * conversionConstants[originalUnit, desiredUnit]);
+                return originalValue * conversionConstants[originalUnit, desiredUnit];
             }
             catch (Exception exception)
             {

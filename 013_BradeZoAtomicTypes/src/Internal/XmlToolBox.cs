@@ -854,7 +854,7 @@ namespace BradeZo.AtomicTypes.Internal
                     if (timeSpan.HasValue)
                     {
                         // Written as an xsd:duration, for example 90 minutes becomes "PT1H30M".
-                        return XmlConvert.ToString((TimeSpan)timeSpan.Value);
+                        return XmlConvert.ToString(timeSpan.Value);
                     }
                     else
                     {
