@@ -26,7 +26,7 @@ namespace GpuEngine
 
         public static IGenTexture CreateTexture(int width, int height, bool transparentBackground, string id)
         {
-            return _CreateTextureDelegate((int)width, (int)height, transparentBackground, id);
+            return _CreateTextureDelegate(width, height, transparentBackground, id);
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace BradeZo.IOC.Commands
 			//see if command exits within work item
 			if (_RootWorkItem.Commands.ContainsKey(name))
 				//get command from work item
-				newCommand = _RootWorkItem.Commands[name] as UICommand;
+				newCommand = _RootWorkItem.Commands[name];
 			else
 			{
 				//create a new command
@@ -125,9 +125,7 @@ namespace BradeZo.IOC.Commands
 				if (attribute.CommandName != targetID)
 					continue;
 
-				// A command stored under this name that is not a UICommand gives null here, and
-				// then no state handler is attached.
-				var uiCommand = workItem.Commands[attribute.CommandName] as UICommand;
+				var uiCommand = workItem.Commands[attribute.CommandName];
 
 				if (uiCommand != null && !uiCommand.IsStateRegistered(target, methodInfo))
 				{

@@ -110,7 +110,7 @@ namespace BradeZo.Core
                 {
                     _AdditionalInformation.Add(additionalInformation);
                 }
-                _TotalElapsedTime += (float)elapsedMs;
+                _TotalElapsedTime += elapsedMs;
             }
 
             public float Averadge

@@ -28,11 +28,11 @@ namespace BradeZo.Core.Drawing
         /// Exact float comparison with no tolerance, so 0.1f+0.2f may differ from 0.3f, and NaN
         /// never equals itself.
         /// </summary>
-        public static bool operator ==(MxSizeF sz1, MxSizeF sz2) => (double)sz1.Width == (double)sz2.Width && (double)sz1.Height == (double)sz2.Height;
+        public static bool operator ==(MxSizeF sz1, MxSizeF sz2) => sz1.Width == sz2.Width && sz1.Height == sz2.Height;
 
-        public static bool operator !=(MxSizeF sz1, MxSizeF sz2) => (double)sz1.Width != (double)sz2.Width || (double)sz1.Height != (double)sz2.Height;
+        public static bool operator !=(MxSizeF sz1, MxSizeF sz2) => sz1.Width != sz2.Width || sz1.Height != sz2.Height;
 
-        public static explicit operator MxPointF(MxSizeF mxSize) => new MxPointF((float)mxSize.Width, (float)mxSize.Height);
+        public static explicit operator MxPointF(MxSizeF mxSize) => new MxPointF(mxSize.Width, mxSize.Height);
 
         public MxSizeF(MxPointF pt)
         {
@@ -52,7 +52,7 @@ namespace BradeZo.Core.Drawing
             this.height = height;
         }
 
-        public bool IsEmpty => (double)this.width == 0.0 && (double)this.height == 0.0;
+        public bool IsEmpty => this.width == 0.0 && this.height == 0.0;
 
         public float Width
         {
@@ -83,6 +83,6 @@ namespace BradeZo.Core.Drawing
         /// Uses the current culture, so the decimal separator varies by machine; not suitable for
         /// parsing back.
         /// </summary>
-        public override string ToString() => string.Format("{{Width={0}, Height={1}}}", (object)this.width.ToString((IFormatProvider)CultureInfo.CurrentCulture), (object)this.height.ToString((IFormatProvider)CultureInfo.CurrentCulture));
+        public override string ToString() => string.Format("{{Width={0}, Height={1}}}", this.width.ToString(CultureInfo.CurrentCulture), this.height.ToString(CultureInfo.CurrentCulture));
     }
 }
