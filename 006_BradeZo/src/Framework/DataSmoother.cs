@@ -244,7 +244,7 @@ namespace BradeZo.Framework
 			}
 			
 			// Example: intervals of 1 s, 1 s and 4 s average to 2 s.
-			Duration averageInterval = total / 3;
+			Duration averageInterval = total / _NbIntervals;
 			
 			if (averageInterval > this.maximumIntervalDuration)
 			{
