@@ -14,11 +14,6 @@ namespace BradeZo.Geometries
             XYZM
         }
         
-        /// <summary>
-        /// Shared scratch buffer; each public call now uses its own array instead.
-        /// </summary>
-        static double[] _PointCoordinatesBuffer = new double[4];
-
         public static IMxGeometry ImportFromWkb(byte[] data)
         {
             // Any parse failure, including format errors and running out of data, comes back as
