@@ -43,7 +43,7 @@ namespace BradeZo.Geometries
 
         private static MxPoint CreatePoint(string wkt, bool is3D)
         {
-            MxPoint useless;
+            MxPoint result;
             try
             {
                 int atIndex = wkt.IndexOf("(");
@@ -59,21 +59,21 @@ namespace BradeZo.Geometries
                 if (is3D)
                 {
                     double z = double.Parse(coordinates[2], CultureInfo.InvariantCulture);
-                    useless = new MxPoint(x, y, z);
+                    result = new MxPoint(x, y, z);
                 }
                 else
-                    useless = new MxPoint(x, y);
+                    result = new MxPoint(x, y);
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
 
         private static MxMultiPoint CreateMultiPoint(string wkt)
         {
-            MxMultiPoint useless;
+            MxMultiPoint result;
             try
             {
                 int atIndex = wkt.IndexOf("(");
@@ -93,18 +93,18 @@ namespace BradeZo.Geometries
                     positions[i * 3 + 1] = y;
                     positions[i * 3 + 2] = z;
                 }
-                useless = new MxMultiPoint(positions);
+                result = new MxMultiPoint(positions);
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
 
         private static MxPolyline CreatePolyline(string wkt)
         {
-            MxPolyline useless;
+            MxPolyline result;
             try
             {
                 int atIndex = wkt.IndexOf("(");
@@ -122,18 +122,18 @@ namespace BradeZo.Geometries
                     positions[i * 2] = x;
                     positions[i * 2 + 1] = y;
                 }
-                useless = new MxPolyline(positions);
+                result = new MxPolyline(positions);
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
 
         private static MxMultiPolyline CreateMultiPolyline(string wkt)
         {
-            MxMultiPolyline useless;
+            MxMultiPolyline result;
             try
             {
                 var polylines = new List<MxPolyline>();
@@ -157,14 +157,14 @@ namespace BradeZo.Geometries
                     coords = coords.Substring(indexClose + 1);
                 }
 
-                useless = new MxMultiPolyline(polylines);
+                result = new MxMultiPolyline(polylines);
 
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace BradeZo.Geometries
         /// </summary>
         private static MxPolygon CreatePolygon(string wkt)
         {
-            MxPolygon useless;
+            MxPolygon result;
             try
             {
                 var holes = new List<MxPolyline>();
@@ -194,18 +194,18 @@ namespace BradeZo.Geometries
                     coords = coords.Substring(indexClose + 1);
                 }
 
-                useless = new MxPolygon(holes);
+                result = new MxPolygon(holes);
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
 
         private static MxMultiPolygon CreateMultiPolygon(string wkt)
         {
-            MxMultiPolygon useless;
+            MxMultiPolygon result;
             try
             {
                 var polygons = new List<MxPolygon>();
@@ -244,13 +244,13 @@ namespace BradeZo.Geometries
                     coords = coords.Substring(indexClose + 1);
                 }
 
-                useless = new MxMultiPolygon(polygons);
+                result = new MxMultiPolygon(polygons);
             }
             catch
             {
-                useless = null;
+                result = null;
             }
-            return useless;
+            return result;
         }
     }
 }
