@@ -44,7 +44,7 @@ namespace BradeZo.Globalization
         {
             // Generic message from a fresh NotSupportedException, kept as the fallback.
             String message = (new NotSupportedException()).Message;
-            String detailedMessage = (String) null;
+            String detailedMessage = null;
             try
             {
                 String actualVersionString = VersionDynamicFormatTypeConverter.Instance.ConvertToString(actualVersion);

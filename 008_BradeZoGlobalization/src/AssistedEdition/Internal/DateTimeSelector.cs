@@ -388,7 +388,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                                         }
                                         else
                                         {
-                                            var selectedYear = (Int32)10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
+                                            var selectedYear = 10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
                                             // When the first three digits are all zero, the last
                                             // digit starts at 1 so that year 0 cannot be formed.
                                             return Selection.CreateNumeric(selectBeginningIndex, part, Culture, selectedYear > 0 ? 0 : 1, 9);
@@ -418,7 +418,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                             {
                                 selectBeginningIndex = selectBeginningIndex + 1;
 
-                                var selectedYear = (Int32)10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
+                                var selectedYear = 10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
                                 return Selection.CreateNumeric(selectBeginningIndex, part, Culture, selectedYear > 0 ? 0 : 1, 9);
                             }
                             else
@@ -514,7 +514,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                                     }
                                     else
                                     {
-                                        var selectedYear = (Int32)10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
+                                        var selectedYear = 10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
                                         return Selection.CreateNumeric(selectBeginningIndex, part, Culture, selectedYear > 0 ? 0 : 1, 9);
                                     }
                                 }
@@ -543,7 +543,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                             {
                                 selectBeginningIndex = selectBeginningIndex + 1; // Separator
 
-                                var selectedYear = (Int32)10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
+                                var selectedYear = 10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
                                 return Selection.CreateNumeric(selectBeginningIndex, part, Culture, selectedYear > 0 ? 0 : 1, 9);
                             }
                             else
@@ -591,7 +591,7 @@ namespace BradeZo.Globalization.AssistedEdition.Internal
                 {
                     selectBeginningIndex = selectBeginningIndex + 1; // Separator
                     
-                    var selectedYear = (Int32)10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
+                    var selectedYear = 10 * BaseSelector.ParsePart(value, selectBeginningIndex - 3, 3, Culture);
                     return Selection.CreateNumeric(selectBeginningIndex, part, Culture, selectedYear > 0 ? 0 : 1, 9);
                 }
                 else
