@@ -53,7 +53,7 @@ namespace BradeZo.Globalization {
 		/// <summary>
 		/// <em>true</em> si le nombre de digits est automatique, sinon <em>false</em>
 		/// </summary>
-		public bool IsAutomaticDigitsNumber { get { return Digits == -9; } }
+		public bool IsAutomaticDigitsNumber { get { return Digits == AUTO_DIGITS; } }
 		/// <summary>
 		/// Nombre de symboles utilisés pour afficher la partie de durée
 		/// </summary>

@@ -166,7 +166,7 @@ namespace BradeZo.Globalization {
         /// from 170E. A negative cell is outside the grid. A value from 1 to 7 selects the matching
         /// special_N rule. Any other value is a hundreds base that chuu adds to.
         /// </summary>
-        static readonly short[,] ia = new short[6, 10] {
+        static readonly short[,] ia = new short[NumberOfMajorRow, NumberOfMajorColumn] {
 				{ 800,  500,  200, 7, 4,  3,  500, -1, -1, -1 },
 				{ 700,  400,  100, 500,  6,  5,  300,  200,  100, -1 },
 				{ 600,  300,  0, 400,  300,  200,  0,  800, 1,  100 },
@@ -443,7 +443,7 @@ namespace BradeZo.Globalization {
                 val += chuu(lp, lr);
             }
             else {
-                val = (short)Math.Abs(val);
+                val = Math.Abs(val);
             }
 
             // A base of 900 plus a chuu of 100 reaches 1000, which wraps to 0 to keep three
