@@ -77,14 +77,14 @@ namespace BradeZo.Globalization
 				if (destinationType == typeof(string)) {
 					// Null and strings are handled here; any other type reaches the base.
 					if ((value == null) || (value.GetType() == typeof(string))) {
-						string gradPath = value as string;
+						string stringValue = value as string;
 						// Null, empty and whitespace-only text all give an empty string.
-						if (string.IsNullOrWhiteSpace(gradPath)) {
+						if (string.IsNullOrWhiteSpace(stringValue)) {
 							return string.Empty;
 						}
 
 						// Any other text is returned exactly as given, with no trimming.
-						return gradPath;
+						return stringValue;
 					}
 				}
 			}
