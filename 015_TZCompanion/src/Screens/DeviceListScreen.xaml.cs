@@ -33,7 +33,7 @@ namespace TZCompanion.Screens
 			_Devices = new ObservableCollection<Host>(hosts);
 			DeviceList.ItemsSource = _Devices;
 			DeviceList.ItemTapped += DeviceList_ItemTappedAsync;
-			DeviceList.RowHeight = 80;
+			DeviceList.RowHeight = DeviceListCell.RowHeight;
 			NoDevicesTitleLabel.Text = ResourceStrings.NoDevicesTitle;
 			UpdateNoDevicesText();
 			SetListIsVisible(_Devices.Count > 0);

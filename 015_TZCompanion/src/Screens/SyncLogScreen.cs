@@ -50,7 +50,7 @@ namespace TZCompanion.Screens
             _SyncLog = new ListView
             {
                 ItemTemplate = new DataTemplate(typeof(SyncLogCell)),
-                RowHeight = 90,
+                RowHeight = SyncLogCell.RowHeight,
                 BackgroundColor = Color.Transparent,
                 HasUnevenRows = false,
                 ItemsSource = _SyncEvents,
