@@ -96,7 +96,7 @@ namespace BradeZo.TideCurrent
 
             // Uses the given speed in degrees per hour instead of deriving it. For example 30
             // deg/h gives 30 * pi / 180 / 60 * 5, about 0.0436 rad per step.
-            this._AngularVelocityRadianPer5Minutes = speed * Math.PI / 180.0 / 60.0 * 5.0;
+            this._AngularVelocityRadianPer5Minutes = speed * Math.PI / 180.0 / 60.0 * STEP_IN_MINUTES_FOR_HARMONIC_SPEED;
         }
 
 
