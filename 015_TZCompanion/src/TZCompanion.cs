@@ -245,7 +245,7 @@ namespace TZCompanion
                                 var result = Application.Current?.MainPage?.DisplayAlert(ResourceStrings.iOSPermissionsTitle, ResourceStrings.iOSPermissionsDescription, ResourceStrings.iOSPermissionsOk, ResourceStrings.iOsPermissionsNo);
                                 // DisplayAlert returns null here when there is no current
                                 // application or main page, and then no settings page is opened.
-                                if (result != null && (bool)await result)
+                                if (result != null && await result)
                                 {
                                     AppInfo.ShowSettingsUI();
                                 }

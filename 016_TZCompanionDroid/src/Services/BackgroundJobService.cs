@@ -26,8 +26,8 @@ namespace TZCompanion.Droid.Services
 				// the process was started for the job alone, before any activity made the app.
 				if (foregroundTest.Importance != Importance.Foreground && TZCompanion.Instance != null)
 				{
-					var logger = ((BradeZoApplication)TZCompanion.Instance).RootWorkItem.Services.Get<SynchronizationEventLogger>();
-					var synchronizerService = ((BradeZoApplication)TZCompanion.Instance).RootWorkItem.Services.Get<IUserObjectSynchronizer>();
+					var logger = TZCompanion.Instance.RootWorkItem.Services.Get<SynchronizationEventLogger>();
+					var synchronizerService = TZCompanion.Instance.RootWorkItem.Services.Get<IUserObjectSynchronizer>();
 
 					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job starting.", false);
 					logger.AddEvent(SynchronizationType.Cloud, "Android data sync job starting.", false);
