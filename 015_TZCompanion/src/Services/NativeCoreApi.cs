@@ -163,7 +163,7 @@ namespace TZCompanion.Services
 
         /// <summary>
         /// Shown as an alert on the current page, from the UI thread, since callers post it from
-        /// the idle thread (014 does when the cloud turns sync off).
+        /// the idle thread (BradeZo.UserObject does when the cloud turns sync off).
         /// </summary>
         public void ShowErrorBox(String message)
         {
