@@ -74,9 +74,9 @@ namespace BradeZo.Tide.UI
             for (int count = 0; count < 15; count++)
             {
                 // Example: count = 14 gives baseDate + 336 h, which is CenterDate + 168 h.
-                Date computeTennisDate = baseDate.Add(Duration.FromHourMinuteSecond(24 * count, 0, 0));
+                Date queryDate = baseDate.Add(Duration.FromHourMinuteSecond(24 * count, 0, 0));
 
-                var tmpTideData = tideAndCurrentApi.GetTideData(tideItem, computeTennisDate);
+                var tmpTideData = tideAndCurrentApi.GetTideData(tideItem, queryDate);
                 if (tmpTideData == null)
                 {
                     continue;
@@ -156,7 +156,7 @@ namespace BradeZo.Tide.UI
             DateRange dateRangeToDraw = DateRange.FromDates(datas.firstPreviousTideTime, datas.secondNextTideTime);
 
 
-            IGenTexture tex = GpuGraphics.CreateTexture((int)size.Width, (int)size.Height, true, "TIDEGRAPH");
+            IGenTexture tex = GpuGraphics.CreateTexture(size.Width, size.Height, true, "TIDEGRAPH");
             GpuGraphics gpuGraphics = GpuGraphics.Create(tex.Width, tex.Height);
 
             List<MxPointF> listeOfPts = new List<MxPointF>();

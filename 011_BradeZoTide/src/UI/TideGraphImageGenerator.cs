@@ -290,8 +290,8 @@ namespace BradeZo.Tide.UI
             {
                 // Each texture is rounded to a power of two. Only the TileSize part of it is
                 // sampled when the tile is drawn.
-                int nearestPowerOfTwoWidth_IOSRequirement = (int)GpuGraphics.GetNearestPowerOfTwo(tileSize.Width);
-                int nearestPowerOfTwoHeight_IOSRequirement = (int)GpuGraphics.GetNearestPowerOfTwo(tileSize.Height);
+                int nearestPowerOfTwoWidth_IOSRequirement = GpuGraphics.GetNearestPowerOfTwo(tileSize.Width);
+                int nearestPowerOfTwoHeight_IOSRequirement = GpuGraphics.GetNearestPowerOfTwo(tileSize.Height);
                 IGenTexture texture = GpuGraphics.CreateTexture(nearestPowerOfTwoWidth_IOSRequirement, nearestPowerOfTwoHeight_IOSRequirement, ARGBTexture, Id + "-Tile#" + iter);
                 TextureCache[iter] = texture;
                 TextureAvailable.Enqueue(iter);
