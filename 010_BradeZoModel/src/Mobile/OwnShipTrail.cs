@@ -43,7 +43,7 @@ namespace BradeZo.Model.Mobile
 		/// </summary>
 		public int GetDownSampling()
 		{
-			double d = (double)(MaximumLength.TotalSeconds / Points.Capacity);
+			double d = MaximumLength.TotalSeconds / Points.Capacity;
 			double d2 = Math.Log(d, 2);
 			// The cast truncates toward zero, so a spacing under 2 seconds, including one under 1
 			// second, gives 2^0 = 1.

@@ -25,7 +25,7 @@ namespace BradeZo.Model.Sonar
                 double stepBlueRed = step / 2;
                 for (int i = 0; i < 32; ++i, counter++)
                 {
-                    double value = (double)counter;
+                    double value = counter;
                     // The mask wraps values above 255 instead of clamping them, so from entry 17
                     // on green starts again near zero.
                     uint green = ((uint)0xff & (((uint)(value * 2 * stepBlueRed))));
