@@ -55,8 +55,7 @@ namespace BradeZo.UserObject
             // polylines are rejected outright instead of being counted against space.
             int nbPolylineUserObjectInDefaultLayer = api.PolylineBoundaries.Where(o => o.UserLayer == defaultLayer).Count();
             int nbPolylineUserObjectToAdd = userObjects.Where(o => o is PolylineBoundary && o.UserLayer == defaultLayer).Count();
-            // Despite the name, this counts polylines within the point limit, not those over it.
-            int nbPolylineUserObjectWithMoreThan250PointToAdd =
+            int nbPolylineUserObjectWithinPointLimitToAdd =
                 userObjects.Where(
                     o => o is PolylineBoundary && o.UserLayer == defaultLayer && ((PolylineBoundary)o).Positions.Count() <= UserObjectApplicationData.Instance.MaximumPointsPerPolylineUserObjectInDefaultLayer).Count();
 
@@ -64,7 +63,7 @@ namespace BradeZo.UserObject
             // count yields nothing.
             int remainingSpaceInDefaultLayer = UserObjectApplicationData.Instance.MaximumPolylineUserObjectsInDefaultLayer - nbPolylineUserObjectInDefaultLayer;
             // Example: limit 100, 95 stored, 10 within the point limit gives 5 accepted.
-            int nbPolylineUserObjectToAddInDefaultLayer = Math.Min(remainingSpaceInDefaultLayer, nbPolylineUserObjectWithMoreThan250PointToAdd);
+            int nbPolylineUserObjectToAddInDefaultLayer = Math.Min(remainingSpaceInDefaultLayer, nbPolylineUserObjectWithinPointLimitToAdd);
 
             userObjectsAccepted.AddRange(userObjects.Where(
                 o => o is PolylineBoundary && o.UserLayer == defaultLayer && ((PolylineBoundary)o).Positions.Count() <= UserObjectApplicationData.Instance.MaximumPointsPerPolylineUserObjectInDefaultLayer).Take(nbPolylineUserObjectToAddInDefaultLayer));
@@ -78,18 +77,13 @@ namespace BradeZo.UserObject
                 limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfPolylineBoundaryObjects);
             }
             // A mismatch means at least one polyline was dropped for having too many points.
-            if (nbPolylineUserObjectToAdd != nbPolylineUserObjectWithMoreThan250PointToAdd)
+            if (nbPolylineUserObjectToAdd != nbPolylineUserObjectWithinPointLimitToAdd)
             {
                 limitExceededReasons.Add(UserObjectLimitExceededReason.NumberOfPointsInPolylineBoundaryObject);
             }
 
             int nbRouteUserObjectInDefaultLayer = api.Routes.Where(o => o.UserLayer == defaultLayer).Count();
             int nbRouteUserObjectToAdd = userObjects.Where(o => o is Route && o.UserLayer == defaultLayer).Count();
-            // Like the polyline count, this counts routes within the point limit; long routes are
-            // truncated rather than rejected, so it does not size the Take below.
-            int nbRouteUserObjectWithMoreThan300PointToAdd =
-                userObjects.Where(o => o is Route && o.UserLayer == defaultLayer && ((Route)o).Points.Count <= UserObjectApplicationData.Instance.MaximumPointsPerRouteUserObjectInDefaultLayer).Count();
-
             int remainingSpaceInDefaultLayerRoute = GetLimit(typeof(Route)) - nbRouteUserObjectInDefaultLayer;
             int nbRouteUserObjectToAddInDefaultLayer = Math.Min(remainingSpaceInDefaultLayerRoute, nbRouteUserObjectToAdd);
 
