@@ -150,8 +150,8 @@ namespace BradeZo.UserObject
                         // With no temporary destination, the target is a real point of the route.
                         // It is taken by the saved index, which must be a valid index into
                         // route.Points.
-                        toPoint = route.Points[(int)(_UserObjectRepository.ActiveRouteInfo.IndexOfDestinationPoint)];
-                        indexOfNextRealDestinationPoint = (int)_UserObjectRepository.ActiveRouteInfo.IndexOfDestinationPoint;
+                        toPoint = route.Points[_UserObjectRepository.ActiveRouteInfo.IndexOfDestinationPoint];
+                        indexOfNextRealDestinationPoint = _UserObjectRepository.ActiveRouteInfo.IndexOfDestinationPoint;
                     }
                     else
                     {
@@ -159,7 +159,7 @@ namespace BradeZo.UserObject
                         // standalone point. The saved next real index tells the route where to
                         // resume after it; it is -1 when there is no route.
                         toPoint = new RoutePoint(_UserObjectRepository.ActiveRouteInfo.TemporaryDestination, RoutePointCreationMode.Standard);
-                        indexOfNextRealDestinationPoint = (int)_UserObjectRepository.ActiveRouteInfo.IndexOfNextRealDestinationPoint;
+                        indexOfNextRealDestinationPoint = _UserObjectRepository.ActiveRouteInfo.IndexOfNextRealDestinationPoint;
                     }
 
                     _RouteApi.RestoreActiveRoute(

@@ -441,7 +441,7 @@ namespace BradeZo.UserObject
 						}
 
 						//Set & drift, tides info
-						if (null != (object)this.TideAndCurrentApi & useCurrentsForCalculation == true)
+						if (null != this.TideAndCurrentApi & useCurrentsForCalculation == true)
 						{
 							if (routePoint.TidalCurrentId == StreamId.None)
 							{

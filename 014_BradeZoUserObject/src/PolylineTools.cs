@@ -13,7 +13,7 @@ namespace BradeZo.UserObject
 		public static LocalPosition[] BuildPositions(PolylineBoundary polyline, int takeModulo = 1)
 		{
 			//Simplify the shapes that are too big
-			IEnumerable<Position> positions = polyline.Positions as IEnumerable<Position>;
+			IEnumerable<Position> positions = polyline.Positions;
 			// Decimation only applies to open polylines longer than 20 points. Closed shapes keep
 			// every vertex so their outline is preserved.
 			if (takeModulo != 1 && polyline.IsClosed == false && polyline.Positions.Length > 20)

@@ -101,7 +101,7 @@ namespace BradeZo.UserObject.Alarms
             _UserObjectSettings = userObjectSettings;
          
             _OwnShipView = ownShipView;
-            (_OwnShipView.RealOwnShip as Mobile).PositionChanged += RealOwnShip_PositionChanged;
+            _OwnShipView.RealOwnShip.PositionChanged += RealOwnShip_PositionChanged;
 
             _Idle = idleService;
             // Checks the dirty flags about once per second. Position updates arriving between
@@ -164,7 +164,7 @@ namespace BradeZo.UserObject.Alarms
 
         void RealOwnShip_PositionChanged(object sender, EventArgs e)
         {
-            _CurrentBoatPosition = (_OwnShipView.RealOwnShip as Mobile).Position;
+            _CurrentBoatPosition = _OwnShipView.RealOwnShip.Position;
             // Only marks the state dirty. The distances are recomputed on the idle thread, not in
             // the position event.
             _DirtyUpdateAlarmInformation = true;

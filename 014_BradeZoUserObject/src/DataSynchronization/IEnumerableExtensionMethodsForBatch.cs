@@ -25,7 +25,7 @@ namespace BradeZo.UserObject.DataSynchronization
                     yield return cache;
                     // A new array is made for each batch, so a batch already handed out is not
                     // overwritten by later ones.
-                    cache = (T[]) null;
+                    cache = null;
                     rows = 0;
                 }
             }

@@ -723,11 +723,11 @@ namespace BradeZo.UserObject.Repository
             // both kinds.
             if (mark.IsEvent)
             {
-                this.ObjectType = (Int32)UserObjectDto.EventMark;
+                this.ObjectType = UserObjectDto.EventMark;
             }
             else
             {
-                this.ObjectType = (Int32)UserObjectDto.Mark;
+                this.ObjectType = UserObjectDto.Mark;
             }
 
             this.Geometry = DtoTools.Position3DToGeometry(mark.Position, mark.Altitude);
@@ -740,7 +740,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="annotation">The annotation to get the data from</param>
         private void UpdateSpecificFieldsFrom(AnnotationMark annotation)
         {
-            this.ObjectType = (Int32)UserObjectDto.AnnotationMark;
+            this.ObjectType = UserObjectDto.AnnotationMark;
             this.Geometry = DtoTools.Position3DToGeometry(annotation.Position, annotation.Altitude);
             // Font size 0 is stored as null. This reads back as 0, so the round trip holds.
             this.Value1 = UserObjectDto.FormatInt(annotation.FontSize);
@@ -752,7 +752,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="photo">The photo mark</param>
         private void UpdateSpecificFieldsFrom(PhotoMark photo)
         {
-            this.ObjectType = (Int32)UserObjectDto.PhotoMark;
+            this.ObjectType = UserObjectDto.PhotoMark;
             // The thumbnail is read here without a null test. The catch mark writer below tests
             // for null.
             this.PhotoThumbnail = photo.Thumbnail.GetRawData();
@@ -765,7 +765,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="catchMark">The CatchMark</param>
         private void UpdateSpecificFieldsFrom(CatchMark catchMark)
         {
-            this.ObjectType = (Int32)UserObjectDto.CatchMark;
+            this.ObjectType = UserObjectDto.CatchMark;
             this.PhotoThumbnail = catchMark.Thumbnail != null ? catchMark.Thumbnail.GetRawData() : null;
             this.Geometry = DtoTools.Position3DToGeometry(catchMark.Position, catchMark.Altitude);
             // The same SharingStatus enum is stored in Shared on both writes and reads for catch
@@ -785,7 +785,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="netCatch">The net catch</param>
         private void UpdateSpecificFieldsFrom(NetCatch netCatch)
         {
-            this.ObjectType = (Int32)UserObjectDto.NetCatch;
+            this.ObjectType = UserObjectDto.NetCatch;
             // The net catch is always written as a polyline with no altitudes, even when it has a
             // single position. The reader tries the polyline layout first.
             this.Geometry = DtoTools.Polyline3DToGeometry(netCatch.Positions, null);
@@ -805,7 +805,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="circle">The circle boudary</param>
         private void UpdateSpecificFieldsFrom(CircleBoundary circle)
         {
-            this.ObjectType = (Int32)UserObjectDto.CircleBoundary;
+            this.ObjectType = UserObjectDto.CircleBoundary;
 
             this.Geometry = DtoTools.Circle3DToGeometry(circle.Position, circle.Radius, circle.Altitude);
             // The pattern is cast to byte here, as it is when read, so that both sides keep the
@@ -823,18 +823,18 @@ namespace BradeZo.UserObject.Repository
         {
             if (polyline.IsClosed)
             {
-                this.ObjectType = (Int32)UserObjectDto.ClosedPolylineBoundary;
+                this.ObjectType = UserObjectDto.ClosedPolylineBoundary;
             }
             else
             {
-                this.ObjectType = (Int32)UserObjectDto.PolylineBoundary;
+                this.ObjectType = UserObjectDto.PolylineBoundary;
             }
 
             this.Geometry = DtoTools.Polyline3DToGeometry(polyline.Positions, polyline.Altitudes);
 
             this.Value1 = UserObjectDto.FormatInt((Int32)polyline.LinePattern);
             this.Value2 = UserObjectDto.FormatInt((int)polyline.Flags);
-            this.Value3 = UserObjectDto.FormatInt((int)polyline.Transparency);
+            this.Value3 = UserObjectDto.FormatInt(polyline.Transparency);
         }
 
         /// <summary>
@@ -846,15 +846,15 @@ namespace BradeZo.UserObject.Repository
             switch (route.RouteType)
             {
                 case RouteType.Standard:
-                    this.ObjectType = (Int32)UserObjectDto.Route;
+                    this.ObjectType = UserObjectDto.Route;
                     break;
 
                 case RouteType.SearchAndRescue:
-                    this.ObjectType = (Int32)UserObjectDto.SearchAndRescueRoute;
+                    this.ObjectType = UserObjectDto.SearchAndRescueRoute;
                     break;
 
                 case RouteType.Routing:
-                    this.ObjectType = (Int32)UserObjectDto.RoutingRoute;
+                    this.ObjectType = UserObjectDto.RoutingRoute;
                     break;
 
                 // A route type not listed here leaves ObjectType unchanged, and the value set by
@@ -881,7 +881,7 @@ namespace BradeZo.UserObject.Repository
         /// <param name="tripItem">The tripItem</param>
         private void UpdateSpecificFieldsFrom(TripItem tripItem)
         {
-            this.ObjectType = (Int32)UserObjectDto.TripItem;
+            this.ObjectType = UserObjectDto.TripItem;
             
             // Geometry can't be null
             this.Geometry = DtoTools.Position3DToGeometry(AtomicTypes.Data.Position.FromMercator(0,0), AtomicTypes.Data.Distance.Zero);
