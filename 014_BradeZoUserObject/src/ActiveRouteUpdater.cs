@@ -126,7 +126,7 @@ namespace BradeZo.UserObject
                 // leg course of 90° with the boat-to-waypoint course at 270° gives 180°, which
                 // counts as reached.
                 var angle = MobileDistanceFromEndAndCourse.Course.Subtract(loxoDistanceAndCourse.Course).SetInRangeZeroToTwoPi();
-                change = Calculator.IsAngleInSector(angle, Angle.FromRadian(System.Math.PI / 2), Angle.FromRadian((3*System.Math.PI) / 2), AngularSectorConstructionMode.Clockwise, true);
+                change = Calculator.IsAngleInSector(angle, PI_DIVIDED_BY_TWO, Angle.FromRadian((3*System.Math.PI) / 2), AngularSectorConstructionMode.Clockwise, true);
                 if (change)
                 {
                     reason = LegChangedReason.PerpendicularPassed;

@@ -302,14 +302,13 @@ namespace BradeZo.UserObject.DataSynchronization
                     return -1;
                 }
 
-                var tck = await BaseUri
+                _RemoteTick = await BaseUri
                     .HttpGet(_BradeZoAzureClient)
                     .AppendPath("tick")
                     .WithHeader("lease", _Lease.ToString(CultureInfo.InvariantCulture))
                     .ReadDataWith<long>(CultureInfo.InvariantCulture)
                     .ConfigureAwait(false);
 
-                _RemoteTick = tck;
                 return _RemoteTick;
             }
             catch
