@@ -306,7 +306,7 @@ namespace CloudServer
                 var changes = new JsonArray(state.Objects.Values
                     .Where(o => o["Tick"].GetValue<long>() > tick)
                     .OrderBy(o => o["Tick"].GetValue<long>())
-                    .Select(o => (JsonNode)o.DeepClone()).ToArray());
+                    .Select(o => o.DeepClone()).ToArray());
                 using (var buffer = new MemoryStream())
                 {
                     using (var gzip = new GZipStream(buffer, CompressionLevel.Fastest, leaveOpen: true))

@@ -17,7 +17,7 @@ namespace Plugin.Media.Abstractions
         public Stream GetStreamWithImageRotatedForExternalStorage()
         {
             var upright = MediaImplementation.Upright(_Path);
-            return upright != null ? new MemoryStream(upright) : (Stream)File.OpenRead(_Path);
+            return upright != null ? new MemoryStream(upright) : File.OpenRead(_Path);
         }
 
         public void Dispose()

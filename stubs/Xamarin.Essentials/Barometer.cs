@@ -37,7 +37,7 @@ namespace Xamarin.Essentials
         }
 
         static double? Reading() =>
-            double.TryParse(Platform.GetHostSetting("HOST_PRESSURE_HPA"), NumberStyles.Float, CultureInfo.InvariantCulture, out var hPa) ? hPa : (double?)null;
+            double.TryParse(Platform.GetHostSetting("HOST_PRESSURE_HPA"), NumberStyles.Float, CultureInfo.InvariantCulture, out var hPa) ? hPa : null;
     }
 
     public enum SensorSpeed

@@ -31,7 +31,7 @@ namespace Android.Media
 			if (!File.Exists (filename))
 				throw new FileNotFoundException (filename + ": no such file", filename);
 			using (var codec = SKCodec.Create (filename))
-				_Orientation = codec == null ? (int?) null : (int) codec.EncodedOrigin;
+				_Orientation = codec == null ? null : (int) codec.EncodedOrigin;
 		}
 
 		/// <summary>The tag's value, or defaultValue when the file has none.</summary>
