@@ -14,7 +14,6 @@ namespace BradeZo.Azure.Client
 		private readonly Authenticator _Authenticator;
 		private Fragment _AuthenticatorUi;
 		private TaskCompletionSource<string> _Tcs;
-		private bool _HandlersAttached;
 
 		internal event EventHandler AuthenticatorReady;
 
@@ -77,12 +76,12 @@ namespace BradeZo.Azure.Client
 
 			//using native login
 			var tcs = new TaskCompletionSource<string>();
+			bool firstLogOn = _Tcs == null;
 			_Tcs = tcs;
 
 			// Handlers are added once and complete the task source of the latest log-on.
-			if (!_HandlersAttached)
+			if (firstLogOn)
 			{
-			_HandlersAttached = true;
 			_Authenticator.StartUriLoaded += (o, e) =>
 			{
 				_Authenticator.Configuration.LoadCompleteDelegate(true);

@@ -157,9 +157,9 @@ namespace BradeZo.UserObject.DataSynchronization
                 i++;
             }
         }
-        private static bool IsSqlWord(string text, string extraChars)
+        private static bool IsSqlWord(string text)
         {
-            return text != null && text.All(c => char.IsLetterOrDigit(c) || c == '_' || extraChars.IndexOf(c) >= 0);
+            return text != null && text.All(c => char.IsLetterOrDigit(c) || c == '_');
         }
         public int GetUserObjectsCount(long minTick, bool canUseLayers)
         {
@@ -580,7 +580,7 @@ namespace BradeZo.UserObject.DataSynchronization
                         var fieldsToAdd = schema.Fields.Skip(schemaInfo.Count());
                         foreach (var field in fieldsToAdd)
                         {
-                            if (!IsSqlWord(schema.Table, "") || !IsSqlWord(field.Name, ""))
+                            if (!IsSqlWord(schema.Table) || !IsSqlWord(field.Name))
                                 throw new InvalidOperationException("UpdateSchemas: invalid field definition");
                             string query = string.Format(CultureInfo.InvariantCulture, "ALTER TABLE {0} ADD COLUMN {1} {2}", schema.Table, field.Name, field.Type);
                             Database.Execute(query);
