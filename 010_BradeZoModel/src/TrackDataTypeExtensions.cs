@@ -133,9 +133,8 @@ namespace BradeZo.Model
             }
             else if (type == typeof (Speed))
             {
-                // Speed is returned in metres per second while CreateAtomicData reads knots, so a
-                // value read back does not pass through the two unchanged.
-                val = DataConverter.ConvertToSpecifiedUnit((Speed) atomicData, SpeedUnit.MeterPerSecond);
+                // Speed is returned in knots, the unit CreateAtomicData reads.
+                val = DataConverter.ConvertToSpecifiedUnit((Speed) atomicData, SpeedUnit.Knot);
             }
             else if (type == typeof (Temperature))
             {

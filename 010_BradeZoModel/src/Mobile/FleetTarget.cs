@@ -739,6 +739,8 @@ namespace BradeZo.Model.Mobile
             BoatType = source.BoatType;
             Color = source.Color;
             Icon = source.Icon;
+            // ResetDate comes before the alarm: if it differs, its setter disables the alarm.
+            ResetDate = source.ResetDate;
             // AlarmEnabled is set before AlarmPosition because enabling it overwrites
             // AlarmPosition with this target's own position. The source's position must be applied
             // afterwards.
@@ -746,9 +748,6 @@ namespace BradeZo.Model.Mobile
             AlarmPosition = source.AlarmPosition;
             AlarmDistance = source.AlarmDistance;
             Rank = source.Rank;
-            // ResetDate comes last: if it differs, its setter disables the alarm copied just
-            // above.
-            ResetDate = source.ResetDate;
         }
         #endregion
 

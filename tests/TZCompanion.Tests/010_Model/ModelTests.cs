@@ -3,11 +3,14 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using BradeZo.AtomicTypes.Data;
+using BradeZo.AtomicTypes.Services;
+using BradeZo.AtomicTypes.Unit;
 using BradeZo.Framework;
 using BradeZo.Model;
 using BradeZo.Model.FishFinder;
 using BradeZo.Model.Mobile;
 using BradeZo.Model.UserObject;
+using BradeZo.Race.Routing.Business;
 using Xunit;
 
 namespace TZCompanion.Tests
@@ -134,6 +137,41 @@ namespace TZCompanion.Tests
             Assert.Equal(12, (int)read.PointSymbol);
             Assert.True(read.EnableAllLayersLanSync);
             Assert.Equal(new UserObjectSettings().EventColor, read.EventColor);
+        }
+
+        [Fact]
+        public void DistanceVectorsAddAndCompareByLengthAndDirection()
+        {
+            var east = new DistanceVector(Distance.FromNauticalMile(3), Angle.FromRadian(0));
+            var north = new DistanceVector(Distance.FromNauticalMile(4), Angle.FromRadian(Math.PI / 2));
+
+            Assert.Equal(5, DataConverter.ConvertToSpecifiedUnit(east.Add(north).Norm, DistanceUnit.NauticalMile), 6);
+            Assert.False(east.Equals(new DistanceVector(Distance.FromNauticalMile(3), Angle.FromRadian(Math.PI / 2))));
+            Assert.True(east.Equals(new DistanceVector(Distance.FromNauticalMile(3), Angle.FromRadian(0))));
+        }
+
+        [Fact]
+        public void FleetTargetCloneKeepsTheAlarmWithItsResetDate()
+        {
+            var source = new FleetTarget("boat", FleetTargetType.FleetTracking, 10, Duration.FromHourMinuteSecond(1, 0, 0), Duration.FromHourMinuteSecond(1, 0, 0));
+            source.ResetDate = _Start;
+            source.AlarmEnabled = true;
+            source.AlarmPosition = Position.FromMercator(100, 200);
+
+            var clone = source.Clone();
+
+            Assert.True(clone.AlarmEnabled);
+            Assert.Equal(source.AlarmPosition, clone.AlarmPosition);
+            Assert.Equal(_Start, clone.ResetDate);
+        }
+
+        [Fact]
+        public void SpeedRoundTripsThroughTrackDouble()
+        {
+            double stored = Speed.FromKnot(12).AtomicToDouble();
+            var read = (Speed)TrackDataTypeExtensions.CreateAtomicData((float)stored, typeof(Speed));
+
+            Assert.Equal(12, DataConverter.ConvertToSpecifiedUnit(read, SpeedUnit.Knot), 4);
         }
     }
 }

@@ -67,7 +67,7 @@ namespace BradeZo.Race.Routing.Business
                 // unit.
                 VectorDouble result = Add(value, DataConverter.ConvertToSpecifiedUnit(Norm, DistanceUnit.NauticalMile),
                                                  DataConverter.ConvertToSpecifiedUnit(value.Norm, DistanceUnit.NauticalMile));
-                return new DistanceVector(Distance.FromRadian(result.Norme), Angle.FromRadian(result.Angle));
+                return new DistanceVector(Distance.FromNauticalMile(result.Norme), Angle.FromRadian(result.Angle));
             }
             return this;
         }
@@ -80,8 +80,8 @@ namespace BradeZo.Race.Routing.Business
         {
             if (obj is DistanceVector value)
             {
-                return ((value.Angle.Equals(this.Angle) && this.Norm.Equals(value.Norm)) 
-                    || (Math.Abs(DataConverter.ConvertToSpecifiedUnit(this.Norm.Subtract(value.Norm), DistanceUnit.Foot)) < 0.001) 
+                return (value.Angle.Equals(this.Angle) && (this.Norm.Equals(value.Norm) 
+                    || (Math.Abs(DataConverter.ConvertToSpecifiedUnit(this.Norm.Subtract(value.Norm), DistanceUnit.Foot)) < 0.001)) 
                     );
             }
             return false;
