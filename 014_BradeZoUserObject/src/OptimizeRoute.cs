@@ -67,6 +67,8 @@ namespace BradeZo.UserObject
                     await this.WaitRouteComputationToBeDone( new List<RoutePoint>(){ this.RouteApi.PlanningRoute.Points.Last() },
                         new List<string>(){ nameof(RoutePoint.TimeToArrival) });
 
+                Duration originalTime = this.RouteApi.PlanningRoute.Points.Last().TimeToArrival;
+
                 // The search recomputes ETAs directly on the planning route's points and leaves
                 // their constraints overwritten. That is why the route is cleaned and recomputed
                 // again after the best date is applied.
@@ -74,7 +76,7 @@ namespace BradeZo.UserObject
                     this.RouteApi.PlanningRoute.Route, initialDepartureDate, out Date optimalDate, out Date worstDate, out Duration longestTime, out bool foundAttachedCurrentStation);
 
                 result = new RouteOptimizerResult();
-                result.OriginalTime = this.RouteApi.PlanningRoute.Points.Last().TimeToArrival;
+                result.OriginalTime = originalTime;
                 result.FoundAttachedCurrentStation = foundAttachedCurrentStation;
                 result.OptimalDate = optimalDate;
                 result.WorstDate = worstDate;

@@ -279,7 +279,8 @@ namespace BradeZo.UserObject
             }
 
             var stream = streamGetter.GetStream(positionCenter, positionCenter, usStreamId, date);
-            var speedInStreamCoord = stream.Speed;
+            // Going backward the current is reversed, as in the full heading search.
+            var speedInStreamCoord = stream.Speed.Multiply(timeIncrementFactor);
             var normalizedSpeedInStreamCoord = SpeedAndCourse.FromSpeedAndCourse(speedInStreamCoord, stream.Course.Subtract(distanceAndCourse.Course).SetInRangeZeroToTwoPi());
             var xSpeed = normalizedSpeedInStreamCoord.XSpeed.ConvertToSpecifiedUnit(SpeedUnit.Knot);
             var ySpeed = normalizedSpeedInStreamCoord.YSpeed.ConvertToSpecifiedUnit(SpeedUnit.Knot);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,7 +10,9 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using BradeZo.AtomicTypes.CompositeData;
 using BradeZo.AtomicTypes.Data;
+using BradeZo.AtomicTypes.Services;
 using BradeZo.Azure.Client;
 using BradeZo.Core;
 using BradeZo.Core.Services.WebServer;
@@ -301,6 +304,70 @@ namespace TZCompanion.Tests
             }
 
             Assert.Equal("Kept", api.CatchMarks.Single().Name);
+        }
+
+        static readonly Position RouteStart = Position.FromWgs84LatLonDegree(43.0, 5.0), RouteEnd = Position.FromWgs84LatLonDegree(43.1, 5.0);
+
+        /// <summary>
+        /// A 1.5 kn leg with a 0.5 kn current along it, timed from its start and from its end.
+        /// </summary>
+        [Fact]
+        public void LegWithCurrentTakesAsLongBackwardAsForward()
+        {
+            var current = SpeedAndCourse.FromSpeedAndCourse(Speed.FromKnot(0.5), Calculator.EstimateDistanceAndCourse(RouteStart, RouteEnd).Course);
+            var streams = Fake.Of<IStreamGetter>((m, a) => m.Name == "GetStream" ? current : null);
+            var computeAndFillEta = typeof(OptimizeRoute).Assembly.GetType("BradeZo.UserObject.RouteStreamCalculator").GetMethod("ComputeAndFillEta");
+            Duration Leg(bool fromEnd)
+            {
+                var points = new[] { new RoutePoint(RouteStart), new RoutePoint(RouteEnd) };
+                points[fromEnd ? 1 : 0].EtaConstraint = Date.UtcNow;
+                computeAndFillEta.Invoke(null, new object[] { points, streams, Speed.FromKnot(1.5), false });
+                return points[1].EstimatedTimeOfArrival - points[0].EstimatedTimeOfArrival;
+            }
+
+            Assert.Equal(Leg(false).TotalMinutes, Leg(true).TotalMinutes, 1);
+        }
+
+        /// <summary>
+        /// Runs posts on the calling thread and, when none waits, the planning route update, as
+        /// the app's idle time does.
+        /// </summary>
+        class IdleThread : SynchronizationContext
+        {
+            readonly BlockingCollection<Action> _Posts = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _Posts.Add(() => d(state));
+
+            public T Run<T>(Func<Task<T>> start, Action idle)
+            {
+                SetSynchronizationContext(this);
+                try
+                {
+                    var task = start();
+                    for (var end = DateTime.UtcNow.AddSeconds(30); !task.IsCompleted && DateTime.UtcNow < end;)
+                    {
+                        if (_Posts.TryTake(out Action post, 20)) post(); else idle();
+                    }
+                    return task.Result;
+                }
+                finally { SetSynchronizationContext(null); }
+            }
+        }
+
+        [Fact]
+        public void BestDepartureDateGivesTheDurationAtTheAskedDeparture()
+        {
+            var planning = new PlanningRoute();
+            planning.SetPlanning(new Route(new[] { new RoutePoint(RouteStart), new RoutePoint(RouteEnd) }, null));
+            var optimizer = new OptimizeRoute();
+            optimizer.Initialize(Fake.Of<IStreamGetter>(), new UserObjectSettings(), Fake.Of<IRouteApi>((m, a) => m.Name == "get_PlanningRoute" ? planning : null));
+            var updater = Activator.CreateInstance(typeof(OptimizeRoute).Assembly.GetType("BradeZo.UserObject.PlanningRouteUpdater"));
+            var speed = Speed.FromKnot(6);
+
+            var result = new IdleThread().Run(() => optimizer.BestDepartureDate(Date.UtcNow),
+                () => updater.GetType().GetMethod("ComputeDetailledPoints").Invoke(updater, new object[] { speed, planning.Points, false, false, false }));
+
+            Assert.Equal((Calculator.EstimateDistanceAndCourse(RouteStart, RouteEnd).Distance / speed).TotalMinutes, result.OriginalTime.TotalMinutes, 1);
         }
 
         /// <summary>
