@@ -148,14 +148,14 @@ namespace BradeZo.Globalization
 		/// <returns>An <see cref="IList{T}"/>of the <see cref="AlternateUnitInformation{T}"/> objects describes the alternate units if it exists; otherwise, <c>null</c>.</returns>
 		protected override IList<AlternateUnitInformation<MassUnit>> GetAlternateUnitInformation(MassUnit mainUnit)
 		{
-			// Under Standard, an absolute value of 999.5 or more switches to Pound. Under "#", a
+			// Under Standard, an absolute value of 999.5 or more switches to MegaGram. Under "#", a
 			// value such as 999.7 would print as "1000", which is outside the [100; 1000[ table.
 			// The threshold sits below 1000 so that this case already switches.
 			if (mainUnit == MassUnit.Kilogram)
 			{
 				return new AlternateUnitInformation<MassUnit>[] {
 					new AlternateUnitInformation<MassUnit>(
-						MassUnit.Pound, 999.5, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo)
+						MassUnit.Ton, 999.5, UnitSwitchingMode.AbsoluteValueIsGreaterThanOrEqualTo)
 					};
 			}
 

@@ -125,9 +125,9 @@ namespace BradeZo.Globalization
             // These two efficiency units are chosen by the same regional test, which keeps them
             // paired.
             this.FuelConsumptionUnit =
-                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.LiterPerHundredNauticalMile : AtomicTypes.Unit.EfficiencyUnit.GallonPerHundredNauticalMile;
+                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.GallonPerHundredNauticalMile : AtomicTypes.Unit.EfficiencyUnit.LiterPerHundredNauticalMile;
             this.FuelEconomyUnit =
-                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.USMilePerLiter : AtomicTypes.Unit.EfficiencyUnit.NauticalMilePerGallon;
+                isNorthAmerica ? AtomicTypes.Unit.EfficiencyUnit.NauticalMilePerGallon : AtomicTypes.Unit.EfficiencyUnit.USMilePerLiter;
             this.AirPressureUnit = AtomicTypes.Unit.PressureUnit.MilliBar;
             // Air pressure stays in millibars in every region, while oil pressure follows the
             // culture.

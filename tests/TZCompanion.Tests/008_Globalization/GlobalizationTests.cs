@@ -144,6 +144,26 @@ namespace TZCompanion.Tests
             }
         }
 
+        [Theory]
+        [InlineData("en-US", VolumeUnit.Gallon)]
+        [InlineData("fr-FR", VolumeUnit.Liter)]
+        public void FuelUnits_FollowTheRegionLikeTheOtherDefaults(string culture, VolumeUnit volume)
+        {
+            UnitSettings settings = SetUnits(true).Clone();
+            CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo(culture);
+            try
+            {
+                ((IResetable)settings).ResetToDefault();
+
+                Assert.Equal(volume, settings.FuelConsumptionUnit.GetRelatedVolumeUnit());
+                Assert.Equal(volume, settings.FuelEconomyUnit.GetRelatedVolumeUnit());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            }
+        }
+
         [Fact]
         public void Position_IsShownAsHemisphereDegreesAndMinutes()
         {
