@@ -238,8 +238,8 @@ namespace BradeZo.AtomicTypes.Internal
 				latitudeBandMinNorthingModulo -= 2000000.0;
 			}
 			row -= latitudeBandMinNorthingModulo;
-			// A negative row means the letter wrapped past the cycle; the shorter of the two
-			// distances to the band start is chosen.
+			// A negative row means the letter wrapped past the cycle; the position lies north of
+			// the band start, so the next cycle is taken.
 			if(row < 0)
 			{
 				// wrap around
@@ -250,14 +250,7 @@ namespace BradeZo.AtomicTypes.Internal
 					// only one of both can be bigger than two million meters
 					throw new BradeZoException();
 				}
-				if(pt2 < pt1)
-				{
-					row = latitudeBandMinNorthing + row;
-				}
-				else
-				{
-					row = latitudeBandMinNorthing + pt1;
-				}
+				row = latitudeBandMinNorthing + pt1;
 			}
 			else
 			{

@@ -167,6 +167,24 @@ namespace TZCompanion.Tests
         }
 
         [Fact]
+        public void Blob_HoldsTheDatabaseLockUntilDisposed_AndAFailedOpenReleasesIt()
+        {
+            _Database.Execute("INSERT INTO Layer (Guid, Name, Deleted, Geometry, Tick) VALUES (X'01', 'b', 0, zeroblob(8), 0)");
+            long rowId = _Database.GetLastInsertRowid();
+
+            System.Threading.Tasks.Task other;
+            using (var blob = _Database.BlobOpen("Layer", "Geometry", rowId, RawSqliteBlobAccess.Read))
+            {
+                other = System.Threading.Tasks.Task.Run(() => _Database.Execute("UPDATE Info SET Tick = 1"));
+                Assert.False(other.Wait(300));
+            }
+            Assert.True(other.Wait(5000));
+
+            Assert.Throws<RawSqliteException>(() => _Database.BlobOpen("Layer", "Geometry", rowId + 1, RawSqliteBlobAccess.Read));
+            Assert.True(System.Threading.Tasks.Task.Run(() => _Database.Execute("UPDATE Info SET Tick = 2")).Wait(5000));
+        }
+
+        [Fact]
         public void ExecuteInTransaction_FailedRollback_ReleasesTheLock()
         {
             // A duplicate under ON CONFLICT ROLLBACK ends the transaction itself, so the ROLLBACK

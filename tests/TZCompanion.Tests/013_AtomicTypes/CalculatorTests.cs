@@ -1,4 +1,5 @@
 using BradeZo.AtomicTypes.CompositeData;
+using BradeZo.AtomicTypes.Coordinates;
 using BradeZo.AtomicTypes.Data;
 using BradeZo.AtomicTypes.Services;
 using BradeZo.AtomicTypes.Unit;
@@ -44,6 +45,24 @@ namespace TZCompanion.Tests
             RiseSetAndNoon firstNight = Calculator.EstimateSunriseSunsetAndNoon(utqiagvik, Date.FromUtcValues(2024, 8, 1));
             RiseSetAndNoon midnightSun = Calculator.EstimateSunriseSunsetAndNoon(utqiagvik, Date.FromUtcValues(2024, 7, 15));
             Assert.Equal(firstNight.SetUtc, midnightSun.SetUtc);
+        }
+
+        [Theory]
+        [InlineData(82, 10)]
+        [InlineData(83.5, -100)]
+        [InlineData(75, 20)]
+        [InlineData(45, 3)]
+        [InlineData(5, 100)]
+        [InlineData(-5, 30)]
+        [InlineData(-45, -70)]
+        [InlineData(-79.5, 150)]
+        public void MgrsRoundTripGivesBackTheSamePosition(double latitude, double longitude)
+        {
+            MgrsPosition mgrs = Position.FromWgs84LatLonDegree(latitude, longitude).ConvertToMgrsPosition();
+            Position back = Position.FromMilitaryGridReferenceSystem(mgrs.UtmZone, mgrs.LatitudeBand, mgrs.GridSquare, mgrs.Easting, mgrs.Northing);
+            LatLonPosition latLon = PositionConverter.ConvertToLatLonWgs84(back, AngleUnit.Degree);
+            Assert.Equal(latitude, latLon.Latitude, 3);
+            Assert.Equal(longitude, latLon.Longitude, 3);
         }
     }
 }

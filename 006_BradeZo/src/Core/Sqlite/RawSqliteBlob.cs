@@ -9,8 +9,8 @@ namespace BradeZo.Core.Sqlite
 	public class RawSqliteBlob : IDisposable
 	{
 		/// <summary>
-		/// Holds the database object's monitor from construction until Dispose, so other threads
-		/// locking that object wait while the blob is open. Dispose must run on the opening thread.
+		/// Holds the database's lock from construction until Dispose, so other threads using the
+		/// database wait while the blob is open. Dispose must run on the opening thread.
 		/// </summary>
 		private RawSqliteDatabase _Database;
 		private SQLitePCL.sqlite3_blob _RawBlob;
@@ -19,10 +19,12 @@ namespace BradeZo.Core.Sqlite
 		internal RawSqliteBlob(RawSqliteDatabase database, string table, string blobFieldName, long rowId, RawSqliteBlobAccess access)
 		{
 			_Database = database;
-			Monitor.Enter(_Database);
+			_Database.Lock();
 
 			//! \memo _RawBlob must NEVER be swapped.
 			int sqliteResult = SQLitePCL.raw.sqlite3_blob_open(_Database.Sqlite3Database, "main", table, blobFieldName, rowId, (int)access, out _RawBlob);
+			if (sqliteResult != SQLitePCL.raw.SQLITE_OK)
+				_Database.Unlock();
 			_Database.Check(sqliteResult);
 
 			_Access = access;
@@ -61,9 +63,9 @@ namespace BradeZo.Core.Sqlite
 
 				_RawBlob = null;
 				GC.SuppressFinalize(this);
-				// The monitor is released only after the handle is closed. The null check makes
+				// The lock is released only after the handle is closed. The null check makes
 				// sure it is released once.
-				Monitor.Exit(_Database);
+				_Database.Unlock();
 			}
 		}
 
