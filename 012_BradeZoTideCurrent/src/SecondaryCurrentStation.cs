@@ -251,7 +251,7 @@ namespace BradeZo.TideCurrent
                             {
                                 MinLimit = new CurrentEvent(intervalPreviousEvent.UtcEventTime, intervalPreviousEvent.Amplitude * FloodAmplitudeMultiplyOffset + FloodAmplitudeAdditionalOffset,
                                     intervalPreviousEvent.DirectionAngleDegree, intervalPreviousEvent.Kind),
-                                MaxLimit = new CurrentEvent(extremaSecondaryStation.UtcEventTime, extremaSecondaryStation.Amplitude * EbbAmplitudeMultiplyOffset + EbbAmplitudeAdditionalOffset,
+                                MaxLimit = new CurrentEvent(extremaSecondaryStation.UtcEventTime, extremaSecondaryStation.Amplitude * FloodAmplitudeMultiplyOffset + FloodAmplitudeAdditionalOffset,
                                     extremaSecondaryStation.DirectionAngleDegree, CurrentEventType.MinFlood)
                             });
 
@@ -275,7 +275,7 @@ namespace BradeZo.TideCurrent
                             {
                                 MinLimit = new CurrentEvent(intervalPreviousEvent.UtcEventTime, intervalPreviousEvent.Amplitude * EbbAmplitudeMultiplyOffset + EbbAmplitudeAdditionalOffset,
                                     intervalPreviousEvent.DirectionAngleDegree, intervalPreviousEvent.Kind),
-                                MaxLimit = new CurrentEvent(extremaSecondaryStation.UtcEventTime, extremaSecondaryStation.Amplitude * FloodAmplitudeMultiplyOffset + FloodAmplitudeAdditionalOffset,
+                                MaxLimit = new CurrentEvent(extremaSecondaryStation.UtcEventTime, extremaSecondaryStation.Amplitude * EbbAmplitudeMultiplyOffset + EbbAmplitudeAdditionalOffset,
                                     extremaSecondaryStation.DirectionAngleDegree, CurrentEventType.MinEbb)
                             });
 

@@ -622,10 +622,10 @@ namespace BradeZo.TideCurrent
         /// </summary>
         public static string GetCurrentStationName(int id)
         {
-            var commandPrimary = CommandToGetCurrentStationNameInPrimaryStationCurrents;
-            commandPrimary.Bind("@stationId", id);
             lock (_Connection)
             {
+                var commandPrimary = CommandToGetCurrentStationNameInPrimaryStationCurrents;
+                commandPrimary.Bind("@stationId", id);
                 var idsList = commandPrimary.ExecuteQuery<DataCurrentName>();
                 if (idsList.Count == 0)
                 {
