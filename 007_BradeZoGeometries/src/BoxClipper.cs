@@ -167,8 +167,8 @@ namespace BradeZo.Geometries
                                                          r.MinY, // bottom limit
                                                          r.MaxX, // right limit
                                                          r.MaxY); // top limit
-            // alreadyClosed must be read before this call, because clip appends the first point to
-            // ptsParam itself when the shape is open.
+            // alreadyClosed is read from ptsParam, which clip leaves as it is: an open shape is
+            // closed on a copy.
             List<Point> clipped = sh.clip(ptsParam);
 
             // an open polyline was closed by the clipping: drop the last point again.
@@ -363,8 +363,8 @@ namespace BradeZo.Geometries
 
 
 
-            // Fewer than three points yield null, so a two-point line crossing the box is dropped.
-            if (points.Count < 3)
+            // Fewer than two points yield null; a two-point line is clipped like any other.
+            if (points.Count < 2)
             {
                 return null;
             }
@@ -394,9 +394,8 @@ namespace BradeZo.Geometries
                 BoxClipper.Point p2 = points[0];
                 if (p1.X != p2.X || p1.Y != p2.Y)
                 {
-                    // Appends in place, so on the first pass this grows the caller's list by one
-                    // point.
-                    points.Add(points[0]);
+                    // Closes a copy, so the caller's list keeps its points.
+                    points = new List<BoxClipper.Point>(points) { points[0] };
                     count++;
                 }
 

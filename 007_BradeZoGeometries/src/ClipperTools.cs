@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ClipperLib;
 using GpuEngine;
 
@@ -256,6 +257,11 @@ namespace BradeZo.Geometries
 			{
 				// quick ans dirty attempt to get the ring hierarchy
 				// should be improved if slow...
+				// The library lists paths in no set order, outer rings counter-clockwise and holes
+				// clockwise: outer rings are taken first, then each hole goes to the smallest outer
+				// ring that holds it.
+				paths = paths.OrderBy(path => !Clipper.Orientation(path)).ToList();
+				List<List<MxPolyline>> outerRings = new List<List<MxPolyline>>();
 				List<MxPolyline> polylines = new List<MxPolyline>();
 				List<List<IntPoint>> polygon = null;
 				for (int pathIndex = 0; pathIndex < nPaths; pathIndex++)
@@ -280,26 +286,28 @@ namespace BradeZo.Geometries
 					}
 					MxPolyline polyline = new MxPolyline(positions);
 					bool added = false;
-					if ((polylines != null) && (polylines.Count > 0))
+					if (!Clipper.Orientation(paths[pathIndex]))
 					{
-						// The envelope test is a cheap bounding-box rejection before the exact
-						// point-in-polygon test.
-						if (polylines[0].Envelope.Contains(positions[0].X, positions[0].Y))
+						foreach (List<MxPolyline> rings in outerRings)
 						{
-							added = new MxPolygon(polylines[0]).Contains(positions[0].X, positions[0].Y);
+							// The envelope test is a cheap bounding-box rejection before the exact
+							// point-in-polygon test.
+							if (rings[0].Envelope.Contains(positions[0].X, positions[0].Y)
+								&& new MxPolygon(rings[0]).Contains(positions[0].X, positions[0].Y)
+								&& (added == false || new MxPolygon(rings[0]).Area < new MxPolygon(polylines[0]).Area))
+							{
+								polylines = rings;
+								added = true;
+							}
 						}
 					}
 
 					if (added == false)
 					{
-						if ((polylines != null) && (polylines.Count > 0))
-						{
-							polygonsToFeed.Add(new MxPolygon(polylines));
-						}
-
 						polylines = new List<MxPolyline>();
 						polylines.Add(polyline);
 						polygon = new List<List<IntPoint>> { paths[pathIndex] };
+						outerRings.Add(polylines);
 					}
 					else
 					{
@@ -307,9 +315,9 @@ namespace BradeZo.Geometries
 					}
 				}
 
-				if ((polylines != null) && (polylines.Count > 0))
+				foreach (List<MxPolyline> rings in outerRings)
 				{
-					polygonsToFeed.Add(new MxPolygon(polylines));
+					polygonsToFeed.Add(new MxPolygon(rings));
 				}
 			}
 

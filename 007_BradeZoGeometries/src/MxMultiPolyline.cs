@@ -28,17 +28,16 @@ namespace BradeZo.Geometries
         {
             _Polylines = polylines;
 
-            // The envelope stays unset when the list is null, empty or its first polyline has no
-            // points, even if later polylines have points.
-            if (polylines != null && polylines.Count > 0 && polylines[0].PointCount > 0)
+            // The envelope stays unset when the list is null or none of its polylines has points.
+            if (polylines != null && polylines.Any(p => p.PointCount > 0))
             {
-                GpuEngine.Position2D firstPosition = polylines[0].GetFirstPosition();
+                GpuEngine.Position2D firstPosition = polylines.First(p => p.PointCount > 0).GetFirstPosition();
                 // Seeding with a real vertex rather than zeros keeps the origin out of the box
                 // unless a vertex lies there.
                 _MxEnvelope = new MxEnvelope(firstPosition.X, firstPosition.Y, firstPosition.X, firstPosition.Y);
 
-                // Index 0 is visited again here; inflating by its first point a second time leaves
-                // the box unchanged.
+                // The seeding polyline is visited again here; inflating by its first point a second
+                // time leaves the box unchanged.
                 for (int i = 0; i < polylines.Count; i++)
                 {
                     MxPolyline ls = polylines[i];

@@ -113,6 +113,19 @@ namespace ClipperLib
         }
 
         /// <summary>
+        /// True for a counter-clockwise path (area not negative), the way outer contours come out.
+        /// </summary>
+        public static bool Orientation(List<IntPoint> poly)
+        {
+            Path64 path64 = new Path64(poly.Count);
+            foreach (IntPoint point in poly)
+            {
+                path64.Add(new Point64(point.X, point.Y));
+            }
+            return Clipper2Lib.Clipper.Area(path64) >= 0;
+        }
+
+        /// <summary>
         /// Writes the closed result paths into <paramref name="solution"/>, outer contours counter-clockwise and holes
         /// clockwise.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using BradeZo.Geometries;
 using Xunit;
@@ -58,6 +59,23 @@ namespace TZCompanion.Tests
         }
 
         [Fact]
+        public void FlatClipping_GivesIslandsAndHolesTheirOwnOuterRing()
+        {
+            // A square inside the hole is a polygon of its own.
+            MxPolygon holed = Square(0, 0, 10, 10).DifferenceAccurateButSlow(Square(2, 2, 8, 8)).Polygons.Single();
+            MxMultiPolygon withIsland = holed.Union(Square(4, 4, 6, 6));
+            Assert.Equal(2, withIsland.Polygons.Count);
+            Assert.Equal(68, Area(withIsland), 6);
+
+            // Each hole stays with its own square, whatever order the paths come in.
+            var squares = new MxMultiPolygon(new List<MxPolygon> { Square(0, 0, 10, 10), Square(20, 1, 30, 11) });
+            var holes = new MxMultiPolygon(new List<MxPolygon> { Square(2, 8, 4, 9), Square(22, 2, 24, 3) });
+            MxMultiPolygon holedSquares = squares.Difference(holes);
+            Assert.Equal(new[] { 2, 2 }, holedSquares.Polygons.Select(p => p.RingCount));
+            Assert.Equal(196, Area(holedSquares), 6);
+        }
+
+        [Fact]
         public void ClippingThroughTheTree_WithoutUnMameloner_KeepsTheCoordinates()
         {
             MxMultiPolygon intersection = Square(0, 0, 10, 10).IntersectionAccurateButSlow(Square(5, 5, 15, 15), false);
@@ -77,6 +95,29 @@ namespace TZCompanion.Tests
             // An open track that passes its start again still equals its copy.
             MxPolyline track = new MxPolyline(new double[] { 0, 0, 10, 0, 0, 0, 0, 10 });
             Assert.True(track.IsEquivalent(new MxPolyline(new double[] { 0, 0, 10, 0, 0, 0, 0, 10 })));
+        }
+
+        [Fact]
+        public void MultiPolyline_StartingWithAnEmptyLine_StillClipsItsOtherLines()
+        {
+            var lines = new MxMultiPolyline(new List<MxPolyline> { new MxPolyline(new double[0]), new MxPolyline(new double[] { 6, 6, 8, 8 }) });
+            Assert.Equal(1, lines.Intersection(new MxEnvelope(10, 10, 5, 5)).Count);
+        }
+
+        [Fact]
+        public void BoxClipper_ClipsOpenLinesCrossingTheBox_AndLeavesTheCallersList()
+        {
+            var box = new BoxClipper.Box(0, 10, 10, 0);
+
+            // A two-point line keeps its part inside the box.
+            var line = new List<BoxClipper.Point> { new BoxClipper.Point(5, 5), new BoxClipper.Point(15, 5) };
+            Assert.Equal(new[] { new BoxClipper.Point(10, 5), new BoxClipper.Point(5, 5) }, BoxClipper.DoIt(line, box, BoxClipper.Mode.Polyline));
+
+            // A longer open line clips the same way twice and its list is not closed.
+            var track = new List<BoxClipper.Point> { new BoxClipper.Point(5, 5), new BoxClipper.Point(15, 5), new BoxClipper.Point(15, 8), new BoxClipper.Point(5, 8) };
+            List<BoxClipper.Point> first = BoxClipper.DoIt(track, box, BoxClipper.Mode.Polyline);
+            Assert.Equal(4, track.Count);
+            Assert.Equal(first, BoxClipper.DoIt(track, box, BoxClipper.Mode.Polyline));
         }
 
         [Fact]
