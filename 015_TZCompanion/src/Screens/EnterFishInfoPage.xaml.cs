@@ -296,7 +296,18 @@ namespace TZCompanion.Screens
                 // This is set before any await so that a second tap during the save sees it.
                 _Navigating = true;
 
-                UpdateCatchMarkFromFields();
+                try
+                {
+                    UpdateCatchMarkFromFields();
+                }
+                catch (NotSupportedException)
+                {
+                    // As when creating: a value that could not be converted back is reported, and
+                    // the flag is cleared so the user can fix the input and tap again.
+                    _Navigating = false;
+                    await DisplayAlert(ResourceStrings.Error, ResourceStrings.WeightLengthIncorrect, ResourceStrings.Ok);
+                    return;
+                }
 
                 await Navigation.PopAsync();
 
@@ -364,15 +375,24 @@ namespace TZCompanion.Screens
         //---------------------------------------------------------------------
         private void UpdateCatchMarkFromFields()
         {
-            // Update the catchmark
+            // Update the catchmark. The measures are filled in from it, so an emptied one is
+            // cleared; name and comment are not, so an empty entry leaves them as they are.
             if (!string.IsNullOrEmpty(FishWeight.Text))
             {
                 _CatchMark.FishWeight = (Mass)MassDynamicFormatTypeConverter.Instance.ConvertFrom(FishWeight.Text);
+            }
+            else
+            {
+                _CatchMark.FishWeight = Mass.Empty;
             }
 
             if (!string.IsNullOrEmpty(FishLength.Text))
             {
                 _CatchMark.FishSize = (Distance)ShortLengthDynamicFormatTypeConverter.Instance.ConvertFrom(FishLength.Text);
+            }
+            else
+            {
+                _CatchMark.FishSize = Distance.Empty;
             }
 
             if (!string.IsNullOrEmpty(NameEntry.Text))
@@ -390,15 +410,27 @@ namespace TZCompanion.Screens
                 _CatchMark.BottomDepth = (Distance)DepthDynamicFormatTypeConverter.Instance.ConvertFrom(DepthEntry.Text);
 
             }
+            else
+            {
+                _CatchMark.BottomDepth = Distance.Empty;
+            }
 
             if (!string.IsNullOrEmpty(PressureEntry.Text))
             {
                 _CatchMark.AtmosphericPressure = (Pressure)AtmosphericPressureDynamicFormatTypeConverter.Instance.ConvertFrom(PressureEntry.Text);
             }
+            else
+            {
+                _CatchMark.AtmosphericPressure = Pressure.Empty;
+            }
 
             if (!string.IsNullOrEmpty(SstEntry.Text))
             {
                 _CatchMark.SeaSurfaceTemperature = (Temperature)WaterTemperatureDynamicFormatTypeConverter.Instance.ConvertFrom(SstEntry.Text);
+            }
+            else
+            {
+                _CatchMark.SeaSurfaceTemperature = Temperature.Empty;
             }
         }
     }

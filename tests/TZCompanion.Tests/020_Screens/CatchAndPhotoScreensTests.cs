@@ -127,6 +127,44 @@ namespace TZCompanion.Tests
         }
 
         [Fact]
+        public async Task CatchInfoEditClearsEmptiedMeasuresAndReportsUnreadableOnes()
+        {
+            var root = Boot();
+            var api = Get<IUserObjectApi>();
+            // 1500 kg is shown as "***", which does not read back.
+            var catchMark = new CatchMark(Position.FromWgs84LatLonDegree(43.55, 7.02), null, api.GetDefaultLayer())
+            {
+                FishWeight = Mass.FromKilogram(1500), BottomDepth = Distance.FromMeter(12), Comment = "Kept"
+            };
+            var page = new EnterFishInfoPage(true, catchMark, CoreImage.Empty) { IsPlatformEnabled = true };
+            await root.PushAsync(page);
+            page.FindByName<Entry>("DepthEntry").Text = string.Empty;
+
+            var subscriber = new object();
+            string message = null;
+            MessagingCenter.Subscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName, (p, alert) => { message = alert.Message; alert.SetResult(true); });
+            try
+            {
+                page.ToolbarItems.Single().Command.Execute(null);
+                Assert.Equal(ResourceStrings.WeightLengthIncorrect, message);
+                Assert.Same(page, root.CurrentPage);
+
+                // Fixed, it saves on the next tap.
+                page.FindByName<Entry>("FishWeight").Text = "4.5";
+                page.ToolbarItems.Single().Command.Execute(null);
+                await Until(() => root.CurrentPage is EnterFishInfoPage ? null : root.CurrentPage);
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(subscriber, Page.AlertSignalName);
+            }
+
+            Assert.Equal(4.5, catchMark.FishWeight.ConvertToSpecifiedUnit(MassUnit.Kilogram), 1);
+            Assert.True(catchMark.BottomDepth.IsEmpty);
+            Assert.Equal("Kept", catchMark.Comment);
+        }
+
+        [Fact]
         public async Task PhotoMarkIsEditedThenDeleted()
         {
             var root = Boot();
