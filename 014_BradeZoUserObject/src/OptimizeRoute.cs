@@ -46,7 +46,7 @@ namespace BradeZo.UserObject
                 this.RouteApi.PlanningRoute.SetArrivalDate(arrivalDate);
 
                 await this.WaitRouteComputationToBeDone(this.RouteApi.PlanningRoute.Points,
-                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival), nameof(RoutePoint.CurrentSpeed) });
+                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival) });
             }
         }
 
@@ -106,10 +106,16 @@ namespace BradeZo.UserObject
                 Date highTideDate =
                     this.GetHighTideDepartureDate(this.RouteApi.PlanningRoute.Route, initialDepartureDate);
 
+                // With no tide service, tide station or timed candidate, the asked departure stays.
+                if( highTideDate.IsEmpty == true )
+                {
+                    highTideDate = initialDepartureDate;
+                }
+
                 this.RouteApi.PlanningRoute.SetDepartureDate(highTideDate);
 
                 await this.WaitRouteComputationToBeDone(this.RouteApi.PlanningRoute.Points,
-                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival), nameof(RoutePoint.CurrentSpeed) });
+                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival) });
             }
         }
 
@@ -126,18 +132,21 @@ namespace BradeZo.UserObject
                 this.SetDateConstraintForPoint(pointIndex, initialDepartureDate);
 
                 await this.WaitRouteComputationToBeDone(this.RouteApi.PlanningRoute.Points,
-                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival), nameof(RoutePoint.CurrentSpeed) });
+                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival) });
             }
         }
 
         public async Task DepartAtFixedDate(Date initialDepartureDate)
         {
-            // Unlike the other entry points, there is no guard here. With fewer than two points or
-            // an empty date, the handler sets nothing, and the wait may then never finish.
-            this.InternalDepartAtFixedTimeHandler(initialDepartureDate);
+            // With fewer than two points or an empty date, the handler sets nothing, so nothing
+            // is waited for.
+            if( this.RouteApi.PlanningRoute.Points.Count > 1 && initialDepartureDate.IsEmpty == false )
+            {
+                this.InternalDepartAtFixedTimeHandler(initialDepartureDate);
 
-            await this.WaitRouteComputationToBeDone(this.RouteApi.PlanningRoute.Points,
-                new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival), nameof(RoutePoint.CurrentSpeed) });
+                await this.WaitRouteComputationToBeDone(this.RouteApi.PlanningRoute.Points,
+                    new List<string>(){ nameof(RoutePoint.EstimatedTimeOfArrival) });
+            }
         }
 
         private async Task<bool> WaitRouteComputationToBeDone(IEnumerable<RoutePoint> routePointsToWait, IEnumerable<string> importantPropertiesToWait)
@@ -361,7 +370,7 @@ namespace BradeZo.UserObject
             IReadOnlyList<RoutePoint> computedRoutePoints = route.Points;
 
             // Returns an empty date when no tide service is available or the last point has no
-            // tide station. The caller still passes that empty date to SetDepartureDate.
+            // tide station. The caller then departs at desiredDate.
             if(this.TideAndCurrentApi == null)
             {
                 return retDate;

@@ -348,26 +348,46 @@ namespace TZCompanion.Tests
                     {
                         if (_Posts.TryTake(out Action post, 20)) post(); else idle();
                     }
+                    Assert.True(task.IsCompleted, "The route computation was still awaited after 30 s.");
                     return task.Result;
                 }
                 finally { SetSynchronizationContext(null); }
             }
         }
 
-        [Fact]
-        public void BestDepartureDateGivesTheDurationAtTheAskedDeparture()
+        static (PlanningRoute, OptimizeRoute, Action) Optimizer(params Position[] positions)
         {
             var planning = new PlanningRoute();
-            planning.SetPlanning(new Route(new[] { new RoutePoint(RouteStart), new RoutePoint(RouteEnd) }, null));
+            planning.SetPlanning(new Route(positions.Select(p => new RoutePoint(p)).ToArray(), null));
             var optimizer = new OptimizeRoute();
             optimizer.Initialize(Fake.Of<IStreamGetter>(), new UserObjectSettings(), Fake.Of<IRouteApi>((m, a) => m.Name == "get_PlanningRoute" ? planning : null));
             var updater = Activator.CreateInstance(typeof(OptimizeRoute).Assembly.GetType("BradeZo.UserObject.PlanningRouteUpdater"));
-            var speed = Speed.FromKnot(6);
+            return (planning, optimizer, () => updater.GetType().GetMethod("ComputeDetailledPoints").Invoke(updater, new object[] { Speed.FromKnot(6), planning.Points, false, false, false }));
+        }
 
-            var result = new IdleThread().Run(() => optimizer.BestDepartureDate(Date.UtcNow),
-                () => updater.GetType().GetMethod("ComputeDetailledPoints").Invoke(updater, new object[] { speed, planning.Points, false, false, false }));
+        [Fact]
+        public void BestDepartureDateGivesTheDurationAtTheAskedDeparture()
+        {
+            var (planning, optimizer, idle) = Optimizer(RouteStart, RouteEnd);
 
-            Assert.Equal((Calculator.EstimateDistanceAndCourse(RouteStart, RouteEnd).Distance / speed).TotalMinutes, result.OriginalTime.TotalMinutes, 1);
+            var result = new IdleThread().Run(() => optimizer.BestDepartureDate(Date.UtcNow), idle);
+
+            Assert.Equal((Calculator.EstimateDistanceAndCourse(RouteStart, RouteEnd).Distance / Speed.FromKnot(6)).TotalMinutes, result.OriginalTime.TotalMinutes, 1);
+        }
+
+        /// <summary>
+        /// A departure that cannot be timed, for want of a date or a tide station, ends the call
+        /// and leaves the asked departure.
+        /// </summary>
+        [Fact]
+        public void DepartureChoicesEndWhenTheRouteCannotBeTimed()
+        {
+            var (planning, optimizer, idle) = Optimizer(RouteStart, RouteEnd);
+            new IdleThread().Run(async () => { await optimizer.DepartAtFixedDate(Date.Empty); return true; }, idle);
+            var asked = Date.UtcNow;
+            new IdleThread().Run(async () => { await optimizer.ArriveAtHighTide(asked); return true; }, idle);
+
+            Assert.Equal(asked, planning.Points.First().EtaConstraint);
         }
 
         /// <summary>
