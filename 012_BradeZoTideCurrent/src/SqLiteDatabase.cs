@@ -585,9 +585,9 @@ namespace BradeZo.TideCurrent
         }
 
         /// <summary>
-        /// The matching window is lat - 0.001 &lt; stored lat &lt; lat + 0.1, and the same ±0.001
+        /// The matching window is lat - 0.001 &lt; stored lat &lt; lat + 0.001, and the same ±0.001
         /// range applies to longitude. For example, latitude 50.0 accepts stored values from just
-        /// above 49.999 up to just below 50.1.
+        /// above 49.999 up to just below 50.001.
         /// </summary>
         public static int GetFidFromCurrentStationCoordinates(double latitude, double longitude)
         {
@@ -1355,11 +1355,10 @@ namespace BradeZo.TideCurrent
             {
                 lock (_Connection)
                 {
-                    // The window is asymmetric on latitude: 0.1 above and 0.001 below. Longitude
-                    // is ±0.001 on both sides.
+                    // The window is ±0.001 on latitude and on longitude.
                     return (_CommandToGetFidFromStationCoordinatesInPrimaryStationCurrents ??
                             (_CommandToGetFidFromStationCoordinatesInPrimaryStationCurrents = _Connection.CreateCommand(
-                                "SELECT FID_SPC AS 'Fid' FROM StationsPrimairesCurrents WHERE lat < (@latitude + 0.1) AND lat > (@latitude - 0.001) AND lon < (@longitude + 0.001) AND lon > (@longitude - 0.001)")));
+                                "SELECT FID_SPC AS 'Fid' FROM StationsPrimairesCurrents WHERE lat < (@latitude + 0.001) AND lat > (@latitude - 0.001) AND lon < (@longitude + 0.001) AND lon > (@longitude - 0.001)")));
                 }
             }
         }
@@ -1375,7 +1374,7 @@ namespace BradeZo.TideCurrent
                     return (_CommandToGetFidFromStationCoordinatesInSecondaryStationCurrents ??
                             (_CommandToGetFidFromStationCoordinatesInSecondaryStationCurrents = _Connection
                                 .CreateCommand(
-                                    "SELECT FID_SSC AS 'Fid' FROM StationsSecondairesCurrents WHERE Lat < (@latitude + 0.1) AND Lat > (@latitude - 0.001) AND Lon < (@longitude + 0.001) AND Lon > (@longitude - 0.001)")));
+                                    "SELECT FID_SSC AS 'Fid' FROM StationsSecondairesCurrents WHERE Lat < (@latitude + 0.001) AND Lat > (@latitude - 0.001) AND Lon < (@longitude + 0.001) AND Lon > (@longitude - 0.001)")));
                 }
             }
         }

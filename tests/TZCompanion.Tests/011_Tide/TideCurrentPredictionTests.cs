@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BradeZo.Tide.Example;
 using BradeZo.TideCurrent;
 using SQLite.Net.Interop;
@@ -33,6 +34,21 @@ namespace TZCompanion.Tests
 
                 Assert.Equal(3.5, prediction.HeightMetersAtSpecificTime(Day), 3);
                 Assert.Equal(3 + Math.Cos(30 * Math.PI / 180), prediction.HeightMetersAtSpecificTime(Day.AddHours(3)), 3);
+            }
+        }
+
+        [Fact]
+        public void CurrentStationIsFoundByItsCoordinatesBesideANeighbourToTheNorth()
+        {
+            string folder = Directory.CreateTempSubdirectory("tide").FullName;
+            File.WriteAllText(Path.Combine(folder, "currents.sql"),
+                "CREATE TABLE StationsPrimairesCurrents (FID_SPC INTEGER PRIMARY KEY, name TEXT, lat REAL, lon REAL);"
+                + "INSERT INTO StationsPrimairesCurrents VALUES (3, 'RACE', 50.0, 1.0), (4, 'RACE NORTH', 50.05, 1.0);");
+            using (var server = new BradeZoTideServer(Program.BuildDatabase(Path.Combine(folder, "currents.sql"), Path.Combine(folder, "currents.db")), new SQLitePlatformPCLRaw()))
+            {
+                var lookUp = typeof(BradeZoTideServer).GetMethod("GetFidFromCurrentStationCoordinates", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                Assert.Equal(3, lookUp.Invoke(server, new object[] { 50.0, 1.0 }));
             }
         }
 
