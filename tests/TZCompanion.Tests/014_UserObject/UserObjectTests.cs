@@ -355,10 +355,10 @@ namespace TZCompanion.Tests
             }
         }
 
-        static (PlanningRoute, OptimizeRoute, Action) Optimizer(params Position[] positions)
+        static (PlanningRoute, OptimizeRoute, Action) Optimizer()
         {
             var planning = new PlanningRoute();
-            planning.SetPlanning(new Route(positions.Select(p => new RoutePoint(p)).ToArray(), null));
+            planning.SetPlanning(new Route(new[] { new RoutePoint(RouteStart), new RoutePoint(RouteEnd) }, null));
             var optimizer = new OptimizeRoute();
             optimizer.Initialize(Fake.Of<IStreamGetter>(), new UserObjectSettings(), Fake.Of<IRouteApi>((m, a) => m.Name == "get_PlanningRoute" ? planning : null));
             var updater = Activator.CreateInstance(typeof(OptimizeRoute).Assembly.GetType("BradeZo.UserObject.PlanningRouteUpdater"));
@@ -368,7 +368,7 @@ namespace TZCompanion.Tests
         [Fact]
         public void BestDepartureDateGivesTheDurationAtTheAskedDeparture()
         {
-            var (planning, optimizer, idle) = Optimizer(RouteStart, RouteEnd);
+            var (planning, optimizer, idle) = Optimizer();
 
             var result = new IdleThread().Run(() => optimizer.BestDepartureDate(Date.UtcNow), idle);
 
@@ -382,7 +382,7 @@ namespace TZCompanion.Tests
         [Fact]
         public void DepartureChoicesEndWhenTheRouteCannotBeTimed()
         {
-            var (planning, optimizer, idle) = Optimizer(RouteStart, RouteEnd);
+            var (planning, optimizer, idle) = Optimizer();
             new IdleThread().Run(async () => { await optimizer.DepartAtFixedDate(Date.Empty); return true; }, idle);
             var asked = Date.UtcNow;
             new IdleThread().Run(async () => { await optimizer.ArriveAtHighTide(asked); return true; }, idle);
